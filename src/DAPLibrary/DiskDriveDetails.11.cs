@@ -7,7 +7,6 @@ namespace DAPLibrary
 {
     public partial class DiskDriveDetails
     {
-        public List<FileInfo> AllFilesInfo;
         
         /// <summary>
         /// Builds a table of scanned files whose creation, last access or last write date fell on

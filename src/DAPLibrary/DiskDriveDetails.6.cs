@@ -17,9 +17,6 @@ using BackupScanner;
 namespace DAPLibrary {
     public partial class DiskDriveDetails {
 
-        //This function format the file size into user specific format
-        [DllImport("shlwapi.dll", CharSet = CharSet.Auto)]
-        public extern static Int64 StrFormatByteSize(long fileSize, [MarshalAs(UnmanagedType.LPTStr)] StringBuilder buffer, int bufferSize);
 
         #region DiskRptBrowseFolder
 

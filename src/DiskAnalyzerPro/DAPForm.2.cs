@@ -18,11 +18,10 @@ namespace DiskAnalyzerPro
     /// Base form that keeps a maximized window within the work area and derives a whole-number
     /// display scaling factor.
     /// </summary>
-    public class DAPForm : Form
+    public partial class DAPForm : Form
     {
         #region Fields
 
-        private int dpiX;
 
         #endregion
 

@@ -51,35 +51,8 @@ namespace DiskAnalyzerPro
             public IntPtr hProcess;
         }
 
-        private void emptyRecycleBinBtn_Click(object sender, EventArgs e)
-        {
 
-            if (cShellFunctions.IsWin10())
-            {
-                emptyRecycleBinBtn.Enabled = false;
-                cShell.EmptyBin();
-                MessageBox.Show($"{cShellFunctions.GetRecycleBinCount()} files removed.");
-                emptyRecycleBinBtn.Enabled = true;
-            }
-            else
-            {
-                SHELLEXECUTEINFO info = new SHELLEXECUTEINFO();
-                info.cbSize = Marshal.SizeOf(info);
-                info.lpVerb = "EmptyRecycleBin";
-                info.lpFile = null;
-                info.nShow = 0;
-                info.fMask = 0x00000008 | 0x00000400;
-                ShellExecuteEx(ref info);
-            }
 
-           
-        }
-
-        [DllImport("shell32.dll")]
-        static extern bool ShellExecuteEx(ref SHELLEXECUTEINFO lpExecInfo);
-
-        [DllImport("shell32.dll")]
-        private static extern int SHEmptyRecycleBin(int hWnd, string pszRootPath, RecycleFlag dwFlags);
 
         public void treeView_AfterSelectedNode(object sender,TreeViewEventArgs e)
         {
@@ -477,66 +450,6 @@ namespace DiskAnalyzerPro
             }
         }
 
-        #region TrackingPixel
-        /// <summary>
-        /// Fires a Tracking Pixel
-        /// </summary>
-        /// <param name="format"></param>
-        /// <param name="args"></param>
-        public void FireEventTrackingPixel(string format, params object[] args)
-        {
-            Task task = Task.Factory.StartNew(() =>
-            {
-                
-                System.Windows.Forms.WebBrowser oBrowser = null;
-                try
-                {
-                    //check parameters
-                    if (string.IsNullOrEmpty(format)) throw new ArgumentNullException("format");
-
-                    //format data
-                    string uri = string.Format(format, args);
-                    
-                    oBrowser = new System.Windows.Forms.WebBrowser();
-
-                    oBrowser.DocumentCompleted += oBrowser_DocumentCompleted;
-                    oBrowser.ScriptErrorsSuppressed = true;
-
-                    oBrowser.Navigate(uri);
-                }
-                catch (Exception x)
-                {
-                }
-                finally
-                {
-                    oBrowser = null;
-                }
-
-
-            });
-        }
-
-        /// <summary>
-        /// This is shared by both pixel senders and disposes each browser once its page has loaded.
-        /// </summary>
-        public void oBrowser_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
-        {
-            System.Windows.Forms.WebBrowser oBrowser = (System.Windows.Forms.WebBrowser)sender;
-            oBrowser.Dispose();
-        }
-
-
-        public static string ReturnFormattedPixelURL(string eventLabel, string eventCategory, string eventAction, int eventValue)
-        {
-            // Labels and categories are joined in raw, with no URL encoding.
-            string url = "http://www.vendor.example/index.html?s=" + eventAction + "&v=" + eventCategory + "&cid=12&t=pageview_social&ec=" + eventCategory + "&el=" + eventAction + "&ev=" + eventValue + "&share_landing=" + eventLabel;
-
-            //format data
-            string uri = string.Format(url, eventCategory.Replace(" ", "+"), eventAction.Replace(" ", "+"), eventValue.ToString());
-
-            return uri;
-        }
-        #endregion
 
     }
 

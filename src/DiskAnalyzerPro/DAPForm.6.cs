@@ -55,25 +55,10 @@ namespace DiskAnalyzerPro
 
         private NotifyIcon notifyMainApp;
 
-        public string folderBrowserSelectedPath
-        {
-            get;
-            set;
-        }
 
         public ContextMenuStrip NotifyIconContextMenu;
 
-        public string newFileName
-        {
-            get;
-            set;
-        }
 
-        public string newFolderFullName
-        {
-            get;
-            set;
-        }
 
         private Label fPathLbl;
 

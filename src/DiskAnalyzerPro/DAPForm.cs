@@ -14,17 +14,7 @@ namespace DiskAnalyzerPro
         /// and close commands must use the same name.
         /// </summary>
         public const string VideoAlias = "myScanVideo";
-        private DAPLibrary.DiskDriveDetails diskDriveDetails;
-        public string selectedPath;
-        public System.Data.DataTable FileExplorerDT;
-        private System.Data.DataTable AllFoldersAndSubFoldersDT;
-        public DiskAnalyzerPro.Forms.frmSettings settingsForm;
-        private System.Threading.ReaderWriterLockSlim ScanLock;
-        public static System.Collections.Generic.List<string> FileExpShownCol;
-        public static System.Collections.Generic.List<string> FoldersSubFoldersShownCol;
         private static int columnHeaderClick;
-        public frmShowTransDialog oShowProgressTrans;
-        public DiskAnalyzerPro.Forms.frmProgressBar progressForm;
         public System.Drawing.PieChart.PieChartControl m_panelDrawing;
         private WaitScreen waitScreen;
         public ASP.UserControls.ucUtilityKit oUtilityKit;
@@ -33,18 +23,9 @@ namespace DiskAnalyzerPro
         public bool isHomeSelected;
         public bool isToolsSelected;
         public static bool b_deleteAfterCompression;
-        private int dpiX;
         public DiskAnalyzerPro.UserControls.MainScreenImage uc_emptyScreenImage;
         public bool bIsMaximized;
-        public string treeViewPrefix;
-        internal System.Timers.Timer oTimerActivationCheck;
-        public bool bSetminimizedToTray;
-        public bool minimizedToTray;
-        private static ImageList _imageList;
-        private static ImageList _imageList_dpi2;
         private bool bAviRunning;
-        private decimal[] _values;
-        private string[] _toolTips;
         private System.ComponentModel.IContainer components;
         private Panel rightPanel;
         private TabPage tabPage1;
@@ -165,8 +146,6 @@ namespace DiskAnalyzerPro
         private cMultiResButton emptyRecycleBinBtn;
         internal cMultiResButton SearchAgainBtn;
         private ContextMenuStrip cmSettings;
-        private NotifyIcon notifyMainApp;
-        public ContextMenuStrip NotifyIconContextMenu;
         private ToolStripMenuItem showToolStripMenuItem;
         private ToolStripSeparator toolStripSeparator1;
         private ToolStripMenuItem exitToolStripMenuItem;
@@ -175,12 +154,6 @@ namespace DiskAnalyzerPro
         private ToolStripMenuItem RefreshToolStripMenuItem;
         private cMultiResButton StartFileSearchBtn;
         private Label driveListLbl;
-        private Label fPathLbl;
-        private Panel footerPanel;
-        private Label fFoldersLbl;
-        private Label fSizeOnDiskLbl;
-        private Label fFilesLbl;
-        private Label fSizeLbl;
         private Panel panel15;
         private Panel statusPanel;
         private cMultiResButton RefreshBtn;
@@ -216,13 +189,6 @@ namespace DiskAnalyzerPro
         private ToolStripMenuItem viewCustomTypesReportsToolStripMenuItem1;
         private cMultiResButton FilesListBtn;
         private Panel treeviewBtnPanel;
-        private cMultiResButton NoPrefixBtn;
-        private cMultiResButton PrefixPercentBtn;
-        private cMultiResButton PrefixFileCountBtn;
-        private cMultiResButton PrefixFileSizeBtn;
-        private cMultiResButton prefixSizeOnDiskBtn;
-        private cMultiResButton sortBySizeBtn1;
-        private cMultiResButton sortByNameBtn1;
         private PictureBox drarotecLogo;
         private DataGridViewTextBoxColumn Attribute;
         private DataGridViewTextBoxColumn Files_AT;
@@ -244,10 +210,8 @@ namespace DiskAnalyzerPro
         private DataGridViewTextBoxColumn SizeOnDisk_CT;
         private DataGridViewTextBoxColumn SizeInBytes_CTS;
         private DataGridViewTextBoxColumn SizeOnDiskInBytes_CTS;
-        private PictureBox picBoxSplitter;
         private PictureBox pictureBox4;
         private PictureBox pictureBox5;
-        private PictureBox picBoxDriveLine2;
         private PictureBox picBoxDriveLine;
         private DataGridView diskDriveGrid;
         private PictureBox picBoxPanelLine;
@@ -261,7 +225,6 @@ namespace DiskAnalyzerPro
         private TabPage OverviewTab;
         private Panel overviewPanel;
         private Panel overviewGridPanel;
-        private DataGridView overviewGrid;
         private Panel overviewFooterPanel;
         public DataGridView OverviewFilesGrid;
         private LinkLabel browseFolderBtn;
@@ -281,18 +244,10 @@ namespace DiskAnalyzerPro
         private PictureBox picBoxPieChartH2;
         private PictureBox picBoxPieChartH1;
         private PictureBox picBoxLowerGridOverview2;
-        private Label PieSizeLbl;
         private PictureBox picBoxOVU1;
         private PictureBox picBoxOVU3;
         private PictureBox picBoxOVU2;
         public PictureBox picBoxEmptyPieChart;
-        private ToolTip SortBySizeToolTip;
-        private ToolTip SortByNameToolTip;
-        private ToolTip FileSizeToolTip;
-        private ToolTip SizeOnDiskToolTip;
-        private ToolTip FileCountToolTip;
-        private ToolTip FilePercentToolTip;
-        private ToolTip NoPrefixToolTip;
         private DataGridViewTextBoxColumn FileType;
         private DataGridViewTextBoxColumn Extension;
         private DAPForm.DataGridViewProgressColumn Percent;
@@ -385,7 +340,6 @@ namespace DiskAnalyzerPro
         private PictureBox pictureBox34;
         private Panel panel22;
         private Label hintLbl8;
-        private DataGridViewImageColumn Image;
         private DataGridViewTextBoxColumn Name_FE;
         private DAPForm.DataGridViewProgressColumn PercentofParent;
         private DataGridViewTextBoxColumn Size_FE;
@@ -477,6 +431,21 @@ namespace DiskAnalyzerPro
         [SecurityPermission(SecurityAction.Demand, Flags = SecurityPermissionFlag.UnmanagedCode)]
         protected override void WndProc(ref Message pMessage)
         {
+            try
+            {
+                if (pMessage.Msg == cWin32APIs.WM_SHOWFIRSTINSTANCE)
+                {
+                    string uniqueID = string.Empty;
+                    uniqueID=Convert.ToString(cGlobalSettings.GetUserAppDataRegistryValue("SINGLEINSTANCE_ID", string.Empty));
+                    cGlobalSettings.CURRENT_PARAM_LIST = uniqueID.Split('|').ToList();
+                    SingleInstance_OnMessageReceivedEvent(cGlobalSettings.CURRENT_PARAM_LIST.ToArray());
+                    return;
+                }
+            }
+            catch (Exception Ex)
+            {
+                cGlobalSettings.oLogger.WriteLogException("DAPForm.WndProc", Ex,false);
+            }
             WindowMessage windowMessage = (WindowMessage)pMessage.Msg;
             // WParam 32768 is DBT_DEVICEARRIVAL, so only volume arrival broadcasts are handled
             // here; every other device change falls through to the base handler untouched.
@@ -550,10 +519,6 @@ namespace DiskAnalyzerPro
 		
 		
 		
-		private void viewAllFilesFromThisFolderincludingSubfoldersToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            new MiscOps(this).startViewAllFilesinBG();
-        }
 		
 		//open with windows explorer in FE and FOSF 
         private void openWithWindowsExpInFEAndFOSF_Click(object sender, EventArgs e)
@@ -584,22 +549,6 @@ namespace DiskAnalyzerPro
             }
         }
 		
-		private void commandPromptHereToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            if (FileExplorerGrid.SelectedRows.Count == 1)
-            {
-                try
-                {
-                    // /k keeps the console open after the cd runs, and the quotes keep a path with
-                    // spaces as one argument. Errors starting cmd are ignored without a message.
-                    System.Diagnostics.Process.Start("cmd", "/k cd \"" + Convert.ToString(FileExplorerGrid.SelectedRows[0].Cells[5].Value) + "\"");
-                }
-                catch (Exception)
-                {
-
-                }
-            }
-        }
 		
 		//Exit
 		private void exitBtn_Click(object sender, EventArgs e)

@@ -195,25 +195,6 @@ public partial class DAPForm:Form
     {
     }
     
-    protected override void WndProc(ref Message m)
-    {
-        try
-        {
-            if (m.Msg == cWin32APIs.WM_SHOWFIRSTINSTANCE)
-            {
-                string uniqueID = string.Empty;
-                uniqueID=Convert.ToString(cGlobalSettings.GetUserAppDataRegistryValue("SINGLEINSTANCE_ID", string.Empty));
-                cGlobalSettings.CURRENT_PARAM_LIST = uniqueID.Split('|').ToList();
-                SingleInstance_OnMessageReceivedEvent(cGlobalSettings.CURRENT_PARAM_LIST.ToArray());
-                return;
-            }
-        }
-        catch (Exception Ex)
-        {
-            cGlobalSettings.oLogger.WriteLogException("DAPForm.WndProc", Ex,false);
-        }
-        base.WndProc(ref m);
-    }
     
     public void SingleInstance_OnMessageReceivedEvent(string[] sParams)
     {

@@ -112,18 +112,6 @@ namespace DiskAnalyzerPro
             }
         }
         
-        private void FileViewerGrid_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
-        {
-            //For simultabeous opening of more than one file in Windows File Viewer
-            Cursor.Current = Cursors.WaitCursor;
-            this.UseWaitCursor = true;
-            // Opening runs on its own thread so the UI stays responsive while several files are
-            // being launched. The wait cursor set here has to be cleared by the work that runs on
-            // that thread.
-            Thread oThread = new Thread(new ThreadStart(this.delegateOpenEventCall));
-            oThread.Name = "DoubleClick_Open_Thread";
-            oThread.Start();
-        }
 
         private void toolStripButton7_Click(object sender, EventArgs e)
         {

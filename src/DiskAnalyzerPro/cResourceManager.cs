@@ -468,6 +468,14 @@ namespace DiskAnalyzerPro
         }
 
         /// <summary>
+        /// Hidden string by id: the placeholder of the hidden-string stand-in (stubs/hidden).
+        /// </summary>
+        public static string LoadString(int nId)
+        {
+            return PRyNfW6mjuaTGj2S0j.x2e4SAFyXo7xT4t2H1.x18ZyIKtY(nId);
+        }
+
+        /// <summary>
         /// Load string from the loaded string table
         /// </summary>
         public static string LoadString(string sKey)

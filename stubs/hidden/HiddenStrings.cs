@@ -1,0 +1,42 @@
+// Stand-in for the obfuscator's string table (x2e4SAFyXo7xT4t2H1.x18ZyIKtY) and its runtime hook.
+// It decodes nothing: every id gives the placeholder "hs" + id, a pure function of the id,
+// non-empty and made of lower-case letters and digits only. All integer-keyed hidden-string
+// helpers of the program hand their id to Placeholder, so equal ids give equal strings.
+
+namespace PRyNfW6mjuaTGj2S0j
+{
+    public static class x2e4SAFyXo7xT4t2H1
+    {
+        public static string x18ZyIKtY(int id)
+        {
+            return Placeholder(id);
+        }
+
+        public static string Placeholder(long id)
+        {
+            return "hs" + (id < 0 ? "m" + (-id) : id.ToString());
+        }
+    }
+}
+
+namespace LOES243EbYKmKmg9PG
+{
+    // Stand-in for the obfuscator's start-up hook: does nothing, never throws.
+    public static class GnrIWmdSCJyrvlrpKd
+    {
+        public static void Kuit4MmzWnH8H()
+        {
+        }
+    }
+}
+
+// Namespaces that PCScanner.cs only imports.
+namespace kuKI3FjPOLReN1WdKD
+{
+    internal static class Empty { }
+}
+
+namespace uXx2fcStBV7rFDYwFD
+{
+    internal static class Empty { }
+}
