@@ -9,7 +9,6 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using DAPLibrary.Properties;
 using DAPLibrary.Utilities;
 using DiskAnalyzerPro;
 using Microsoft.VisualBasic.FileIO;

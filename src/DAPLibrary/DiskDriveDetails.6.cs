@@ -205,7 +205,7 @@ namespace DAPLibrary {
                 uint sectorsPerCluster, bytesPerSector, freeClusters, totalClusters, clusterSize;
 
                 DriveInfo[] d = DriveInfo.GetDrives();
-                DirectoryInfo systemDR = new DirectoryInfo(Environment.SystemDirectory);
+                DirectoryInfo systemDR = new DirectoryInfo(Environment.SystemDirectory + "/"); // empty under Mono: the root "/"
 
                 string systemRoot = systemDR.Root.ToString();
 

@@ -87,7 +87,7 @@ namespace DAPLibrary
                 oTable.Columns.Add("DriveFree", typeof(string));
                 oTable.Columns.Add("DriveIcon", typeof(Bitmap));
 
-                DirectoryInfo windowsDInfo = new DirectoryInfo(Environment.SystemDirectory);
+                DirectoryInfo windowsDInfo = new DirectoryInfo(Environment.SystemDirectory + "/"); // empty under Mono: the root "/"
                 string windowsDriveName = windowsDInfo.Root.ToString();
 
                 foreach (DriveInfo drive in drives)
@@ -181,7 +181,7 @@ namespace DAPLibrary
                 oTable.Columns.Add("DriveFree", typeof(string));
                 oTable.Columns.Add("DriveIcon", typeof(Bitmap));
 
-                DirectoryInfo windowsDInfo = new DirectoryInfo(Environment.SystemDirectory);
+                DirectoryInfo windowsDInfo = new DirectoryInfo(Environment.SystemDirectory + "/"); // empty under Mono: the root "/"
                 string windowsDriveName = windowsDInfo.Root.ToString();
  
                 foreach (DriveInfo drive in drives)

@@ -70,7 +70,7 @@ namespace DiskAnalyzerPro
             }
             catch (Exception ex)
             {
-                DAPLibrary.cGlobalSettings.oLogger.WriteLogException(ERRORMSG_REMOVERPT, ex, false);
+                cGlobalSettings.oLogger.WriteLogException(ERRORMSG_REMOVERPT, ex, false);
             }
         }
 
@@ -130,7 +130,7 @@ namespace DiskAnalyzerPro
             }
             catch (Exception ex)
             {
-                DAPLibrary.cGlobalSettings.oLogger.WriteLogException(ERRORMSG_DISABLEITEMS, ex, false);
+                cGlobalSettings.oLogger.WriteLogException(ERRORMSG_DISABLEITEMS, ex, false);
             }
         }
 
@@ -229,7 +229,7 @@ namespace DiskAnalyzerPro
             }
             catch (Exception ex)
             {
-                DAPLibrary.cGlobalSettings.oLogger.WriteLogException(ERRORMSG_CLEARALL, ex, false);
+                cGlobalSettings.oLogger.WriteLogException(ERRORMSG_CLEARALL, ex, false);
             }
         }
 
@@ -258,7 +258,7 @@ namespace DiskAnalyzerPro
             }
             catch (Exception ex)
             {
-                DAPLibrary.cGlobalSettings.oLogger.WriteLogException(ERRORMSG_CLEARALLLIST, ex, false);
+                cGlobalSettings.oLogger.WriteLogException(ERRORMSG_CLEARALLLIST, ex, false);
             }
         }
 
@@ -288,11 +288,11 @@ namespace DiskAnalyzerPro
                 // attribute string contains the word "System".
                 if (folderInfo.attributes.Contains(System.IO.FileAttributes.System.ToString()))
                 {
-                    MessageBox.Show(cResourceManager.LoadString(SystemCriticalMessage), DAPLibrary.cGlobalSettings.GetProductNameFromDesc(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(cResourceManager.LoadString(SystemCriticalMessage), cGlobalSettings.GetProductNameFromDesc(), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
 
-                DialogResult msgBoxresult = MessageBox.Show(cResourceManager.LoadString(DeleteFolderMessage), DAPLibrary.cGlobalSettings.GetProductNameFromDesc(), MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+                DialogResult msgBoxresult = MessageBox.Show(cResourceManager.LoadString(DeleteFolderMessage), cGlobalSettings.GetProductNameFromDesc(), MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                 if (msgBoxresult == DialogResult.Yes)
                 {
                     // With OnlyErrorDialogs the shell shows no progress or confirmation dialog,
@@ -311,12 +311,12 @@ namespace DiskAnalyzerPro
             }
             catch (IOException ioEx)
             {
-                MessageBox.Show(ioEx.Message, DAPLibrary.cGlobalSettings.GetProductNameFromDesc(), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                DAPLibrary.cGlobalSettings.oLogger.WriteLogException("Exception in Delete MenuItem", ioEx, false);
+                MessageBox.Show(ioEx.Message, cGlobalSettings.GetProductNameFromDesc(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                cGlobalSettings.oLogger.WriteLogException("Exception in Delete MenuItem", ioEx, false);
             }
             catch (Exception ex)
             {
-                DAPLibrary.cGlobalSettings.oLogger.WriteLogException("Exception in Delete MenuItem", ex, false);
+                cGlobalSettings.oLogger.WriteLogException("Exception in Delete MenuItem", ex, false);
             }
 
             finally
@@ -357,7 +357,7 @@ namespace DiskAnalyzerPro
             }
             catch (Exception ex)
             {
-                DAPLibrary.cGlobalSettings.oLogger.WriteLogException("Exception in updateFileExplorerGrid function", ex, false);
+                cGlobalSettings.oLogger.WriteLogException("Exception in updateFileExplorerGrid function", ex, false);
             }
         }
 
@@ -381,7 +381,7 @@ namespace DiskAnalyzerPro
             }
             catch (Exception ex)
             {
-                DAPLibrary.cGlobalSettings.oLogger.WriteLogException(ERRORMSG_TREEMENUITEM, ex, false);
+                cGlobalSettings.oLogger.WriteLogException(ERRORMSG_TREEMENUITEM, ex, false);
             }
         }
 
@@ -405,7 +405,7 @@ namespace DiskAnalyzerPro
                 fileViewerObj.startSearchPath_FV = selectedPath;
                 fileViewerObj.FVHeaderLabel.Text = cResourceManager.LoadString(DuplicateFileNames);
                 fileViewerObj.StartPosition = FormStartPosition.CenterParent;
-                DataTable dt = diskDriveDetails.GetDuplicateFiles(DAPLibrary.cConstants.c_COL_FILE_NAME);
+                DataTable dt = diskDriveDetails.GetDuplicateFiles(cConstants.c_COL_FILE_NAME);
                 if (dt.Rows.Count > 0)
                 {
                     fileViewerObj.fileViewerDt = dt;
@@ -421,13 +421,13 @@ namespace DiskAnalyzerPro
                 }
                 else
                 {
-                    MessageBox.Show(cResourceManager.LoadString(NoDuplicatesMessage), DAPLibrary.cGlobalSettings.GetProductNameFromDesc(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(cResourceManager.LoadString(NoDuplicatesMessage), cGlobalSettings.GetProductNameFromDesc(), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 fileViewerObj = null;
             }
             catch (Exception ex)
             {
-                DAPLibrary.cGlobalSettings.oLogger.WriteLogException(ERRORMSG_TREEMENUITEM, ex, false);
+                cGlobalSettings.oLogger.WriteLogException(ERRORMSG_TREEMENUITEM, ex, false);
             }
 
         }
@@ -447,7 +447,7 @@ namespace DiskAnalyzerPro
                 fileViewerObj1.startSearchPath_FV = selectedPath;
                 fileViewerObj1.FVHeaderLabel.Text = cResourceManager.LoadString(DuplicateFileNamesAndSizes);
                 fileViewerObj1.StartPosition = FormStartPosition.CenterParent;
-                DataTable dt1 = diskDriveDetails.GetDuplicateFiles(DAPLibrary.cConstants.c_COL_FILE_FullSIZE);
+                DataTable dt1 = diskDriveDetails.GetDuplicateFiles(cConstants.c_COL_FILE_FullSIZE);
                 if (dt1.Rows.Count > 0)
                 {
                     fileViewerObj1.fileViewerDt = dt1;
@@ -459,13 +459,13 @@ namespace DiskAnalyzerPro
                 }
                 else
                 {
-                    MessageBox.Show(cResourceManager.LoadString(NoDuplicatesMessage), DAPLibrary.cGlobalSettings.GetProductNameFromDesc(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(cResourceManager.LoadString(NoDuplicatesMessage), cGlobalSettings.GetProductNameFromDesc(), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 fileViewerObj1 = null;
             }
             catch (Exception ex)
             {
-                DAPLibrary.cGlobalSettings.oLogger.WriteLogException(ERRORMSG_TREEMENUITEM, ex, false);
+                cGlobalSettings.oLogger.WriteLogException(ERRORMSG_TREEMENUITEM, ex, false);
             }
 
         }
@@ -485,7 +485,7 @@ namespace DiskAnalyzerPro
                 fileViewerObj2.startSearchPath_FV = selectedPath;
                 fileViewerObj2.FVHeaderLabel.Text = cResourceManager.LoadString(DuplicateFileNamesAndDates);
                 fileViewerObj2.StartPosition = FormStartPosition.CenterParent;
-                DataTable dt2 = diskDriveDetails.GetDuplicateFiles(DAPLibrary.cConstants.c_COL_FILE_DATETIME);
+                DataTable dt2 = diskDriveDetails.GetDuplicateFiles(cConstants.c_COL_FILE_DATETIME);
                 if (dt2.Rows.Count > 0)
                 {
                     fileViewerObj2.fileViewerDt = dt2;
@@ -497,13 +497,13 @@ namespace DiskAnalyzerPro
                 }
                 else
                 {
-                    MessageBox.Show(cResourceManager.LoadString(NoDuplicatesMessage), DAPLibrary.cGlobalSettings.GetProductNameFromDesc(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(cResourceManager.LoadString(NoDuplicatesMessage), cGlobalSettings.GetProductNameFromDesc(), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 fileViewerObj2 = null;
             }
             catch (Exception ex)
             {
-                DAPLibrary.cGlobalSettings.oLogger.WriteLogException(ERRORMSG_TREEMENUITEM, ex, false);
+                cGlobalSettings.oLogger.WriteLogException(ERRORMSG_TREEMENUITEM, ex, false);
             }
 
         }
@@ -546,7 +546,7 @@ namespace DiskAnalyzerPro
             
             catch (Exception ex)
             {
-                DAPLibrary.cGlobalSettings.oLogger.WriteLogException(ERRORMSG_SORTNAME, ex, false);
+                cGlobalSettings.oLogger.WriteLogException(ERRORMSG_SORTNAME, ex, false);
             }
         }
 
@@ -576,7 +576,7 @@ namespace DiskAnalyzerPro
             }
             catch (Exception ex)
             {
-                DAPLibrary.cGlobalSettings.oLogger.WriteLogException(ERRORMSG_SORTSIZE, ex, false);
+                cGlobalSettings.oLogger.WriteLogException(ERRORMSG_SORTSIZE, ex, false);
             }
         }
 
@@ -619,7 +619,7 @@ namespace DiskAnalyzerPro
             }
             catch (Exception ex)
             {
-                DAPLibrary.cGlobalSettings.oLogger.WriteLogException(ERRORMSG_EDITTREEFILESIZE, ex, false);
+                cGlobalSettings.oLogger.WriteLogException(ERRORMSG_EDITTREEFILESIZE, ex, false);
             }
         }
 
@@ -656,7 +656,7 @@ namespace DiskAnalyzerPro
             }
             catch (Exception ex)
             {
-                DAPLibrary.cGlobalSettings.oLogger.WriteLogException(ERRORMSG_PREFIXBTN, ex, false);
+                cGlobalSettings.oLogger.WriteLogException(ERRORMSG_PREFIXBTN, ex, false);
             }
         }
 
@@ -688,7 +688,7 @@ namespace DiskAnalyzerPro
             }
             catch (Exception ex)
             {
-                DAPLibrary.cGlobalSettings.oLogger.WriteLogException(ERRORMSG_EDITFILESIZEONDISK, ex, false);
+                cGlobalSettings.oLogger.WriteLogException(ERRORMSG_EDITFILESIZEONDISK, ex, false);
             }
         }
 
@@ -722,7 +722,7 @@ namespace DiskAnalyzerPro
             }
             catch (Exception ex)
             {
-                DAPLibrary.cGlobalSettings.oLogger.WriteLogException(ERRORMSG_PREFIXSIZEONDISKBTN, ex, false);
+                cGlobalSettings.oLogger.WriteLogException(ERRORMSG_PREFIXSIZEONDISKBTN, ex, false);
             }
         }
 
@@ -755,7 +755,7 @@ namespace DiskAnalyzerPro
             }
             catch (Exception ex)
             {
-                DAPLibrary.cGlobalSettings.oLogger.WriteLogException(ERRORMSG_EDITTREEFILECOUNT, ex, false);
+                cGlobalSettings.oLogger.WriteLogException(ERRORMSG_EDITTREEFILECOUNT, ex, false);
             }
         }
 
@@ -789,7 +789,7 @@ namespace DiskAnalyzerPro
             }
             catch (Exception ex)
             {
-                DAPLibrary.cGlobalSettings.oLogger.WriteLogException(ERRORMSG_PREFIXCOUNTBTN, ex, false);
+                cGlobalSettings.oLogger.WriteLogException(ERRORMSG_PREFIXCOUNTBTN, ex, false);
             }
         }
 
@@ -827,7 +827,7 @@ namespace DiskAnalyzerPro
             }
             catch (Exception ex)
             {
-                DAPLibrary.cGlobalSettings.oLogger.WriteLogException(ERRORMSG_EDITTREEPERCENT, ex, false);
+                cGlobalSettings.oLogger.WriteLogException(ERRORMSG_EDITTREEPERCENT, ex, false);
             }
         }
 

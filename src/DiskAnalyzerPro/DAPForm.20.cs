@@ -298,6 +298,8 @@ namespace DiskAnalyzerPro
             this.prefixSizeOnDiskBtn = new cMultiResButton();
             this.treeViewPanel = new Panel();
             this.AviPictureBox = new PictureBox();
+            this.avi1 = new Avi();
+            this.RecycleBinDetails = new DiskAnalyzerPro.UserControls.ucRecycleBinDetails();
             this.EmptyScreenPanel = new TreeView();
             this.treeView1 = new TreeView();
             this.label1 = new Label();

@@ -36,7 +36,7 @@ namespace DiskAnalyzerPro
 			System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle9 = new System.Windows.Forms.DataGridViewCellStyle();
 			System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle10 = new System.Windows.Forms.DataGridViewCellStyle();
 			System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle11 = new System.Windows.Forms.DataGridViewCellStyle();
-			this.picBoxLowerGridOverview.BackgroundImage = global::DiskAnalyzerPro.Resources.vertical_line;
+			this.picBoxLowerGridOverview.BackgroundImage = global::DiskAnalyzerPro.Properties.Resources.vertical_line;
             this.picBoxLowerGridOverview.Location = new System.Drawing.Point(0, 0);
 			this.picBoxLowerGridOverview.Name = "picBoxLowerGridOverview";
 			this.picBoxLowerGridOverview.Size = new System.Drawing.Size(882, 1);
@@ -175,7 +175,7 @@ namespace DiskAnalyzerPro
             // picBoxOV_U_H1
             // 
             this.picBoxOV_U_H1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)); 			
-			this.picBoxOV_U_H1.BackgroundImage = global::DiskAnalyzerPro.Resources.horizontal_line;
+			this.picBoxOV_U_H1.BackgroundImage = global::DiskAnalyzerPro.Properties.Resources.horizontal_line;
             this.picBoxOV_U_H1.Location = new System.Drawing.Point(0, 0);
             this.picBoxOV_U_H1.Name = "picBoxOV_U_H1";
             this.picBoxOV_U_H1.Size = new System.Drawing.Size(532, 1);
@@ -185,7 +185,7 @@ namespace DiskAnalyzerPro
             // picBoxOVU3
             // 
             this.picBoxOVU3.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.picBoxOVU3.BackgroundImage = global::DiskAnalyzerPro.Resources.vertical_line;
+			this.picBoxOVU3.BackgroundImage = global::DiskAnalyzerPro.Properties.Resources.vertical_line;
             this.picBoxOVU3.Location = new System.Drawing.Point(531, 0);
             this.picBoxOVU3.Name = "picBoxOVU3";
             this.picBoxOVU3.Size = new System.Drawing.Size(1, 200);
@@ -194,7 +194,7 @@ namespace DiskAnalyzerPro
             // 
             // picBoxOVU2
             // 
-			this.picBoxOVU2.BackgroundImage = global::DiskAnalyzerPro.Resources.vertical_line;
+			this.picBoxOVU2.BackgroundImage = global::DiskAnalyzerPro.Properties.Resources.vertical_line;
             this.picBoxOVU2.Location = new System.Drawing.Point(0, 0);
             this.picBoxOVU2.Name = "picBoxOVU2";
             this.picBoxOVU2.Size = new System.Drawing.Size(1, 200);
@@ -204,7 +204,7 @@ namespace DiskAnalyzerPro
             // picBoxOVU1
             // 
             this.picBoxOVU1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)); 			
-			this.picBoxOVU1.BackgroundImage = global::DiskAnalyzerPro.Resources.horizontal_line;
+			this.picBoxOVU1.BackgroundImage = global::DiskAnalyzerPro.Properties.Resources.horizontal_line;
             this.picBoxOVU1.Location = new System.Drawing.Point(0, 199);
             this.picBoxOVU1.Name = "picBoxOVU1";
             this.picBoxOVU1.Size = new System.Drawing.Size(532, 1);
@@ -357,7 +357,7 @@ namespace DiskAnalyzerPro
 			this.copyBtn.DialogResult = System.Windows.Forms.DialogResult.None;
             this.copyBtn.DisabledFont = null;
 			this.copyBtn.DisabledForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(75)))), ((int)(((byte)(75)))), ((int)(((byte)(75)))));
-			this.copyBtn.DisabledIcon = global::DiskAnalyzerPro.Resources.CopyIconDisabled;
+			this.copyBtn.DisabledIcon = global::DiskAnalyzerPro.Properties.Resources.CopyIconDisabled;
             this.copyBtn.DownFont = null;
             this.copyBtn.DownForeColor = System.Drawing.Color.Empty;
             this.copyBtn.DownIcon = null;
@@ -370,15 +370,15 @@ namespace DiskAnalyzerPro
             this.copyBtn.IconLeft = 2F;
             this.copyBtn.IconTop = 0F;
             this.copyBtn.ImageContainsDisableImage = true;
-			this.copyBtn.LeftImage = global::DiskAnalyzerPro.Resources.CopyIcon;
+			this.copyBtn.LeftImage = global::DiskAnalyzerPro.Properties.Resources.CopyIcon;
 			this.copyBtn.Location = new System.Drawing.Point(250, 7);
-			this.copyBtn.MiddleImage = global::DiskAnalyzerPro.Resources.CopyIcon;
+			this.copyBtn.MiddleImage = global::DiskAnalyzerPro.Properties.Resources.CopyIcon;
 			this.copyBtn.MinimumFontSize = 7F;
 			this.copyBtn.Name = "copyBtn";
 			this.copyBtn.NormalFont = null;
 			this.copyBtn.NormalForeColor = System.Drawing.Color.Empty;
-			this.copyBtn.NormalIcon = global::DiskAnalyzerPro.Resources.CopyIcon;
-			this.copyBtn.RightImage = global::DiskAnalyzerPro.Resources.CopyIcon;
+			this.copyBtn.NormalIcon = global::DiskAnalyzerPro.Properties.Resources.CopyIcon;
+			this.copyBtn.RightImage = global::DiskAnalyzerPro.Properties.Resources.CopyIcon;
 			this.copyBtn.Size = new System.Drawing.Size(58, 26);
 			this.copyBtn.TabIndex = 24;
 			this.copyBtn.TabStop = false;
@@ -398,7 +398,7 @@ namespace DiskAnalyzerPro
 			this.moveBtn.DialogResult = System.Windows.Forms.DialogResult.None;
             this.moveBtn.DisabledFont = null;
 			this.moveBtn.DisabledForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(75)))), ((int)(((byte)(75)))), ((int)(((byte)(75)))));
-			this.moveBtn.DisabledIcon = global::DiskAnalyzerPro.Resources.moveIconDisabled;
+			this.moveBtn.DisabledIcon = global::DiskAnalyzerPro.Properties.Resources.moveIconDisabled;
             this.moveBtn.DownFont = null;
             this.moveBtn.DownForeColor = System.Drawing.Color.Empty;
             this.moveBtn.DownIcon = null;
@@ -411,15 +411,15 @@ namespace DiskAnalyzerPro
             this.moveBtn.IconLeft = 2F;
             this.moveBtn.IconTop = 0F;
             this.moveBtn.ImageContainsDisableImage = true;
-			this.moveBtn.LeftImage = global::DiskAnalyzerPro.Resources.moveIcon;
+			this.moveBtn.LeftImage = global::DiskAnalyzerPro.Properties.Resources.moveIcon;
 			this.moveBtn.Location = new System.Drawing.Point(314, 7);
-			this.moveBtn.MiddleImage = global::DiskAnalyzerPro.Resources.moveIcon;
+			this.moveBtn.MiddleImage = global::DiskAnalyzerPro.Properties.Resources.moveIcon;
 			this.moveBtn.MinimumFontSize = 7F;
 			this.moveBtn.Name = "moveBtn";
 			this.moveBtn.NormalFont = null;
 			this.moveBtn.NormalForeColor = System.Drawing.Color.Empty;
-			this.moveBtn.NormalIcon = global::DiskAnalyzerPro.Resources.moveIcon;
-			this.moveBtn.RightImage = global::DiskAnalyzerPro.Resources.moveIcon;
+			this.moveBtn.NormalIcon = global::DiskAnalyzerPro.Properties.Resources.moveIcon;
+			this.moveBtn.RightImage = global::DiskAnalyzerPro.Properties.Resources.moveIcon;
 			this.moveBtn.Size = new System.Drawing.Size(58, 26);
 			this.moveBtn.TabIndex = 23;
 			this.moveBtn.TabStop = false;
@@ -439,7 +439,7 @@ namespace DiskAnalyzerPro
 			this.deleteBtn.DialogResult = System.Windows.Forms.DialogResult.None;
             this.deleteBtn.DisabledFont = null;
 			this.deleteBtn.DisabledForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(75)))), ((int)(((byte)(75)))), ((int)(((byte)(75)))));
-			this.deleteBtn.DisabledIcon = global::DiskAnalyzerPro.Resources.deleteIconDisabled;
+			this.deleteBtn.DisabledIcon = global::DiskAnalyzerPro.Properties.Resources.deleteIconDisabled;
             this.deleteBtn.DownFont = null;
             this.deleteBtn.DownForeColor = System.Drawing.Color.Empty;
             this.deleteBtn.DownIcon = null;
@@ -452,15 +452,15 @@ namespace DiskAnalyzerPro
             this.deleteBtn.IconLeft = 2F;
             this.deleteBtn.IconTop = 0F;
             this.deleteBtn.ImageContainsDisableImage = true;
-			this.deleteBtn.LeftImage = global::DiskAnalyzerPro.Resources.deleteIcon;
+			this.deleteBtn.LeftImage = global::DiskAnalyzerPro.Properties.Resources.deleteIcon;
 			this.deleteBtn.Location = new System.Drawing.Point(184, 7);
-			this.deleteBtn.MiddleImage = global::DiskAnalyzerPro.Resources.deleteIcon;
+			this.deleteBtn.MiddleImage = global::DiskAnalyzerPro.Properties.Resources.deleteIcon;
 			this.deleteBtn.MinimumFontSize = 7F;
 			this.deleteBtn.Name = "deleteBtn";
 			this.deleteBtn.NormalFont = null;
 			this.deleteBtn.NormalForeColor = System.Drawing.Color.Empty;
-			this.deleteBtn.NormalIcon = global::DiskAnalyzerPro.Resources.deleteIcon;
-			this.deleteBtn.RightImage = global::DiskAnalyzerPro.Resources.deleteIcon;
+			this.deleteBtn.NormalIcon = global::DiskAnalyzerPro.Properties.Resources.deleteIcon;
+			this.deleteBtn.RightImage = global::DiskAnalyzerPro.Properties.Resources.deleteIcon;
 			this.deleteBtn.Size = new System.Drawing.Size(60, 26);
 			this.deleteBtn.TabIndex = 21;
 			this.deleteBtn.TabStop = false;
@@ -480,7 +480,7 @@ namespace DiskAnalyzerPro
 			this.clearSelection.DialogResult = System.Windows.Forms.DialogResult.None;
 			this.clearSelection.DisabledFont = null;
 			this.clearSelection.DisabledForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(75)))), ((int)(((byte)(75)))), ((int)(((byte)(75)))));
-			this.clearSelection.DisabledIcon = global::DiskAnalyzerPro.Resources.ClearBtn_deactivate;
+			this.clearSelection.DisabledIcon = global::DiskAnalyzerPro.Properties.Resources.ClearBtn_deactivate;
             this.clearSelection.DownFont = null;
             this.clearSelection.DownForeColor = System.Drawing.Color.Empty;
             this.clearSelection.DownIcon = null;
@@ -493,15 +493,15 @@ namespace DiskAnalyzerPro
             this.clearSelection.IconLeft = 2F;
             this.clearSelection.IconTop = 0F;
             this.clearSelection.ImageContainsDisableImage = true;
-			this.clearSelection.LeftImage = global::DiskAnalyzerPro.Resources.ClearBtn_norm_f;
+			this.clearSelection.LeftImage = global::DiskAnalyzerPro.Properties.Resources.ClearBtn_norm_f;
 			this.clearSelection.Location = new System.Drawing.Point(91, 7);
-			this.clearSelection.MiddleImage = global::DiskAnalyzerPro.Resources.ClearBtn_norm_f;
+			this.clearSelection.MiddleImage = global::DiskAnalyzerPro.Properties.Resources.ClearBtn_norm_f;
 			this.clearSelection.MinimumFontSize = 7F;
 			this.clearSelection.Name = "clearSelection";
 			this.clearSelection.NormalFont = null;
 			this.clearSelection.NormalForeColor = System.Drawing.Color.Empty;
-			this.clearSelection.NormalIcon = global::DiskAnalyzerPro.Resources.ClearBtn_norm_f;
-			this.clearSelection.RightImage = global::DiskAnalyzerPro.Resources.ClearBtn_norm_f;
+			this.clearSelection.NormalIcon = global::DiskAnalyzerPro.Properties.Resources.ClearBtn_norm_f;
+			this.clearSelection.RightImage = global::DiskAnalyzerPro.Properties.Resources.ClearBtn_norm_f;
 			this.clearSelection.Size = new System.Drawing.Size(87, 26);
 			this.clearSelection.TabIndex = 20;
 			this.clearSelection.TabStop = false;
@@ -521,7 +521,7 @@ namespace DiskAnalyzerPro
 			this.zipBtn.DialogResult = System.Windows.Forms.DialogResult.None;
 			this.zipBtn.DisabledFont = null;
 			this.zipBtn.DisabledForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(75)))), ((int)(((byte)(75)))), ((int)(((byte)(75)))));
-			this.zipBtn.DisabledIcon = global::DiskAnalyzerPro.Resources.MiscActions_deactivate;
+			this.zipBtn.DisabledIcon = global::DiskAnalyzerPro.Properties.Resources.MiscActions_deactivate;
             this.zipBtn.DownFont = null;
             this.zipBtn.DownForeColor = System.Drawing.Color.Empty;
             this.zipBtn.DownIcon = null;
@@ -534,15 +534,15 @@ namespace DiskAnalyzerPro
             this.zipBtn.IconLeft = 2F;
             this.zipBtn.IconTop = 0F;
             this.zipBtn.ImageContainsDisableImage = true;
-			this.zipBtn.LeftImage = global::DiskAnalyzerPro.Resources.MiscActions_norm;
+			this.zipBtn.LeftImage = global::DiskAnalyzerPro.Properties.Resources.MiscActions_norm;
 			this.zipBtn.Location = new System.Drawing.Point(379, 7);
-			this.zipBtn.MiddleImage = global::DiskAnalyzerPro.Resources.MiscActions_norm;
+			this.zipBtn.MiddleImage = global::DiskAnalyzerPro.Properties.Resources.MiscActions_norm;
 			this.zipBtn.MinimumFontSize = 7F;
 			this.zipBtn.Name = "zipBtn";
 			this.zipBtn.NormalFont = null;
 			this.zipBtn.NormalForeColor = System.Drawing.Color.Empty;
-			this.zipBtn.NormalIcon = global::DiskAnalyzerPro.Resources.MiscActions_norm;
-			this.zipBtn.RightImage = global::DiskAnalyzerPro.Resources.MiscActions_norm;
+			this.zipBtn.NormalIcon = global::DiskAnalyzerPro.Properties.Resources.MiscActions_norm;
+			this.zipBtn.RightImage = global::DiskAnalyzerPro.Properties.Resources.MiscActions_norm;
 			this.zipBtn.Size = new System.Drawing.Size(49, 26);
 			this.zipBtn.TabIndex = 19;
 			this.zipBtn.TabStop = false;
@@ -562,7 +562,7 @@ namespace DiskAnalyzerPro
 			this.SelectAllBtn.DialogResult = System.Windows.Forms.DialogResult.None;
 			this.SelectAllBtn.DisabledFont = null;
 			this.SelectAllBtn.DisabledForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(75)))), ((int)(((byte)(75)))), ((int)(((byte)(75)))));
-			this.SelectAllBtn.DisabledIcon = global::DiskAnalyzerPro.Resources.selectAllBtn_deactivate;
+			this.SelectAllBtn.DisabledIcon = global::DiskAnalyzerPro.Properties.Resources.selectAllBtn_deactivate;
             this.SelectAllBtn.DownFont = null;
             this.SelectAllBtn.DownForeColor = System.Drawing.Color.Empty;
             this.SelectAllBtn.DownIcon = null;
@@ -575,15 +575,15 @@ namespace DiskAnalyzerPro
             this.SelectAllBtn.IconLeft = 2F;
             this.SelectAllBtn.IconTop = 0F;
             this.SelectAllBtn.ImageContainsDisableImage = true;
-			this.SelectAllBtn.LeftImage = global::DiskAnalyzerPro.Resources.selectAllBtn_norm_f;
+			this.SelectAllBtn.LeftImage = global::DiskAnalyzerPro.Properties.Resources.selectAllBtn_norm_f;
 			this.SelectAllBtn.Location = new System.Drawing.Point(10, 7);
-			this.SelectAllBtn.MiddleImage = global::DiskAnalyzerPro.Resources.selectAllBtn_norm_f;
+			this.SelectAllBtn.MiddleImage = global::DiskAnalyzerPro.Properties.Resources.selectAllBtn_norm_f;
 			this.SelectAllBtn.MinimumFontSize = 7F;
 			this.SelectAllBtn.Name = "SelectAllBtn";
 			this.SelectAllBtn.NormalFont = null;
 			this.SelectAllBtn.NormalForeColor = System.Drawing.Color.Empty;
-			this.SelectAllBtn.NormalIcon = global::DiskAnalyzerPro.Resources.selectAllBtn_norm_f;
-			this.SelectAllBtn.RightImage = global::DiskAnalyzerPro.Resources.selectAllBtn_norm_f;
+			this.SelectAllBtn.NormalIcon = global::DiskAnalyzerPro.Properties.Resources.selectAllBtn_norm_f;
+			this.SelectAllBtn.RightImage = global::DiskAnalyzerPro.Properties.Resources.selectAllBtn_norm_f;
 			this.SelectAllBtn.Size = new System.Drawing.Size(75, 26);
 			this.SelectAllBtn.TabIndex = 18;
 			this.SelectAllBtn.TabStop = false;
@@ -600,7 +600,7 @@ namespace DiskAnalyzerPro
             // pictureBox3
             // 
             this.pictureBox3.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.pictureBox3.BackgroundImage = global::DiskAnalyzerPro.Resources.TabMenu_Topage_endImage;
+			this.pictureBox3.BackgroundImage = global::DiskAnalyzerPro.Properties.Resources.TabMenu_Topage_endImage;
 			this.pictureBox3.Location = new System.Drawing.Point(881, 4);
 			this.pictureBox3.Name = "pictureBox3";
 			this.pictureBox3.Size = new System.Drawing.Size(5, 31);
@@ -610,7 +610,7 @@ namespace DiskAnalyzerPro
 			// pictureBox2
 			// 
 			this.pictureBox2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.pictureBox2.Image = global::DiskAnalyzerPro.Resources._12_2_10;
+			this.pictureBox2.Image = global::DiskAnalyzerPro.Properties.Resources._12_2_10;
 			this.pictureBox2.Location = new System.Drawing.Point(487, 4);
 			this.pictureBox2.Name = "pictureBox2";
 			this.pictureBox2.Size = new System.Drawing.Size(5, 31);
@@ -620,7 +620,7 @@ namespace DiskAnalyzerPro
 			// FEViewPanel
 			// 
 			this.FEViewPanel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.FEViewPanel.BackgroundImage = global::DiskAnalyzerPro.Resources.TabMenu_Tabactive_inner;
+			this.FEViewPanel.BackgroundImage = global::DiskAnalyzerPro.Properties.Resources.TabMenu_Tabactive_inner;
 			this.FEViewPanel.Controls.Add(this.label2);
 			this.FEViewPanel.Controls.Add(this.FoldersRadBtn);
 			this.FEViewPanel.Controls.Add(this.FileRadBtn);

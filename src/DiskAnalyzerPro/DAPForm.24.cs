@@ -502,7 +502,7 @@ namespace DiskAnalyzerPro
         private void ShowMessageBox_Sth()
         {
             
-            DiskAnalyzerPro.Forms.frmUpdator oUpdatorScreen = new DiskAnalyzerPro.Forms.frmUpdator();
+            DiskAnalyzerPro.frmUpdator oUpdatorScreen = new DiskAnalyzerPro.frmUpdator();
             Progress_Show(oUpdatorScreen, true);
             Progress_Close(oUpdatorScreen);
             

@@ -69,7 +69,7 @@ namespace DiskAnalyzerPro
                  FolderInfoSerializableList fInfoList_S = DeSerializeObject<FolderInfoSerializableList>(filename.ToString());
                  this.Invoke((MethodInvoker)delegate
                  {
-                     foreach (FolderInfoSerializable rootInfo_S in fInfoList_S.folderInfoSerializableList)
+                     foreach (FolderInfoSerializable rootInfo_S in fInfoList_S.folderInfoSerList)
                      {
                          FolderInfo rootInfo = DeSerializeFolderInfoSerailizable(rootInfo_S);
                          TreeNode rootNode = new TreeNode(rootInfo.name);
@@ -130,7 +130,7 @@ namespace DiskAnalyzerPro
         {
             // This reads the list stored in fInfoList_S by the async reader rather than parsing
             // the file named by filename.
-            foreach (FolderInfoSerializable rootInfo_S in fInfoList_S.folderInfoSerializableList)
+            foreach (FolderInfoSerializable rootInfo_S in fInfoList_S.folderInfoSerList)
             {
                 FolderInfo rootInfo = DeSerializeFolderInfoSerailizable(rootInfo_S);
                 TreeNode rootNode = new TreeNode(rootInfo.name);
@@ -180,7 +180,7 @@ namespace DiskAnalyzerPro
             try
             {
                 fInfoList_S = DeSerializeObject<FolderInfoSerializableList>(filename.ToString());
-                foreach (FolderInfoSerializable rootInfo_S in fInfoList_S.folderInfoSerializableList)
+                foreach (FolderInfoSerializable rootInfo_S in fInfoList_S.folderInfoSerList)
                 {
                     FolderInfo rootInfo = DeSerializeFolderInfoSerailizable(rootInfo_S);
                     // The node is created inside the UI-thread call, and the child loop below
@@ -292,7 +292,6 @@ namespace DiskAnalyzerPro
             int rootNodeCount = this.tree.Nodes.Count;
             cFileAction oFileAction = new cFileAction();
 
-            cGlobalSettings oSettingsFolder = new cGlobalSettings();
 
             for (int i = 0; i < rootNodeCount; i++)
             {
@@ -470,7 +469,7 @@ namespace DiskAnalyzerPro
 
     public static class ControlExtensioncs
     {
-        public static void SetDoubleBuffered(System.Windows.Forms.Control c)
+        public static void SetDoubleBuffered(this System.Windows.Forms.Control c)
         {
             // Double buffering is skipped in remote sessions, where it tends to slow drawing
             // instead of helping.

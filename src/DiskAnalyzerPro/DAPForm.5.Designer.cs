@@ -451,6 +451,9 @@ namespace DiskAnalyzerPro
             this.ToolsMenuPanel.Controls.Add(this.saveAnalysisBtn);
             this.ToolsMenuPanel.Controls.Add(this.mapdriveBtn);
             this.ToolsMenuPanel.Controls.Add(this.emptyRecycleBinBtn);
+            this.ToolsMenuPanel.Controls.Add(this.RecycleBinDetails);
+            this.RecycleBinDetails.Location = new System.Drawing.Point(12, 3);
+            this.RecycleBinDetails.Name = "RecycleBinDetails";
             this.ToolsMenuPanel.Controls.Add(this.LoadAnalysisBtn);
             this.ToolsMenuPanel.Location = new System.Drawing.Point(193, 35);
             this.ToolsMenuPanel.Name = "ToolsMenuPanel";

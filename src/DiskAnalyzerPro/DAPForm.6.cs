@@ -19,7 +19,7 @@ namespace DiskAnalyzerPro
 {
     public partial class DAPForm : Form
     {
-        private DiskDriveDetails diskDriveDetails = null;
+        private DiskDriveDetails diskDriveDetails = new DiskDriveDetails();
 
         public string selectedPath = null;
 
@@ -43,7 +43,7 @@ namespace DiskAnalyzerPro
 
         public string treeViewPrefix;
 
-        internal System.Timers.Timer oTimerActivationCheck = null;
+        internal System.Timers.Timer oTimerActivationCheck = new System.Timers.Timer();
 
         public bool bSetminimizedToTray = false;
 
@@ -212,9 +212,9 @@ namespace DiskAnalyzerPro
                     // A fresh ScanResults object and a cleared folder list keep nodes from an
                     // earlier scan out of this one.
                     ScanResults = new ScanResults();
-                    if (FoldersSubFoldersDtList != null)
+                    if (Program.FoldersSubFoldersDtList != null)
                     {
-                        FoldersSubFoldersDtList.Clear();
+                        Program.FoldersSubFoldersDtList.Clear();
                     }
                     //Reduce Application memory usage
                     ReleaseGlobalVariables();

@@ -518,6 +518,11 @@ public partial class DAPForm
 		this.statusPanel.Controls.Add((global::System.Windows.Forms.Control)this.diskDriveGrid);
 		this.statusPanel.Controls.Add((global::System.Windows.Forms.Control)this.footerPanel);
 		this.statusPanel.Controls.Add((global::System.Windows.Forms.Control)this.fPathLbl);
+		this.statusPanel.Controls.Add((global::System.Windows.Forms.Control)this.avi1);
+		this.avi1.Location = new global::System.Drawing.Point(4, 0);
+		this.avi1.Name = "avi1";
+		this.avi1.Size = new global::System.Drawing.Size(290, 34);
+		this.avi1.Visible = false;
 		this.statusPanel.Location = new global::System.Drawing.Point(0, 0);
 		this.statusPanel.Name = "StatusPanel";
 		this.statusPanel.Size = new global::System.Drawing.Size(296, 220);

@@ -1,9 +1,11 @@
 using System;
+using System.Linq;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Security.Permissions;
 using System.Text;
 using System.Windows.Forms;
+using DiskAnalyzerPro.Properties;
 
 namespace DiskAnalyzerPro
 {
@@ -26,6 +28,8 @@ namespace DiskAnalyzerPro
         public DiskAnalyzerPro.UserControls.MainScreenImage uc_emptyScreenImage;
         public bool bIsMaximized;
         private bool bAviRunning;
+        private Avi avi1;
+        private DiskAnalyzerPro.UserControls.ucRecycleBinDetails RecycleBinDetails;
         private System.ComponentModel.IContainer components;
         private Panel rightPanel;
         private TabPage tabPage1;

@@ -21,90 +21,90 @@ namespace DiskAnalyzerPro
             try
             {
                 FVMainBorder.lblAppTitle.TextAlign = ContentAlignment.MiddleLeft;
-                FVMainBorder.lblAppTitle.Text = AppCode.cResourceManager.LoadString("FIND_FILES");
+                FVMainBorder.lblAppTitle.Text = cResourceManager.LoadString("FIND_FILES");
 
-                toolStripButton1.Text = AppCode.cResourceManager.LoadString("FF_OPEN");
-                toolStripButton2.Text = AppCode.cResourceManager.LoadString("FF_OPEN_WITH_EXPLORER");
-                toolStripButton3.Text = AppCode.cResourceManager.LoadString("FF_DELETE");
-                toolStripButton5.Text = AppCode.cResourceManager.LoadString("FF_FILTER_FILES");
-                ExportReportBtn.Text = AppCode.cResourceManager.LoadString("FF_EXPORT_REPORT");
+                toolStripButton1.Text = cResourceManager.LoadString("FF_OPEN");
+                toolStripButton2.Text = cResourceManager.LoadString("FF_OPEN_WITH_EXPLORER");
+                toolStripButton3.Text = cResourceManager.LoadString("FF_DELETE");
+                toolStripButton5.Text = cResourceManager.LoadString("FF_FILTER_FILES");
+                ExportReportBtn.Text = cResourceManager.LoadString("FF_EXPORT_REPORT");
                 
-                toolStripButton1.ToolTipText = AppCode.cResourceManager.LoadString("FF_OPEN");
-                toolStripButton2.ToolTipText = AppCode.cResourceManager.LoadString("FF_OPEN_WITH_EXPLORER");
-                toolStripButton3.ToolTipText = AppCode.cResourceManager.LoadString("FF_DELETE");
-                toolStripButton5.ToolTipText = AppCode.cResourceManager.LoadString("FF_FILTER_FILES");
-                ExportReportBtn.ToolTipText = AppCode.cResourceManager.LoadString("FF_EXPORT_REPORT");
-                FVHeaderLabel.Text = AppCode.cResourceManager.LoadString("FF_RESULTS");                                
-                label9.Text = AppCode.cResourceManager.LoadString("FF_GROUP_NAVIGATION");
+                toolStripButton1.ToolTipText = cResourceManager.LoadString("FF_OPEN");
+                toolStripButton2.ToolTipText = cResourceManager.LoadString("FF_OPEN_WITH_EXPLORER");
+                toolStripButton3.ToolTipText = cResourceManager.LoadString("FF_DELETE");
+                toolStripButton5.ToolTipText = cResourceManager.LoadString("FF_FILTER_FILES");
+                ExportReportBtn.ToolTipText = cResourceManager.LoadString("FF_EXPORT_REPORT");
+                FVHeaderLabel.Text = cResourceManager.LoadString("FF_RESULTS");                                
+                label9.Text = cResourceManager.LoadString("FF_GROUP_NAVIGATION");
                                 
-                File.Text = AppCode.cResourceManager.LoadString("FF_FILE");
-                label2.Text = AppCode.cResourceManager.LoadString("FF_LAST_KNOWN_PATH");
-                label3.Text = AppCode.cResourceManager.LoadString("FF_TYPE");
-                label4.Text = AppCode.cResourceManager.LoadString("FF_SIZE");
+                File.Text = cResourceManager.LoadString("FF_FILE");
+                label2.Text = cResourceManager.LoadString("FF_LAST_KNOWN_PATH");
+                label3.Text = cResourceManager.LoadString("FF_TYPE");
+                label4.Text = cResourceManager.LoadString("FF_SIZE");
 
-                groupBox1.Text = AppCode.cResourceManager.LoadString("FF_SIZE");
-                AllSizesradioBtn.Text = AppCode.cResourceManager.LoadString("FF_ALL");
-                radioButton2.Text = AppCode.cResourceManager.LoadString("FF_AT_LEAST");
-                label5.Text = AppCode.cResourceManager.LoadString("FF_AND");
+                groupBox1.Text = cResourceManager.LoadString("FF_SIZE");
+                AllSizesradioBtn.Text = cResourceManager.LoadString("FF_ALL");
+                radioButton2.Text = cResourceManager.LoadString("FF_AT_LEAST");
+                label5.Text = cResourceManager.LoadString("FF_AND");
                 // Items are appended, not replaced, so calling this method more than once
                 // duplicates the unit entries. The order bytes, KB, MB matches the indices used by
                 // the size filter, with index 0 selected at load.
-                comboBox2.Items.Add(AppCode.cResourceManager.LoadString("FF_BYTES"));
-                comboBox2.Items.Add(AppCode.cResourceManager.LoadString("FF_KB"));
-                comboBox2.Items.Add(AppCode.cResourceManager.LoadString("FF_MB"));
-                comboBox3.Items.Add(AppCode.cResourceManager.LoadString("FF_BYTES"));
-                comboBox3.Items.Add(AppCode.cResourceManager.LoadString("FF_KB"));
-                comboBox3.Items.Add(AppCode.cResourceManager.LoadString("FF_MB"));
+                comboBox2.Items.Add(cResourceManager.LoadString("FF_BYTES"));
+                comboBox2.Items.Add(cResourceManager.LoadString("FF_KB"));
+                comboBox2.Items.Add(cResourceManager.LoadString("FF_MB"));
+                comboBox3.Items.Add(cResourceManager.LoadString("FF_BYTES"));
+                comboBox3.Items.Add(cResourceManager.LoadString("FF_KB"));
+                comboBox3.Items.Add(cResourceManager.LoadString("FF_MB"));
 
-                groupBox2.Text = AppCode.cResourceManager.LoadString("FF_DATE_RANGE");
-                DateAllRadBtn.Text = AppCode.cResourceManager.LoadString("FF_ALL");
-                DateModRadBtn.Text = AppCode.cResourceManager.LoadString("FF_DATE_MODIFIED");
-                DateAccRadBtn.Text = AppCode.cResourceManager.LoadString("FF_DATE_ACCESSED");
-                DateCreRadBtn.Text = AppCode.cResourceManager.LoadString("FF_DATE_CREATED");
-                label6.Text = AppCode.cResourceManager.LoadString("FF_AT_LEAST");
-                label7.Text = AppCode.cResourceManager.LoadString("FF_AND");
+                groupBox2.Text = cResourceManager.LoadString("FF_DATE_RANGE");
+                DateAllRadBtn.Text = cResourceManager.LoadString("FF_ALL");
+                DateModRadBtn.Text = cResourceManager.LoadString("FF_DATE_MODIFIED");
+                DateAccRadBtn.Text = cResourceManager.LoadString("FF_DATE_ACCESSED");
+                DateCreRadBtn.Text = cResourceManager.LoadString("FF_DATE_CREATED");
+                label6.Text = cResourceManager.LoadString("FF_AT_LEAST");
+                label7.Text = cResourceManager.LoadString("FF_AND");
 
-                groupBox3.Text = AppCode.cResourceManager.LoadString("FF_ATTRIBUTES");
-                AttrAnyCB.Text = AppCode.cResourceManager.LoadString("FF_ANY");
-                ArchiveCB.Text = AppCode.cResourceManager.LoadString("FF_ARCHIVE");
-                SysCB.Text = AppCode.cResourceManager.LoadString("FF_SYSTEM");
-                ReadOnlyCB.Text = AppCode.cResourceManager.LoadString("FF_READ_ONLY");
-                HiddenCB.Text = AppCode.cResourceManager.LoadString("FF_HIDDEN");
-                OffineCB.Text = AppCode.cResourceManager.LoadString("FF_OFFLINE");
-                TempCB.Text = AppCode.cResourceManager.LoadString("FF_TEMPORARY");
-                compressedCB.Text = AppCode.cResourceManager.LoadString("FF_COMPRESSED");
+                groupBox3.Text = cResourceManager.LoadString("FF_ATTRIBUTES");
+                AttrAnyCB.Text = cResourceManager.LoadString("FF_ANY");
+                ArchiveCB.Text = cResourceManager.LoadString("FF_ARCHIVE");
+                SysCB.Text = cResourceManager.LoadString("FF_SYSTEM");
+                ReadOnlyCB.Text = cResourceManager.LoadString("FF_READ_ONLY");
+                HiddenCB.Text = cResourceManager.LoadString("FF_HIDDEN");
+                OffineCB.Text = cResourceManager.LoadString("FF_OFFLINE");
+                TempCB.Text = cResourceManager.LoadString("FF_TEMPORARY");
+                compressedCB.Text = cResourceManager.LoadString("FF_COMPRESSED");
 
-                groupBox4.Text = AppCode.cResourceManager.LoadString("FF_OTHERS");
-                label8.Text = AppCode.cResourceManager.LoadString("FF_FILENAME_CONTAINING");
-                ApplyFilterBtn.Text =AppCode.cResourceManager.LoadString("FF_APPLY_FILTER");
-				RemoveFilterBtn.Text =AppCode.cResourceManager.LoadString("FF_REMOVE_FILTER"); 
+                groupBox4.Text = cResourceManager.LoadString("FF_OTHERS");
+                label8.Text = cResourceManager.LoadString("FF_FILENAME_CONTAINING");
+                ApplyFilterBtn.Text =cResourceManager.LoadString("FF_APPLY_FILTER");
+				RemoveFilterBtn.Text =cResourceManager.LoadString("FF_REMOVE_FILTER"); 
 
                 // These lookups by column name throw if a column is renamed in the designer. The
                 // catch then skips the remaining labels and the context-menu texts below.
-                FileViewerGrid.Columns["Name"].HeaderText = AppCode.cResourceManager.LoadString("FF_NAME");
-                FileViewerGrid.Columns["Path"].HeaderText = AppCode.cResourceManager.LoadString("FF_PATH");
-                FileViewerGrid.Columns["Type"].HeaderText = AppCode.cResourceManager.LoadString("FF_TYPE");
-                FileViewerGrid.Columns["Size"].HeaderText = AppCode.cResourceManager.LoadString("FF_SIZE");
-                FileViewerGrid.Columns["CreatedDate"].HeaderText = AppCode.cResourceManager.LoadString("FF_DATE_CREATED");
-                FileViewerGrid.Columns["LastModifiedDate"].HeaderText = AppCode.cResourceManager.LoadString("FF_DATE_MODIFIED");
-                FileViewerGrid.Columns["ModifiedDate"].HeaderText = AppCode.cResourceManager.LoadString("FF_DATE_ACCESSED");
-                FileViewerGrid.Columns["Group"].HeaderText = AppCode.cResourceManager.LoadString("FF_GROUP");
-                FileViewerGrid.Columns["Attrib"].HeaderText = AppCode.cResourceManager.LoadString("FF_ATTRIBUTES");
+                FileViewerGrid.Columns["Name"].HeaderText = cResourceManager.LoadString("FF_NAME");
+                FileViewerGrid.Columns["Path"].HeaderText = cResourceManager.LoadString("FF_PATH");
+                FileViewerGrid.Columns["Type"].HeaderText = cResourceManager.LoadString("FF_TYPE");
+                FileViewerGrid.Columns["Size"].HeaderText = cResourceManager.LoadString("FF_SIZE");
+                FileViewerGrid.Columns["CreatedDate"].HeaderText = cResourceManager.LoadString("FF_DATE_CREATED");
+                FileViewerGrid.Columns["LastModifiedDate"].HeaderText = cResourceManager.LoadString("FF_DATE_MODIFIED");
+                FileViewerGrid.Columns["ModifiedDate"].HeaderText = cResourceManager.LoadString("FF_DATE_ACCESSED");
+                FileViewerGrid.Columns["Group"].HeaderText = cResourceManager.LoadString("FF_GROUP");
+                FileViewerGrid.Columns["Attrib"].HeaderText = cResourceManager.LoadString("FF_ATTRIBUTES");
 
-                openMenuItem.Text = AppCode.cResourceManager.LoadString("FF_OPEN");
-                openWithMenuItem.Text = AppCode.cResourceManager.LoadString("FF_SHOW_IN_WINDOWS_EXPLORER");
-                AddToZipMenuItem.Text = AppCode.cResourceManager.LoadString("FF_ADD_FILE_TO_ZIP");
-                CMDMenuItem.Text = AppCode.cResourceManager.LoadString("FF_OPEN_COMMAND_PROMPT_HERE");
-                OpenParentInExpMenuItem.Text = AppCode.cResourceManager.LoadString("FF_OPEN_FOLDER_IN_COMMAND_PROMPT");
-                FilePreviewMenuItem.Text = AppCode.cResourceManager.LoadString("FF_FILE_PREVIEW");
-                RenameMenuItem.Text = AppCode.cResourceManager.LoadString("FF_RENAME");
-                DeleteMenuItem.Text = AppCode.cResourceManager.LoadString("FF_DELETE");
-                CopyMenuItem.Text = AppCode.cResourceManager.LoadString("FF_COPY");
-                MoveMenuItem.Text = AppCode.cResourceManager.LoadString("FF_MOVE");
-                selectAllMenuItem.Text = AppCode.cResourceManager.LoadString("FF_SELECT_ALL");
-                ClearSelectionMenuItem.Text = AppCode.cResourceManager.LoadString("FF_CLEAR_SELECTION");
-                CopySelectedPathMenuItem.Text = AppCode.cResourceManager.LoadString("FF_COPY_PATH");
-                PropertiesMenuItem.Text = AppCode.cResourceManager.LoadString("FF_PROPERTIES");                
+                openMenuItem.Text = cResourceManager.LoadString("FF_OPEN");
+                openWithMenuItem.Text = cResourceManager.LoadString("FF_SHOW_IN_WINDOWS_EXPLORER");
+                AddToZipMenuItem.Text = cResourceManager.LoadString("FF_ADD_FILE_TO_ZIP");
+                CMDMenuItem.Text = cResourceManager.LoadString("FF_OPEN_COMMAND_PROMPT_HERE");
+                OpenParentInExpMenuItem.Text = cResourceManager.LoadString("FF_OPEN_FOLDER_IN_COMMAND_PROMPT");
+                FilePreviewMenuItem.Text = cResourceManager.LoadString("FF_FILE_PREVIEW");
+                RenameMenuItem.Text = cResourceManager.LoadString("FF_RENAME");
+                DeleteMenuItem.Text = cResourceManager.LoadString("FF_DELETE");
+                CopyMenuItem.Text = cResourceManager.LoadString("FF_COPY");
+                MoveMenuItem.Text = cResourceManager.LoadString("FF_MOVE");
+                selectAllMenuItem.Text = cResourceManager.LoadString("FF_SELECT_ALL");
+                ClearSelectionMenuItem.Text = cResourceManager.LoadString("FF_CLEAR_SELECTION");
+                CopySelectedPathMenuItem.Text = cResourceManager.LoadString("FF_COPY_PATH");
+                PropertiesMenuItem.Text = cResourceManager.LoadString("FF_PROPERTIES");                
             }
             catch (System.Exception Ex)
             {
@@ -233,7 +233,7 @@ namespace DiskAnalyzerPro
             }
             catch (System.Exception Ex)
             {
-                MessageBox.Show(AppCode.cResourceManager.LoadString("FF_CANNOT_OPEN_THIS_FILE"), cGlobalSettings.GetProductNameFromDesc(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(cResourceManager.LoadString("FF_CANNOT_OPEN_THIS_FILE"), cGlobalSettings.GetProductNameFromDesc(), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 cGlobalSettings.oLogger.WriteLogException("FileViewerForm.toolStripButton4_Click() ", Ex);
             }
             finally

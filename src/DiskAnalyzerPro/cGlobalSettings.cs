@@ -71,6 +71,26 @@ namespace DiskAnalyzerPro
         #endregion
 
         public static bool bScanComplete = false;
+
+        #region View menu and tracking constants
+        public const string CN_Btn_Disk_SizeUnit_KB = "KB";
+        public const string CN_Btn_Size_Automatic = "UNITS_AUTOMATIC";
+        public const string CN_Exception_AutomaticSizeUnits_Click = "Exception in AutomaticSizeUnits_Click";
+        public const string CN_Exception_KB_Click = "Exception in KBBtn_Click";
+        public const string GaUaFormat = "{0}_{1}";
+        public static System.Net.CookieContainer oCookies = new System.Net.CookieContainer();
+        public static string UserAgent
+        {
+            get { return GetProductNameFromDesc_AlwaysPro() + "/" + GetApplicationVersion(); }
+        }
+        #endregion
+
+        #region Language settings registry names
+        public const string LANGUAGE_SETTINGS_FOLDER = "LanguageSettings";
+        // Compared with lower-cased value names, so it is lower case.
+        public const string LANGUAGE_UPDATED_AT_PRODUCT_LEVEL = "languageupdatedatproductlevel";
+        #endregion
+
         #region Utilities Kit Global variables
 
         internal static bool UTILITIES_KIT_ENABLED = false;
@@ -309,8 +329,9 @@ namespace DiskAnalyzerPro
             string s = Application.UserAppDataPath;
             // Cuts the path at the last occurrence of the given marker, so the final segment of
             // UserAppDataPath is dropped and the folder stays the same across versions. If the
-            // marker is absent, LastIndexOf returns -1 and Substring throws.
-            s = s.Substring(0, s.LastIndexOf(PRyNfW6mjuaTGj2S0j.x2e4SAFyXo7xT4t2H1.x18ZyIKtY(2694)));
+            // marker is absent, the whole path is kept.
+            int i = s.LastIndexOf(PRyNfW6mjuaTGj2S0j.x2e4SAFyXo7xT4t2H1.x18ZyIKtY(2694));
+            s = (i < 0) ? s : s.Substring(0, i);
 
             // The folder is created here as a side effect, so reading LogPath during type
             // initialisation already makes the directory on disk.
@@ -381,7 +402,8 @@ namespace DiskAnalyzerPro
             get
             {
                 string sTemp = Application.UserAppDataRegistry.Name;
-                string sRegKey = sTemp.Substring(0, sTemp.LastIndexOf(PRyNfW6mjuaTGj2S0j.x2e4SAFyXo7xT4t2H1.x18ZyIKtY(2694)));
+                int i = sTemp.LastIndexOf(PRyNfW6mjuaTGj2S0j.x2e4SAFyXo7xT4t2H1.x18ZyIKtY(2694));
+                string sRegKey = (i < 0) ? sTemp : sTemp.Substring(0, i);
                 // The first step trims the last segment, and the second drops everything up to and
                 // including the first marker, which removes the hive name.
                 // VersionIndependentRootRegKey keeps the hive.

@@ -150,6 +150,10 @@ namespace DiskAnalyzerPro
         public bool _RaiseEvents;
 
         public List<cUpdateAvaiableDetails> LsLastUpdateCheckedStatus;
+        /// <summary>
+        /// Download address of the update found by the last check; it is opened in the browser.
+        /// </summary>
+        public List<string> UpdateMessageList = new List<string>();
         public cPhoneNoDetails PhoneDetails;
 
 		public cUpdator()
@@ -319,6 +323,7 @@ namespace DiskAnalyzerPro
                     oUpdateDetails.UpdateName = FileName;
 
                     LsUpdates.Add(oUpdateDetails);
+                    UpdateMessageList.Add(oUpdateDetails.UpdateUrl);
                     oUpdateDetails = null;
                 }
                 else

@@ -11,6 +11,12 @@ namespace DiskAnalyzerPro.Forms
     public partial class frmExitScreenNew : Form
     {
         /// <summary>
+        /// Set to keep the tray icon from showing on the next minimize to tray; that minimize
+        /// clears it again.
+        /// </summary>
+        public static bool PreventPopupFlag = false;
+
+        /// <summary>
         /// Read by Windows Forms only when the window handle is created, so these styles cannot be
         /// changed on a form that is already shown.
         /// </summary>

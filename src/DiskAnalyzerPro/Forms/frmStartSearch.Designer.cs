@@ -651,7 +651,7 @@ namespace DiskAnalyzerPro.Forms
                     driveUC.tSmartProgressBar1.Tag = row[0].ToString();
                     driveUC.drivePictureBox.Tag = row[0].ToString();
 
-                    DirectoryInfo di = new DirectoryInfo(Environment.SystemDirectory);
+                    DirectoryInfo di = new DirectoryInfo(Environment.SystemDirectory + "/"); // empty under Mono: the root "/"
                     string systemDriveName = di.Root.ToString();
 
                     if (!Program.scaleToHighDPI)
@@ -857,7 +857,7 @@ namespace DiskAnalyzerPro.Forms
             try
             {
                 DriveInfo[] allDrives = System.IO.DriveInfo.GetDrives();
-                DirectoryInfo di = new DirectoryInfo(Environment.SystemDirectory);
+                DirectoryInfo di = new DirectoryInfo(Environment.SystemDirectory + "/"); // empty under Mono: the root "/"
                 string systemDriveName = di.Root.ToString();
 
                 foreach (ucDriveDetails ctrl in this.drivesPanel.Controls)

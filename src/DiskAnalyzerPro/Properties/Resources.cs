@@ -50,6 +50,16 @@ namespace DiskAnalyzerPro.Properties
 			}
 		}
 
+		internal static Bitmap _12_2_10
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				object @object = ResourceManager.GetObject("_12_2_10", resourceCulture);
+				return (Bitmap)@object;
+			}
+		}
+
 		internal static Bitmap _lock
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -220,12 +230,32 @@ namespace DiskAnalyzerPro.Properties
 			}
 		}
 
+		internal static Bitmap blue_round_ract_left_top
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				object @object = ResourceManager.GetObject("blue_round_ract_left_top", resourceCulture);
+				return (Bitmap)@object;
+			}
+		}
+
 		internal static Bitmap blue_round_ract_left_top_dpi2
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				object @object = ResourceManager.GetObject("blue_round_ract_left_top_dpi2", resourceCulture);
+				return (Bitmap)@object;
+			}
+		}
+
+		internal static Bitmap blue_round_ract_right_top
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				object @object = ResourceManager.GetObject("blue_round_ract_right_top", resourceCulture);
 				return (Bitmap)@object;
 			}
 		}
@@ -320,6 +350,26 @@ namespace DiskAnalyzerPro.Properties
 			}
 		}
 
+		internal static Bitmap ClearBtn_deactivate
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				object @object = ResourceManager.GetObject("ClearBtn_deactivate", resourceCulture);
+				return (Bitmap)@object;
+			}
+		}
+
+		internal static Bitmap ClearBtn_norm_f
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				object @object = ResourceManager.GetObject("ClearBtn_norm_f", resourceCulture);
+				return (Bitmap)@object;
+			}
+		}
+
 		internal static Bitmap close_2dpi
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -396,6 +446,26 @@ namespace DiskAnalyzerPro.Properties
 			get
 			{
 				object @object = ResourceManager.GetObject("copy_icon_dpi2", resourceCulture);
+				return (Bitmap)@object;
+			}
+		}
+
+		internal static Bitmap CopyIcon
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				object @object = ResourceManager.GetObject("CopyIcon", resourceCulture);
+				return (Bitmap)@object;
+			}
+		}
+
+		internal static Bitmap CopyIconDisabled
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				object @object = ResourceManager.GetObject("CopyIconDisabled", resourceCulture);
 				return (Bitmap)@object;
 			}
 		}
@@ -616,6 +686,26 @@ namespace DiskAnalyzerPro.Properties
 			get
 			{
 				object @object = ResourceManager.GetObject("DeleteFile_FV_dpi2", resourceCulture);
+				return (Bitmap)@object;
+			}
+		}
+
+		internal static Bitmap deleteIcon
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				object @object = ResourceManager.GetObject("deleteIcon", resourceCulture);
+				return (Bitmap)@object;
+			}
+		}
+
+		internal static Bitmap deleteIconDisabled
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				object @object = ResourceManager.GetObject("deleteIconDisabled", resourceCulture);
 				return (Bitmap)@object;
 			}
 		}
@@ -1280,6 +1370,16 @@ namespace DiskAnalyzerPro.Properties
 			}
 		}
 
+		internal static Bitmap horizontal_line
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				object @object = ResourceManager.GetObject("horizontal_line", resourceCulture);
+				return (Bitmap)@object;
+			}
+		}
+
 		internal static Bitmap imageFile_Icon_dpi2
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1810,6 +1910,15 @@ namespace DiskAnalyzerPro.Properties
 			}
 		}
 
+		internal static string LogMsg_UpdateFormDPI
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString("LogMsg_UpdateFormDPI", resourceCulture);
+			}
+		}
+
 		internal static Bitmap Logo
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1900,12 +2009,52 @@ namespace DiskAnalyzerPro.Properties
 			}
 		}
 
+		internal static Bitmap MiscActions_deactivate
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				object @object = ResourceManager.GetObject("MiscActions_deactivate", resourceCulture);
+				return (Bitmap)@object;
+			}
+		}
+
+		internal static Bitmap MiscActions_norm
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				object @object = ResourceManager.GetObject("MiscActions_norm", resourceCulture);
+				return (Bitmap)@object;
+			}
+		}
+
 		internal static Bitmap move_icon_dpi2
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				object @object = ResourceManager.GetObject("move_icon_dpi2", resourceCulture);
+				return (Bitmap)@object;
+			}
+		}
+
+		internal static Bitmap moveIcon
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				object @object = ResourceManager.GetObject("moveIcon", resourceCulture);
+				return (Bitmap)@object;
+			}
+		}
+
+		internal static Bitmap moveIconDisabled
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				object @object = ResourceManager.GetObject("moveIconDisabled", resourceCulture);
 				return (Bitmap)@object;
 			}
 		}
@@ -2166,6 +2315,26 @@ namespace DiskAnalyzerPro.Properties
 			get
 			{
 				object @object = ResourceManager.GetObject("Quit_default_btn_right_2", resourceCulture);
+				return (Bitmap)@object;
+			}
+		}
+
+		internal static Bitmap recycle_bin_new
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				object @object = ResourceManager.GetObject("recycle_bin_new", resourceCulture);
+				return (Bitmap)@object;
+			}
+		}
+
+		internal static Bitmap recycle_empty
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				object @object = ResourceManager.GetObject("recycle_empty", resourceCulture);
 				return (Bitmap)@object;
 			}
 		}
@@ -2640,6 +2809,26 @@ namespace DiskAnalyzerPro.Properties
 			}
 		}
 
+		internal static Bitmap selectAllBtn_deactivate
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				object @object = ResourceManager.GetObject("selectAllBtn_deactivate", resourceCulture);
+				return (Bitmap)@object;
+			}
+		}
+
+		internal static Bitmap selectAllBtn_norm_f
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				object @object = ResourceManager.GetObject("selectAllBtn_norm_f", resourceCulture);
+				return (Bitmap)@object;
+			}
+		}
+
 		internal static Bitmap setting_dialog_icon_dpi2
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -2826,6 +3015,26 @@ namespace DiskAnalyzerPro.Properties
 			get
 			{
 				object @object = ResourceManager.GetObject("tab_bg_uk_dpi2", resourceCulture);
+				return (Bitmap)@object;
+			}
+		}
+
+		internal static Bitmap TabMenu_Tabactive_inner
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				object @object = ResourceManager.GetObject("TabMenu_Tabactive_inner", resourceCulture);
+				return (Bitmap)@object;
+			}
+		}
+
+		internal static Bitmap TabMenu_Topage_endImage
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				object @object = ResourceManager.GetObject("TabMenu_Topage_endImage", resourceCulture);
 				return (Bitmap)@object;
 			}
 		}
@@ -3100,6 +3309,16 @@ namespace DiskAnalyzerPro.Properties
 			}
 		}
 
+		internal static Bitmap uk_round_ract_left_bottom
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				object @object = ResourceManager.GetObject("uk_round_ract_left_bottom", resourceCulture);
+				return (Bitmap)@object;
+			}
+		}
+
 		internal static Bitmap uk_round_ract_left_bottom_dpi2
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -3116,6 +3335,16 @@ namespace DiskAnalyzerPro.Properties
 			get
 			{
 				object @object = ResourceManager.GetObject("uk_round_ract_left_top_dpi2", resourceCulture);
+				return (Bitmap)@object;
+			}
+		}
+
+		internal static Bitmap uk_round_ract_right_bottom
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				object @object = ResourceManager.GetObject("uk_round_ract_right_bottom", resourceCulture);
 				return (Bitmap)@object;
 			}
 		}
@@ -3356,6 +3585,16 @@ namespace DiskAnalyzerPro.Properties
 			get
 			{
 				object @object = ResourceManager.GetObject("userManual_dpi2", resourceCulture);
+				return (Bitmap)@object;
+			}
+		}
+
+		internal static Bitmap vertical_line
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				object @object = ResourceManager.GetObject("vertical_line", resourceCulture);
 				return (Bitmap)@object;
 			}
 		}

@@ -21,5 +21,25 @@ namespace DiskAnalyzerPro.Properties
         {
             defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
         }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Segoe UI")]
+        public string FontNameBlogs
+        {
+            get
+            {
+                return ((string)(this["FontNameBlogs"]));
+            }
+        }
+
+        /// <summary>
+        /// Reads a value from the appSettings of the exe's config; a missing key gives the default.
+        /// </summary>
+        public static string RSetting(string key, string defaultValue)
+        {
+            string value = global::System.Configuration.ConfigurationManager.AppSettings[key];
+            return (value == null) ? defaultValue : value;
+        }
     }
 }
