@@ -595,10 +595,10 @@ namespace DiskAnalyzerPro
                 if ((selectedRows != null) && (selectedRows.Count >= 1))
                 {
                     DataGridViewRow row =selectedRows[0];
-                    // The first cell of the first selected drive row is taken as the root path to
+                    // The drive-name cell of the first selected drive row is taken as the root path to
                     // scan. It must be non-null, or the catch below logs the error and no scan
                     // starts.
-                    this.folderBrowserSelectedPath = row.Cells[0].Value.ToString();
+                    this.folderBrowserSelectedPath = row.Cells[1].Value.ToString();
                     Program.oMainReference.SearchAgainBtn.Enabled = true;
                     Program.customSearch = false;
                     Program.oMainReference.FireEventTrackingPixelInThread(

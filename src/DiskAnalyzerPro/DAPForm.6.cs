@@ -153,6 +153,7 @@ namespace DiskAnalyzerPro
                 //Form Thread => Task Bar  
                 ControlExtensions.UIThread(this, delegate
                 {
+                    memberinitializeCOntrol();
                 });
             }
             catch (Exception ex)
@@ -182,6 +183,7 @@ namespace DiskAnalyzerPro
                 DiskDriveDetails.LoadProgramSettingsFromRegitry();
                 Thread BackgroundThread = new Thread(() =>
                 {
+                    SearchStart();
                 });
                 //Set some name to the thread
                 BackgroundThread.Name = "DSPScanThread";
@@ -199,6 +201,7 @@ namespace DiskAnalyzerPro
         {
             ControlExtensions.UIThread(this, delegate
             {
+                funQuitAPP();
             });
         }
 
@@ -207,6 +210,7 @@ namespace DiskAnalyzerPro
         {
             try
             {
+                CreateTreeNodeState createState = new CreateTreeNodeState { form = this, path = path };
                 ControlExtensions.UIThread(this, delegate
                 {
                     // A fresh ScanResults object and a cleared folder list keep nodes from an
@@ -216,8 +220,8 @@ namespace DiskAnalyzerPro
                     {
                         Program.FoldersSubFoldersDtList.Clear();
                     }
-                    //Reduce Application memory usage
-                    ReleaseGlobalVariables();
+                    createState.PrepareTree();
+                    new ScanningAnimationState { form = this, show = true }.ToggleAnimation();
                 });
                 // The check comes after the results and lists are reset, so an aborted scan still
                 // leaves empty state and no tree is built.
@@ -228,6 +232,10 @@ namespace DiskAnalyzerPro
                 TreeNode nodeToSelect = populateTreeView(path);
                 ControlExtensions.UIThread(this, delegate
                 {
+                    new ScanningAnimationState { form = this, show = false }.ToggleAnimation();
+                    if (nodeToSelect == null) return;
+                    new AddRootNodeState { form = this, rootNode = nodeToSelect }.AddRootNode();
+                    new SelectNodeState { createState = createState, nodeToSelect = nodeToSelect }.SelectNode();
                 });
                 bindContextMenusAndEnableItems();
             }
