@@ -15,13 +15,13 @@ namespace DAPLibrary
         DataTable PopulateFileTimeGridByLastAccessedTime()
         {
             DataTable fardt = new DataTable();
-            fardt.Columns.Add("Last Accessed", typeof(string));
-            fardt.Columns.Add("Number of Files", typeof(Int64));
-            fardt.Columns.Add("Actual Size", typeof(string));
-            fardt.Columns.Add("Size on Disk", typeof(string));
-            fardt.Columns.Add("Actual Size", typeof(Int64));
-            fardt.Columns.Add("Size On Disk", typeof(Int64));
-            fardt.Columns.Add("Index", typeof(Int32));
+            fardt.Columns.Add("DateRange", typeof(string));
+            fardt.Columns.Add("Files", typeof(Int64));
+            fardt.Columns.Add("FileDisplaySize", typeof(string));
+            fardt.Columns.Add("AllocationDisplaySize", typeof(string));
+            fardt.Columns.Add("FileSize", typeof(Int64));
+            fardt.Columns.Add("AllocationSize", typeof(Int64));
+            fardt.Columns.Add("ID", typeof(Int32));
 
             // With no scanned files the table comes back with its columns and no rows, so callers
             // can bind it without a null check.

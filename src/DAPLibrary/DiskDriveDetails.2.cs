@@ -73,10 +73,10 @@ namespace DAPLibrary
             objFileTypes.Columns.Add("Extension", typeof (string));
             objFileTypes.Columns.Add("Percent", typeof (string));
             objFileTypes.Columns.Add("Files", typeof (long));
-            objFileTypes.Columns.Add("Data size", typeof (string));
-            objFileTypes.Columns.Add("Disk size", typeof (string));
-            objFileTypes.Columns.Add("DataSize", typeof (long));
-            objFileTypes.Columns.Add("DiskSize", typeof (long));
+            objFileTypes.Columns.Add("FileDisplaySize", typeof (string));
+            objFileTypes.Columns.Add("AllocationDisplaySize", typeof (string));
+            objFileTypes.Columns.Add("FileSize", typeof (long));
+            objFileTypes.Columns.Add("AllocationSize", typeof (long));
 
             List<FileInfo> files = AllFilesInfo;
             string extension = string.Empty;
@@ -141,9 +141,9 @@ namespace DAPLibrary
                     objFileTypes.Rows.Add(row);
                 }
 
-                // Rows are reordered by the numeric DiskSize column, largest first, rather than by
-                // the formatted "Disk size" text.
-                string str = "DiskSize DESC";
+                // Rows are reordered by the numeric AllocationSize column, largest first, rather than by
+                // the formatted "AllocationDisplaySize" text.
+                string str = "AllocationSize DESC";
                 DataRow[] foundRows = objFileTypes.Select(null, str);
                 // CopyToDataTable throws when it is given no rows, so an empty table is returned
                 // unchanged, keeping its columns.
@@ -172,10 +172,10 @@ namespace DAPLibrary
 
             objAttributes.Columns.Add("Attributes", typeof (string));
             objAttributes.Columns.Add("Files", typeof (long));
-            objAttributes.Columns.Add("Data size", typeof (string));
-            objAttributes.Columns.Add("Disk size", typeof (string));
-            objAttributes.Columns.Add("DataSize", typeof (long));
-            objAttributes.Columns.Add("DiskSize", typeof (long));
+            objAttributes.Columns.Add("FileDisplaySize", typeof (string));
+            objAttributes.Columns.Add("AllocationDisplaySize", typeof (string));
+            objAttributes.Columns.Add("FileSize", typeof (long));
+            objAttributes.Columns.Add("AllocationSize", typeof (long));
 
 
             // The order of this list sets the order in which rows are added before sorting.
@@ -262,7 +262,7 @@ namespace DAPLibrary
                     }
                 }
 
-                string str = "DiskSize DESC";
+                string str = "AllocationSize DESC";
                 DataRow[] foundRows = objAttributes.Select(null, str);
                 if (foundRows.Any()) objAttributes = foundRows.CopyToDataTable();
             }
@@ -290,10 +290,10 @@ namespace DAPLibrary
             filesizes.Columns.Add("File Size", typeof (string));
             filesizes.Columns.Add("Files", typeof (long));
             filesizes.Columns.Add("Percent", typeof (string));
-            filesizes.Columns.Add("Data size", typeof (string));
-            filesizes.Columns.Add("Disk size", typeof (string));
-            filesizes.Columns.Add("DataSize", typeof (long));
-            filesizes.Columns.Add("DiskSize", typeof (long));
+            filesizes.Columns.Add("FileDisplaySize", typeof (string));
+            filesizes.Columns.Add("AllocationDisplaySize", typeof (string));
+            filesizes.Columns.Add("FileSize", typeof (long));
+            filesizes.Columns.Add("AllocationSize", typeof (long));
             filesizes.Columns.Add("Seq", typeof (int));
 
             long clusterSize = CalculateClusterSize();
@@ -496,7 +496,7 @@ namespace DAPLibrary
                     gb = size;
                 }
 
-                string str = "DiskSize DESC";
+                string str = "AllocationSize DESC";
                 DataRow[] foundRows = filesizes.Select(null, str);
                 if (foundRows.Any()) filesizes = foundRows.CopyToDataTable();
             }
@@ -512,7 +512,7 @@ namespace DAPLibrary
         /// Populates files by date results
         /// </summary>
         /// <param name="path">Disk Drive Path</param>
-        /// <param name="property">Property to calculate: LastWriteTime, LastAccessTime; any other value uses the creation date</param>
+        /// <param name="property">Property to calculate: Updated, LastAccess; any other value uses the creation date</param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public DataTable PopulateFileDateTab(string path, string property)
@@ -524,10 +524,10 @@ namespace DAPLibrary
             {
                 switch (property)
                 {
-                    case "LastAccessTime":
+                    case "LastAccess":
                         filedates = PopulateFileTimeGridByLastAccessedTime();
                         break;
-                    case "LastWriteTime":
+                    case "Updated":
                         filedates = PopulateFileTimeGridByModifiedTime();
                         break;
                     default:
@@ -535,7 +535,7 @@ namespace DAPLibrary
                         break;
                 }
 
-                string str = "DiskSize DESC";
+                string str = "AllocationSize DESC";
                 DataRow[] foundRows = filedates.Select(null, str);
                 // As in the other tabs, an empty result is kept as built, because CopyToDataTable
                 // would throw.
@@ -553,7 +553,7 @@ namespace DAPLibrary
         /// Populates file by time results
         /// </summary>
         /// <param name="path">Disk Drive Path</param>
-        /// <param name="property">Property to calculte: CreationTime, LastAccessTime, LastWriteTime</param>
+        /// <param name="property">Property to calculte: CreatedTime, LastAccessTime, ModifiedTime</param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public DataTable PopulateFileTimeTab(string path, string property)
@@ -565,10 +565,10 @@ namespace DAPLibrary
             {
                 filetime.Columns.Add("Time", typeof (string));
                 filetime.Columns.Add("Files", typeof (long));
-                filetime.Columns.Add("Data size", typeof (string));
-                filetime.Columns.Add("Disk size", typeof (string));
-                filetime.Columns.Add("DataSize", typeof (long));
-                filetime.Columns.Add("DiskSize", typeof (long));
+                filetime.Columns.Add("FileDisplaySize", typeof (string));
+                filetime.Columns.Add("AllocationDisplaySize", typeof (string));
+                filetime.Columns.Add("FileSize", typeof (long));
+                filetime.Columns.Add("AllocationSize", typeof (long));
                 filetime.Columns.Add("Seq", typeof (int));
 
                 // When there are no files, the table has its columns but no rows.
@@ -597,7 +597,7 @@ namespace DAPLibrary
                         // row of zeros.
                         switch (property)
                         {
-                            case "CreationTime":
+                            case "CreatedTime":
                                 foreach (FileInfo file in AllFilesInfo)
                                 {
                                     if (file == null)
@@ -676,7 +676,7 @@ namespace DAPLibrary
                                     }
                                 }
                                 break;
-                            case "LastWriteTime":
+                            case "ModifiedTime":
                                 foreach (FileInfo file in AllFilesInfo)
                                 {
                                     // A null entry ends the scan for the remaining files in this
@@ -735,7 +735,7 @@ namespace DAPLibrary
                         }
                     }
 
-                    string str = "DiskSize DESC";
+                    string str = "AllocationSize DESC";
                     DataRow[] foundRows = filetime.Select(null, str);
                     if (foundRows.Any()) filetime = foundRows.CopyToDataTable();
                 }

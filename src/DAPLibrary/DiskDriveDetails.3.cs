@@ -287,10 +287,10 @@ namespace DAPLibrary
             // column means updating every block.
             dt.Columns.Add("lblCustomType", typeof(string));
             dt.Columns.Add("lblContOfFilesCol", typeof(long));
-            dt.Columns.Add("lblFileSizeCol", typeof(string));
-            dt.Columns.Add("lblSizeOnDiskCol", typeof(string));
-            dt.Columns.Add("lblSortSizeCol", typeof(long));
-            dt.Columns.Add("lblSortSizeOnDiskCol", typeof(long));
+            dt.Columns.Add("FileDisplaySize", typeof(string));
+            dt.Columns.Add("AllocationDisplaySize", typeof(string));
+            dt.Columns.Add("FileSize", typeof(long));
+            dt.Columns.Add("AllocationSize", typeof(long));
 
             // get cluster size
             long clusterSize = this.CalculateClusterSize();

@@ -220,13 +220,13 @@ namespace DAPLibrary
             DataColumn dcol1 = new DataColumn("Name", typeof(System.String));
             DataColumn dcol2 = new DataColumn("Path", typeof(System.String));
             DataColumn dcol3 = new DataColumn("% of Parent", typeof(System.String));
-            DataColumn dcol4 = new DataColumn("Size", typeof(System.String));
-            DataColumn dcol5 = new DataColumn("Size on Disk", typeof(System.String));
-            DataColumn dcol6 = new DataColumn("No.Files", typeof(System.Int32));
+            DataColumn dcol4 = new DataColumn("FileDisplaySize", typeof(System.String));
+            DataColumn dcol5 = new DataColumn("AllocationDisplaySize", typeof(System.String));
+            DataColumn dcol6 = new DataColumn("FilesCount", typeof(System.Int32));
             DataColumn dcol7 = new DataColumn("No.Folders", typeof(System.Int32));
             DataColumn dcol8 = new DataColumn("Last Modified", typeof(System.DateTime));
-            DataColumn dcol9 = new DataColumn("Real Size", typeof(System.Int64));
-            DataColumn dcol10 = new DataColumn("Real Disk Size", typeof(System.Int64));
+            DataColumn dcol9 = new DataColumn("FileSize", typeof(System.Int64));
+            DataColumn dcol10 = new DataColumn("AllocationSize", typeof(System.Int64));
 
             dt.Columns.Add(dcol1);
             dt.Columns.Add(dcol2);
@@ -252,9 +252,9 @@ namespace DAPLibrary
                     //Need to populate datatable from each finfo
                     dt = getSubFolders(finfo, dt, parentSize);
                 }
-                // The sort uses the numeric Real Disk Size column, because the displayed Size on
-                // Disk column is text and would sort alphabetically.
-                string orderby = "Real Disk Size DESC";
+                // The sort uses the numeric AllocationSize column, because the displayed
+                // AllocationDisplaySize column is text and would sort alphabetically.
+                string orderby = "AllocationSize DESC";
                 DataRow[] results = dt.Select(null, orderby); // 2nd parameter is the sort
                 // CopyToDataTable throws on an empty sequence, so an empty table is returned as it
                 // is, with its columns intact.

@@ -228,13 +228,13 @@ namespace DAPLibrary
         private DataTable PopulateFileTimeGridByCreationDate()
         {
             var dt = new DataTable();
-            dt.Columns.Add("File/Folder Creation Time", typeof(string));
-            dt.Columns.Add("File/Folder Count", typeof(long));
-            dt.Columns.Add("Actual Size", typeof(string));
-            dt.Columns.Add("Size on Disk", typeof(string));
-            dt.Columns.Add("Size1", typeof(long));
-            dt.Columns.Add("Size2", typeof(long));
-            dt.Columns.Add("Order", typeof(int));
+            dt.Columns.Add("DateRange", typeof(string));
+            dt.Columns.Add("Files", typeof(long));
+            dt.Columns.Add("FileDisplaySize", typeof(string));
+            dt.Columns.Add("AllocationDisplaySize", typeof(string));
+            dt.Columns.Add("FileSize", typeof(long));
+            dt.Columns.Add("AllocationSize", typeof(long));
+            dt.Columns.Add("ID", typeof(int));
 
             // With no files scanned, the grid gets its columns but no rows.
             if (AllFilesInfo.Count == 0)

@@ -241,9 +241,9 @@ namespace DAPLibrary
 
             oTable.Columns.Add("CategoryName", typeof(string));
             oTable.Columns.Add("NumberOfFiles", typeof(long));
-            oTable.Columns.Add("Size", typeof(string));
+            oTable.Columns.Add("DisplaySize", typeof(string));
             oTable.Columns.Add("PercentParent", typeof(string));
-            oTable.Columns.Add("SizeBytes", typeof(long));
+            oTable.Columns.Add("ActualSize", typeof(long));
             oTable.Columns.Add("Image", typeof(Bitmap));
 
             #endregion

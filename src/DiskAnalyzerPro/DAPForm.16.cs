@@ -46,7 +46,7 @@ namespace DiskAnalyzerPro
                 switch (FileTypesTabControl.SelectedIndex)
                 {
                     // The overview tab holds two tables. The folder summary keeps its raw byte
-                    // count in "ActualSize", and the file list keeps it in "FileSize".
+                    // count in "ActualSize", and the file list keeps it in "FSize".
                     case 0:
                         DataTable OverviewDT = (DataTable)overviewGrid.DataSource;
                         long CalcFileAllocationSize;
@@ -66,11 +66,11 @@ namespace DiskAnalyzerPro
                         long OverviewCalcFileAllocationSize;
                         foreach (DataRow FileExplorerRow in OverviewFileDT.Rows)
                         {
-                            OverviewCalcFileAllocationSize = Convert.ToInt64(FileExplorerRow["FileSize"].ToString());
+                            OverviewCalcFileAllocationSize = Convert.ToInt64(FileExplorerRow["FSize"].ToString());
                             // This call passes the shared unit rather than a literal. That only
                             // works because the unit was set to the empty string before the
                             // switch.
-                            FileExplorerRow["FileDisplaySize"] = diskDriveDetails.convertFileSizeToDesiredUnit(OverviewCalcFileAllocationSize, DiskDriveDetails.DiskRptDisplayUnit);
+                            FileExplorerRow["Size"] = diskDriveDetails.convertFileSizeToDesiredUnit(OverviewCalcFileAllocationSize, DiskDriveDetails.DiskRptDisplayUnit);
                         }
                         OverviewFilesGrid.DataSource = OverviewFileDT;
 
@@ -85,10 +85,10 @@ namespace DiskAnalyzerPro
                             // Each row has two sizes, the file length and the space allocated on
                             // disk. Both are reformatted so the two columns always use the same
                             // unit.
-                            CalcFileAllocationSize = Convert.ToInt64(FileExplorerRow["FileSize"].ToString());
-                            FileExplorerRow["FileDisplaySize"] = diskDriveDetails.convertFileSizeToDesiredUnit(CalcFileAllocationSize, "");
-                            CalcFileAllocationSize = Convert.ToInt64(FileExplorerRow["AllocationSize"].ToString());
-                            FileExplorerRow["AllocationDisplaySize"] = diskDriveDetails.convertFileSizeToDesiredUnit(CalcFileAllocationSize, "");
+                            CalcFileAllocationSize = Convert.ToInt64(FileExplorerRow["SizeInBytes"].ToString());
+                            FileExplorerRow["Size"] = diskDriveDetails.convertFileSizeToDesiredUnit(CalcFileAllocationSize, "");
+                            CalcFileAllocationSize = Convert.ToInt64(FileExplorerRow["SizeOnDiskInBytes"].ToString());
+                            FileExplorerRow["DisplaySizeOnDisk"] = diskDriveDetails.convertFileSizeToDesiredUnit(CalcFileAllocationSize, "");
                         }
                         FileExplorerGrid.DataSource = dataTable;
                         FileExplorerDT = dataTable;
@@ -96,9 +96,9 @@ namespace DiskAnalyzerPro
                         // into that view after the unit change. This applies only to this tab.
                         FilesFoldersRadBtn.Checked = true;
                         break;
-                    // Tabs 2 to 9 share one layout: "FileSize" and "AllocationSize" hold raw
-                    // longs, and their display columns are rebuilt from them. A table without
-                    // these columns throws and is logged.
+                    // Tabs 2 to 9 share one layout (the owners tab names its columns lbl*):
+                    // "FileSize" and "AllocationSize" hold raw longs, and their display columns are
+                    // rebuilt from them. A table without these columns throws and is logged.
                     case 2:
                         DataTable dataTableOne = (DataTable)FileTypeGrid.DataSource;
                         foreach (DataRow FileExplorerRow in dataTableOne.Rows)
@@ -158,10 +158,10 @@ namespace DiskAnalyzerPro
                         DataTable dataTable6 = (DataTable)FileOwnershipGrid.DataSource;
                         foreach (DataRow FileExplorerRow in dataTable6.Rows)
                         {
-                            CalcFileAllocationSize = Convert.ToInt64(FileExplorerRow["FileSize"].ToString());
-                            FileExplorerRow["FileDisplaySize"] = diskDriveDetails.convertFileSizeToDesiredUnit(CalcFileAllocationSize, "");
-                            CalcFileAllocationSize = Convert.ToInt64(FileExplorerRow["AllocationSize"].ToString());
-                            FileExplorerRow["AllocationDisplaySize"] = diskDriveDetails.convertFileSizeToDesiredUnit(CalcFileAllocationSize, "");
+                            CalcFileAllocationSize = Convert.ToInt64(FileExplorerRow["lblSortSizeCol"].ToString());
+                            FileExplorerRow["lblFileSizeCol"] = diskDriveDetails.convertFileSizeToDesiredUnit(CalcFileAllocationSize, "");
+                            CalcFileAllocationSize = Convert.ToInt64(FileExplorerRow["lblSortSizeOnDiskCol"].ToString());
+                            FileExplorerRow["lblSizeOnDiskCol"] = diskDriveDetails.convertFileSizeToDesiredUnit(CalcFileAllocationSize, "");
                         }
                         FileOwnershipGrid.DataSource = dataTable6;
                         break;
@@ -241,10 +241,10 @@ namespace DiskAnalyzerPro
                         long OverviewCalcFileAllocationSize;
                         foreach (DataRow FileExplorerRow in OverviewFileDT.Rows)
                         {
-                            OverviewCalcFileAllocationSize = Convert.ToInt64(FileExplorerRow["FileSize"].ToString());
+                            OverviewCalcFileAllocationSize = Convert.ToInt64(FileExplorerRow["FSize"].ToString());
                             // This reads the shared unit just set above, so it formats in KB like
                             // the other calls in this case.
-                            FileExplorerRow["FileDisplaySize"] = diskDriveDetails.convertFileSizeToDesiredUnit(OverviewCalcFileAllocationSize, DiskDriveDetails.DiskRptDisplayUnit);
+                            FileExplorerRow["Size"] = diskDriveDetails.convertFileSizeToDesiredUnit(OverviewCalcFileAllocationSize, DiskDriveDetails.DiskRptDisplayUnit);
                         }
                         OverviewFilesGrid.DataSource = OverviewFileDT;
                         OverviewFileDT = null;
@@ -256,10 +256,10 @@ namespace DiskAnalyzerPro
                         DataTable dataTable = FileExplorerDT;
                         foreach (DataRow FileExplorerRow in dataTable.Rows)
                         {
-                            CalcFileAllocationSize = Convert.ToInt64(FileExplorerRow["FileSize"].ToString());
-                            FileExplorerRow["FileDisplaySize"] = diskDriveDetails.convertFileSizeToDesiredUnit(CalcFileAllocationSize, cGlobalSettings.CN_Btn_Disk_SizeUnit_KB);
-                            CalcFileAllocationSize = Convert.ToInt64(FileExplorerRow["AllocationSize"].ToString());
-                            FileExplorerRow["AllocationDisplaySize"] = diskDriveDetails.convertFileSizeToDesiredUnit(CalcFileAllocationSize, cGlobalSettings.CN_Btn_Disk_SizeUnit_KB);
+                            CalcFileAllocationSize = Convert.ToInt64(FileExplorerRow["SizeInBytes"].ToString());
+                            FileExplorerRow["Size"] = diskDriveDetails.convertFileSizeToDesiredUnit(CalcFileAllocationSize, cGlobalSettings.CN_Btn_Disk_SizeUnit_KB);
+                            CalcFileAllocationSize = Convert.ToInt64(FileExplorerRow["SizeOnDiskInBytes"].ToString());
+                            FileExplorerRow["DisplaySizeOnDisk"] = diskDriveDetails.convertFileSizeToDesiredUnit(CalcFileAllocationSize, cGlobalSettings.CN_Btn_Disk_SizeUnit_KB);
                         }
                         FileExplorerGrid.DataSource = dataTable;
                         FileExplorerDT = dataTable;
@@ -332,10 +332,10 @@ namespace DiskAnalyzerPro
                         DataTable dataTable6 = (DataTable)FileOwnershipGrid.DataSource;
                         foreach (DataRow FileExplorerRow in dataTable6.Rows)
                         {
-                            CalcFileAllocationSize = Convert.ToInt64(FileExplorerRow["FileSize"].ToString());
-                            FileExplorerRow["FileDisplaySize"] = diskDriveDetails.convertFileSizeToDesiredUnit(CalcFileAllocationSize, cGlobalSettings.CN_Btn_Disk_SizeUnit_KB);
-                            CalcFileAllocationSize = Convert.ToInt64(FileExplorerRow["AllocationSize"].ToString());
-                            FileExplorerRow["AllocationDisplaySize"] = diskDriveDetails.convertFileSizeToDesiredUnit(CalcFileAllocationSize, cGlobalSettings.CN_Btn_Disk_SizeUnit_KB);
+                            CalcFileAllocationSize = Convert.ToInt64(FileExplorerRow["lblSortSizeCol"].ToString());
+                            FileExplorerRow["lblFileSizeCol"] = diskDriveDetails.convertFileSizeToDesiredUnit(CalcFileAllocationSize, cGlobalSettings.CN_Btn_Disk_SizeUnit_KB);
+                            CalcFileAllocationSize = Convert.ToInt64(FileExplorerRow["lblSortSizeOnDiskCol"].ToString());
+                            FileExplorerRow["lblSizeOnDiskCol"] = diskDriveDetails.convertFileSizeToDesiredUnit(CalcFileAllocationSize, cGlobalSettings.CN_Btn_Disk_SizeUnit_KB);
                         }
                         FileOwnershipGrid.DataSource = dataTable6;
                         dataTable6 = null;

@@ -615,8 +615,8 @@ namespace DiskAnalyzerPro
                 // With no rows there is nothing to sort, and the click counter stays unchanged.
                 if (overviewGrid.Rows.Count == 0) { return; }
 
-                // Whether Count or Size is clicked, the grid is always sorted by the Files column.
-                DataGridViewColumn dcSorting = overviewGrid.Columns["Files"];
+                // Whether Count or Size is clicked, the grid is always sorted by the file-count column.
+                DataGridViewColumn dcSorting = overviewGrid.Columns["overview_filecount"];
                 ListSortDirection listSortDir = ListSortDirection.Ascending;
 
                 // columnHeaderClick is shared with OverviewFilesGrid. An even count sorts
@@ -682,8 +682,8 @@ namespace DiskAnalyzerPro
             {
                 if (OverviewFilesGrid.Rows.Count == 0) { return; }
 
-                // Both Count and Size headers sort by the fileSize column.
-                DataGridViewColumn dcSorting = OverviewFilesGrid.Columns["fileSize"];
+                // Both Count and Size headers sort by the byte-size column.
+                DataGridViewColumn dcSorting = OverviewFilesGrid.Columns["SizeInBytes_overview"];
                 ListSortDirection listSortDir = ListSortDirection.Ascending;
 
                 // This uses the same shared counter as overviewGrid, with the same rule: even

@@ -105,7 +105,7 @@ namespace DiskAnalyzerPro
 			// 
 			// ImageCol
 			// 
-			this.ImageCol.DataPropertyName = "Image";
+			this.ImageCol.DataPropertyName = "Icon";
 			this.ImageCol.HeaderText = "";
 			this.ImageCol.Name = "ImageCol";
 			this.ImageCol.ReadOnly = true;
@@ -115,7 +115,7 @@ namespace DiskAnalyzerPro
 			// Name_overview
 			// 
 			this.Name_overview.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-			this.Name_overview.DataPropertyName = "Name";
+			this.Name_overview.DataPropertyName = "File Name";
 			this.Name_overview.HeaderText = "Name";
 			this.Name_overview.Name = "Name_overview";
 			this.Name_overview.ReadOnly = true;
@@ -124,7 +124,7 @@ namespace DiskAnalyzerPro
 			// Percent_overview
 			// 
 			this.Percent_overview.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-			this.Percent_overview.DataPropertyName = "Percentage";
+			this.Percent_overview.DataPropertyName = "Size (%)";
 			dataGridViewCellStyle4.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
 			dataGridViewCellStyle4.NullValue = null;
 			dataGridViewCellStyle4.SelectionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(246)))));
@@ -144,7 +144,7 @@ namespace DiskAnalyzerPro
 			// path_overview
 			// 
 			this.path_overview.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-			this.path_overview.DataPropertyName = "Path";
+			this.path_overview.DataPropertyName = "Location";
 			this.path_overview.HeaderText = "Path";
 			this.path_overview.Name = "path_overview";
 			this.path_overview.ReadOnly = true;
@@ -153,7 +153,7 @@ namespace DiskAnalyzerPro
 			// SizeInBytes_overview
 			// 
 			this.SizeInBytes_overview.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-			this.SizeInBytes_overview.DataPropertyName = "SizeInBytes";
+			this.SizeInBytes_overview.DataPropertyName = "FSize";
 			this.SizeInBytes_overview.HeaderText = "SizeInBytes";
 			this.SizeInBytes_overview.Name = "SizeInBytes_overview";
 			this.SizeInBytes_overview.ReadOnly = true;
@@ -265,7 +265,7 @@ namespace DiskAnalyzerPro
 			// 
 			// ImageOV
 			// 
-			this.ImageOV.DataPropertyName = "ImageOV";
+			this.ImageOV.DataPropertyName = "Image";
 			this.ImageOV.HeaderText = "";
 			this.ImageOV.Name = "ImageOV";
 			this.ImageOV.ReadOnly = true;
@@ -275,7 +275,7 @@ namespace DiskAnalyzerPro
 			// Overview_type
 			// 
 			this.Overview_type.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-			this.Overview_type.DataPropertyName = "Type";
+			this.Overview_type.DataPropertyName = "CategoryName";
 			this.Overview_type.HeaderText = "Type";
 			this.Overview_type.Name = "Overview_type";
 			this.Overview_type.ReadOnly = true;
@@ -284,7 +284,7 @@ namespace DiskAnalyzerPro
 			// overview_filecount
 			// 
 			this.overview_filecount.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-			this.overview_filecount.DataPropertyName = "OvSize";
+			this.overview_filecount.DataPropertyName = "NumberOfFiles";
 			this.overview_filecount.HeaderText = "Number of Files";
 			this.overview_filecount.Name = "overview_filecount";
 			this.overview_filecount.ReadOnly = true;
@@ -293,7 +293,7 @@ namespace DiskAnalyzerPro
 			// overview_percent
 			// 
 			this.overview_percent.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-			this.overview_percent.DataPropertyName = "PercOfTotal";
+			this.overview_percent.DataPropertyName = "PercentParent";
 			dataGridViewCellStyle7.SelectionBackColor = System.Drawing.Color.SkyBlue;
 			dataGridViewCellStyle7.SelectionForeColor = System.Drawing.Color.Black;
 			this.overview_percent.DefaultCellStyle = dataGridViewCellStyle7;
@@ -314,7 +314,7 @@ namespace DiskAnalyzerPro
 			// SizeInBytes_OV
 			// 
 			this.SizeInBytes_OV.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-			this.SizeInBytes_OV.DataPropertyName = "SizeInBytes_OV";
+			this.SizeInBytes_OV.DataPropertyName = "ActualSize";
 			this.SizeInBytes_OV.HeaderText = "SizeInBytes";
 			this.SizeInBytes_OV.Name = "SizeInBytes_OV";
 			this.SizeInBytes_OV.ReadOnly = true;

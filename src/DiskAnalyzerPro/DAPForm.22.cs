@@ -60,7 +60,7 @@ namespace DiskAnalyzerPro
             // 
             // TimeRange
             // 
-            TimeRange.DataPropertyName = "FolderPath";
+            TimeRange.DataPropertyName = "Time";
             TimeRange.HeaderText = "FolderPath";
             TimeRange.Name = "TimeRange";
             TimeRange.ReadOnly = true;
@@ -75,7 +75,7 @@ namespace DiskAnalyzerPro
             // 
             // Size_FTm
             // 
-            Size_FTm.DataPropertyName = "Size";
+            Size_FTm.DataPropertyName = "FileDisplaySize";
             Size_FTm.HeaderText = "Size";
             Size_FTm.Name = "Size_FTm";
             Size_FTm.ReadOnly = true;
@@ -83,14 +83,14 @@ namespace DiskAnalyzerPro
             // SizeOnDisk_FTm
             // 
             SizeOnDisk_FTm.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            SizeOnDisk_FTm.DataPropertyName = "SizeOnDisk";
+            SizeOnDisk_FTm.DataPropertyName = "AllocationDisplaySize";
             SizeOnDisk_FTm.HeaderText = "SizeOnDisk";
             SizeOnDisk_FTm.Name = "SizeOnDisk_FTm";
             SizeOnDisk_FTm.ReadOnly = true;
             // 
             // SizeInBytes_FTm
             // 
-            SizeInBytes_FTm.DataPropertyName = "SizeInBytes";
+            SizeInBytes_FTm.DataPropertyName = "FileSize";
             SizeInBytes_FTm.HeaderText = "SizeInBytes";
             SizeInBytes_FTm.Name = "SizeInBytes_FTm";
             SizeInBytes_FTm.ReadOnly = true;
@@ -98,7 +98,7 @@ namespace DiskAnalyzerPro
             // 
             // SizeOnDiskInBytes_FTm
             // 
-            SizeOnDiskInBytes_FTm.DataPropertyName = "SizeOnDiskInBytes";
+            SizeOnDiskInBytes_FTm.DataPropertyName = "AllocationSize";
             SizeOnDiskInBytes_FTm.HeaderText = "SizeOnDiskInBytes";
             SizeOnDiskInBytes_FTm.Name = "SizeOnDiskInBytes_FTm";
             SizeOnDiskInBytes_FTm.ReadOnly = true;
@@ -106,7 +106,7 @@ namespace DiskAnalyzerPro
             // 
             // ID_FT
             // 
-            ID_FT.DataPropertyName = "ID";
+            ID_FT.DataPropertyName = "Seq";
             ID_FT.HeaderText = "ID";
             ID_FT.Name = "ID_FT";
             ID_FT.ReadOnly = true;
@@ -299,7 +299,7 @@ namespace DiskAnalyzerPro
             // 
             // OwnerName
             // 
-            OwnerName.DataPropertyName = "OwnerName";
+            OwnerName.DataPropertyName = "lblOwnerNameCol";
             OwnerName.HeaderText = "OwnerName";
             OwnerName.Name = "OwnerName";
             OwnerName.ReadOnly = true;
@@ -308,7 +308,7 @@ namespace DiskAnalyzerPro
             // 
             // DomainName
             // 
-            DomainName.DataPropertyName = "DomainName";
+            DomainName.DataPropertyName = "lblDomainCol";
             DomainName.HeaderText = "DomainName";
             DomainName.Name = "DomainName";
             DomainName.ReadOnly = true;
@@ -316,14 +316,14 @@ namespace DiskAnalyzerPro
             // 
             // Files_FO
             // 
-            Files_FO.DataPropertyName = "Files";
+            Files_FO.DataPropertyName = "lblContOfFilesCol";
             Files_FO.HeaderText = "Files";
             Files_FO.Name = "Files_FO";
             Files_FO.ReadOnly = true;
             // 
             // Percent_FO
             // 
-            Percent_FO.DataPropertyName = "Percent";
+            Percent_FO.DataPropertyName = "lblPercentFolderCol";
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle21 = new System.Windows.Forms.DataGridViewCellStyle();
             dataGridViewCellStyle21.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle21.NullValue = null;
@@ -338,7 +338,7 @@ namespace DiskAnalyzerPro
             // 
             // Size_FO
             // 
-            Size_FO.DataPropertyName = "Size";
+            Size_FO.DataPropertyName = "lblFileSizeCol";
             Size_FO.HeaderText = "Size";
             Size_FO.Name = "Size_FO";
             Size_FO.ReadOnly = true;
@@ -346,14 +346,14 @@ namespace DiskAnalyzerPro
             // SizeOnDisk_FO
             // 
             SizeOnDisk_FO.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            SizeOnDisk_FO.DataPropertyName = "SizeOnDisk";
+            SizeOnDisk_FO.DataPropertyName = "lblSizeOnDiskCol";
             SizeOnDisk_FO.HeaderText = "SizeOnDisk";
             SizeOnDisk_FO.Name = "SizeOnDisk_FO";
             SizeOnDisk_FO.ReadOnly = true;
             // 
             // SizeInBytes_FO
             // 
-            SizeInBytes_FO.DataPropertyName = "SizeInBytes";
+            SizeInBytes_FO.DataPropertyName = "lblSortSizeCol";
             SizeInBytes_FO.HeaderText = "SizeInBytes";
             SizeInBytes_FO.Name = "SizeInBytes_FO";
             SizeInBytes_FO.ReadOnly = true;
@@ -361,7 +361,7 @@ namespace DiskAnalyzerPro
             // 
             // SizeOnDiskInBytes_FO
             // 
-            SizeOnDiskInBytes_FO.DataPropertyName = "SizeOnDiskInBytes";
+            SizeOnDiskInBytes_FO.DataPropertyName = "lblSortSizeOnDiskCol";
             SizeOnDiskInBytes_FO.HeaderText = "SizeOnDiskInBytes";
             SizeOnDiskInBytes_FO.Name = "SizeOnDiskInBytes_FO";
             SizeOnDiskInBytes_FO.ReadOnly = true;
@@ -516,7 +516,7 @@ namespace DiskAnalyzerPro
             // 
             // Type_CT
             // 
-            Type_CT.DataPropertyName = "Type";
+            Type_CT.DataPropertyName = "lblCustomType";
             Type_CT.HeaderText = "Type";
             Type_CT.Name = "Type_CT";
             Type_CT.ReadOnly = true;
@@ -524,14 +524,14 @@ namespace DiskAnalyzerPro
             // 
             // Files_CT
             // 
-            Files_CT.DataPropertyName = "Files";
+            Files_CT.DataPropertyName = "lblContOfFilesCol";
             Files_CT.HeaderText = "Files";
             Files_CT.Name = "Files_CT";
             Files_CT.ReadOnly = true;
             // 
             // Size_CT
             // 
-            Size_CT.DataPropertyName = "Size";
+            Size_CT.DataPropertyName = "FileDisplaySize";
             Size_CT.HeaderText = "Size";
             Size_CT.Name = "Size_CT";
             Size_CT.ReadOnly = true;
@@ -539,14 +539,14 @@ namespace DiskAnalyzerPro
             // SizeOnDisk_CT
             // 
             SizeOnDisk_CT.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            SizeOnDisk_CT.DataPropertyName = "SizeOnDisk";
+            SizeOnDisk_CT.DataPropertyName = "AllocationDisplaySize";
             SizeOnDisk_CT.HeaderText = "SizeOnDisk";
             SizeOnDisk_CT.Name = "SizeOnDisk_CT";
             SizeOnDisk_CT.ReadOnly = true;
             // 
             // SizeInBytes_CTS
             // 
-            SizeInBytes_CTS.DataPropertyName = "SizeInBytes";
+            SizeInBytes_CTS.DataPropertyName = "FileSize";
             SizeInBytes_CTS.HeaderText = "SizeInBytes";
             SizeInBytes_CTS.Name = "SizeInBytes_CTS";
             SizeInBytes_CTS.ReadOnly = true;
@@ -554,7 +554,7 @@ namespace DiskAnalyzerPro
             // 
             // SizeOnDiskInBytes_CTS
             // 
-            SizeOnDiskInBytes_CTS.DataPropertyName = "SizeOnDiskInBytes";
+            SizeOnDiskInBytes_CTS.DataPropertyName = "AllocationSize";
             SizeOnDiskInBytes_CTS.HeaderText = "SizeOnDiskInBytes";
             SizeOnDiskInBytes_CTS.Name = "SizeOnDiskInBytes_CTS";
             SizeOnDiskInBytes_CTS.ReadOnly = true;
@@ -726,7 +726,7 @@ namespace DiskAnalyzerPro
             // 
             // PercentOfParent_SL
             // 
-            PercentOfParent_SL.DataPropertyName = "PercentOfParent";
+            PercentOfParent_SL.DataPropertyName = "% of Parent";
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle28 = new System.Windows.Forms.DataGridViewCellStyle();
             dataGridViewCellStyle28.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle28.NullValue = null;
@@ -742,14 +742,14 @@ namespace DiskAnalyzerPro
             // 
             // Size_SL
             // 
-            Size_SL.DataPropertyName = "Size";
+            Size_SL.DataPropertyName = "FileDisplaySize";
             Size_SL.HeaderText = "Size";
             Size_SL.Name = "Size_SL";
             Size_SL.ReadOnly = true;
             // 
             // SizeOnDisk_SL
             // 
-            SizeOnDisk_SL.DataPropertyName = "SizeOnDisk";
+            SizeOnDisk_SL.DataPropertyName = "AllocationDisplaySize";
             SizeOnDisk_SL.HeaderText = "SizeOnDisk";
             SizeOnDisk_SL.Name = "SizeOnDisk_SL";
             SizeOnDisk_SL.ReadOnly = true;
@@ -757,14 +757,14 @@ namespace DiskAnalyzerPro
             // 
             // Files_SL
             // 
-            Files_SL.DataPropertyName = "Files";
+            Files_SL.DataPropertyName = "FilesCount";
             Files_SL.HeaderText = "Files";
             Files_SL.Name = "Files_SL";
             Files_SL.ReadOnly = true;
             // 
             // Folders_SL
             // 
-            Folders_SL.DataPropertyName = "Folders";
+            Folders_SL.DataPropertyName = "No.Folders";
             Folders_SL.HeaderText = "Folders";
             Folders_SL.Name = "Folders_SL";
             Folders_SL.ReadOnly = true;
@@ -779,7 +779,7 @@ namespace DiskAnalyzerPro
             // 
             // SizeInBytes_SL
             // 
-            SizeInBytes_SL.DataPropertyName = "SizeInBytes";
+            SizeInBytes_SL.DataPropertyName = "FileSize";
             SizeInBytes_SL.HeaderText = "SizeInBytes";
             SizeInBytes_SL.Name = "SizeInBytes_SL";
             SizeInBytes_SL.ReadOnly = true;
@@ -787,7 +787,7 @@ namespace DiskAnalyzerPro
             // 
             // SizeOnDiskInBytes_SL
             // 
-            SizeOnDiskInBytes_SL.DataPropertyName = "SizeOnDiskInBytes";
+            SizeOnDiskInBytes_SL.DataPropertyName = "AllocationSize";
             SizeOnDiskInBytes_SL.HeaderText = "SizeOnDiskInBytes";
             SizeOnDiskInBytes_SL.Name = "SizeOnDiskInBytes_SL";
             SizeOnDiskInBytes_SL.ReadOnly = true;

@@ -155,7 +155,7 @@ namespace DiskAnalyzerPro
             // 
             // FileType
             // 
-            this.FileType.DataPropertyName = "FileType";
+            this.FileType.DataPropertyName = "Type";
             this.FileType.HeaderText = "FileType";
             this.FileType.Name = "FileType";
             this.FileType.ReadOnly = true;
@@ -192,7 +192,7 @@ namespace DiskAnalyzerPro
             // 
             // Size_FT
             // 
-            this.Size_FT.DataPropertyName = "Size";
+            this.Size_FT.DataPropertyName = "FileDisplaySize";
             this.Size_FT.HeaderText = "Size";
             this.Size_FT.Name = "Size_FT";
             this.Size_FT.ReadOnly = true;
@@ -200,14 +200,14 @@ namespace DiskAnalyzerPro
             // SizeOnDisk_FT
             // 
             this.SizeOnDisk_FT.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.SizeOnDisk_FT.DataPropertyName = "SizeOnDisk";
+            this.SizeOnDisk_FT.DataPropertyName = "AllocationDisplaySize";
             this.SizeOnDisk_FT.HeaderText = "SizeOnDisk";
             this.SizeOnDisk_FT.Name = "SizeOnDisk_FT";
             this.SizeOnDisk_FT.ReadOnly = true;
             // 
             // SizeInBytes_FT
             // 
-            this.SizeInBytes_FT.DataPropertyName = "SizeInBytes";
+            this.SizeInBytes_FT.DataPropertyName = "FileSize";
             this.SizeInBytes_FT.HeaderText = "SizeInBytes_FT";
             this.SizeInBytes_FT.Name = "SizeInBytes_FT";
             this.SizeInBytes_FT.ReadOnly = true;
@@ -215,7 +215,7 @@ namespace DiskAnalyzerPro
             // 
             // SizeOnDiskInBytes_FT
             // 
-            this.SizeOnDiskInBytes_FT.DataPropertyName = "SizeOnDiskInBytes";
+            this.SizeOnDiskInBytes_FT.DataPropertyName = "AllocationSize";
             this.SizeOnDiskInBytes_FT.HeaderText = "SizeOnDiskInBytes_FT";
             this.SizeOnDiskInBytes_FT.Name = "SizeOnDiskInBytes_FT";
             this.SizeOnDiskInBytes_FT.ReadOnly = true;
@@ -464,7 +464,7 @@ namespace DiskAnalyzerPro
             // Attribute
             // 
             this.Attribute.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
-            this.Attribute.DataPropertyName = "Attribute";
+            this.Attribute.DataPropertyName = "Attributes";
             this.Attribute.HeaderText = "Attribute";
             this.Attribute.Name = "Attribute";
             this.Attribute.ReadOnly = true;
@@ -479,7 +479,7 @@ namespace DiskAnalyzerPro
             // 
             // Size_AT
             // 
-            this.Size_AT.DataPropertyName = "Size";
+            this.Size_AT.DataPropertyName = "FileDisplaySize";
             this.Size_AT.HeaderText = "Size";
             this.Size_AT.Name = "Size_AT";
             this.Size_AT.ReadOnly = true;
@@ -487,14 +487,14 @@ namespace DiskAnalyzerPro
             // SizeOnDisk_AT
             // 
             this.SizeOnDisk_AT.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.SizeOnDisk_AT.DataPropertyName = "SizeOnDisk";
+            this.SizeOnDisk_AT.DataPropertyName = "AllocationDisplaySize";
             this.SizeOnDisk_AT.HeaderText = "SizeOnDisk";
             this.SizeOnDisk_AT.Name = "SizeOnDisk_AT";
             this.SizeOnDisk_AT.ReadOnly = true;
             // 
             // SizeInBytes_FA
             // 
-            this.SizeInBytes_FA.DataPropertyName = "SizeInBytes";
+            this.SizeInBytes_FA.DataPropertyName = "FileSize";
             this.SizeInBytes_FA.HeaderText = "SizeInBytes";
             this.SizeInBytes_FA.Name = "SizeInBytes_FA";
             this.SizeInBytes_FA.ReadOnly = true;
@@ -502,7 +502,7 @@ namespace DiskAnalyzerPro
             // 
             // SizeOnDiskInBytes_FA
             // 
-            this.SizeOnDiskInBytes_FA.DataPropertyName = "SizeOnDiskInBytes";
+            this.SizeOnDiskInBytes_FA.DataPropertyName = "AllocationSize";
             this.SizeOnDiskInBytes_FA.HeaderText = "SizeOnDiskInBytes";
             this.SizeOnDiskInBytes_FA.Name = "SizeOnDiskInBytes_FA";
             this.SizeOnDiskInBytes_FA.ReadOnly = true;
@@ -586,7 +586,7 @@ namespace DiskAnalyzerPro
             // 
             // SizeRange
             // 
-            this.SizeRange.DataPropertyName = "SizeRange";
+            this.SizeRange.DataPropertyName = "File Size";
             this.SizeRange.HeaderText = "SizeRange";
             this.SizeRange.Name = "SizeRange";
             this.SizeRange.ReadOnly = true;
@@ -617,7 +617,7 @@ namespace DiskAnalyzerPro
             // 
             // Size_FS
             // 
-            this.Size_FS.DataPropertyName = "Size";
+            this.Size_FS.DataPropertyName = "FileDisplaySize";
             this.Size_FS.HeaderText = "Size";
             this.Size_FS.Name = "Size_FS";
             this.Size_FS.ReadOnly = true;
@@ -625,14 +625,14 @@ namespace DiskAnalyzerPro
             // SizeOnDisk_FS
             // 
             this.SizeOnDisk_FS.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.SizeOnDisk_FS.DataPropertyName = "SizeOnDisk";
+            this.SizeOnDisk_FS.DataPropertyName = "AllocationDisplaySize";
             this.SizeOnDisk_FS.HeaderText = "SizeOnDisk";
             this.SizeOnDisk_FS.Name = "SizeOnDisk_FS";
             this.SizeOnDisk_FS.ReadOnly = true;
             // 
             // SizeInBytes_FS
             // 
-            this.SizeInBytes_FS.DataPropertyName = "SizeInBytes";
+            this.SizeInBytes_FS.DataPropertyName = "FileSize";
             this.SizeInBytes_FS.HeaderText = "SizeInBytes";
             this.SizeInBytes_FS.Name = "SizeInBytes_FS";
             this.SizeInBytes_FS.ReadOnly = true;
@@ -640,7 +640,7 @@ namespace DiskAnalyzerPro
             // 
             // SizeOnDiskInBytes_FS
             // 
-            this.SizeOnDiskInBytes_FS.DataPropertyName = "SizeOnDiskInBytes";
+            this.SizeOnDiskInBytes_FS.DataPropertyName = "AllocationSize";
             this.SizeOnDiskInBytes_FS.HeaderText = "SizeOnDiskInBytes";
             this.SizeOnDiskInBytes_FS.Name = "SizeOnDiskInBytes_FS";
             this.SizeOnDiskInBytes_FS.ReadOnly = true;
@@ -648,7 +648,7 @@ namespace DiskAnalyzerPro
             // 
             // ID
             // 
-            this.ID.DataPropertyName = "ID";
+            this.ID.DataPropertyName = "Seq";
             this.ID.HeaderText = "ID";
             this.ID.Name = "ID";
             this.ID.ReadOnly = true;
@@ -822,7 +822,7 @@ namespace DiskAnalyzerPro
             // 
             // Size_FD
             // 
-            this.Size_FD.DataPropertyName = "Size";
+            this.Size_FD.DataPropertyName = "FileDisplaySize";
             this.Size_FD.HeaderText = "Size";
             this.Size_FD.Name = "Size_FD";
             this.Size_FD.ReadOnly = true;
@@ -831,14 +831,14 @@ namespace DiskAnalyzerPro
             // SizeOnDisk_FD
             // 
             this.SizeOnDisk_FD.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.SizeOnDisk_FD.DataPropertyName = "SizeOnDisk";
+            this.SizeOnDisk_FD.DataPropertyName = "AllocationDisplaySize";
             this.SizeOnDisk_FD.HeaderText = "SizeOnDisk";
             this.SizeOnDisk_FD.Name = "SizeOnDisk_FD";
             this.SizeOnDisk_FD.ReadOnly = true;
             // 
             // SizeInBytes_FD
             // 
-            this.SizeInBytes_FD.DataPropertyName = "SizeInBytes";
+            this.SizeInBytes_FD.DataPropertyName = "FileSize";
             this.SizeInBytes_FD.HeaderText = "SizeInBytes";
             this.SizeInBytes_FD.Name = "SizeInBytes_FD";
             this.SizeInBytes_FD.ReadOnly = true;
@@ -847,7 +847,7 @@ namespace DiskAnalyzerPro
             // 
             // SizeOnDiskInBytes_FD
             // 
-            this.SizeOnDiskInBytes_FD.DataPropertyName = "SizeOnDiskInBytes";
+            this.SizeOnDiskInBytes_FD.DataPropertyName = "AllocationSize";
             this.SizeOnDiskInBytes_FD.HeaderText = "SizeOnDiskInBytes";
             this.SizeOnDiskInBytes_FD.Name = "SizeOnDiskInBytes_FD";
             this.SizeOnDiskInBytes_FD.ReadOnly = true;

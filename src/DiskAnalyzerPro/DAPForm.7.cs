@@ -44,13 +44,13 @@ namespace DiskAnalyzerPro
                                 DataTable newTable = ov.gridviewTable;
                                 foreach (DataRow dr in newTable.Rows)
                                 {
-                                    // Cached tables keep the raw byte count in "File Size" and
+                                    // Cached tables keep the raw byte count in "FSize" and
                                     // hold the text shown to the user in "Size". Re-converting
-                                    // from "File Size" lets a change of display unit apply to a
+                                    // from "FSize" lets a change of display unit apply to a
                                     // table cached under an older unit. Convert.ToInt64 throws on
                                     // a non-numeric cell, and the catch below then logs it and
                                     // abandons the refresh part-way.
-                                    long fileSize = Convert.ToInt64(dr["File Size"].ToString());
+                                    long fileSize = Convert.ToInt64(dr["FSize"].ToString());
                                     dr["Size"] = diskDriveDetails.convertFileSizeToDesiredUnit(fileSize, DiskDriveDetails.DiskRptDisplayUnit);
                                 }
                                 OverviewFilesGrid.DataSource = newTable;
@@ -149,14 +149,12 @@ namespace DiskAnalyzerPro
                                 DataTable newTable = ft.gridviewTable;
                                 foreach (DataRow dr in newTable.Rows)
                                 {
-                                    long fileSize = Convert.ToInt64(dr["File Size"].ToString());
-                                    dr["Size"] = diskDriveDetails.convertFileSizeToDesiredUnit(fileSize, DiskDriveDetails.DiskRptDisplayUnit);
-                                    long sizeOnDisk = Convert.ToInt64(dr["Size on Disk"].ToString());
-                                    // "Size on Disk" with no trailing space holds the raw byte
-                                    // count, and "Size on Disk " with a trailing space holds the
-                                    // converted text. The two names differ only by that space and
-                                    // must stay distinct.
-                                    dr["Size on Disk "] = diskDriveDetails.convertFileSizeToDesiredUnit(sizeOnDisk, DiskDriveDetails.DiskRptDisplayUnit);
+                                    long fileSize = Convert.ToInt64(dr["FileSize"].ToString());
+                                    dr["FileDisplaySize"] = diskDriveDetails.convertFileSizeToDesiredUnit(fileSize, DiskDriveDetails.DiskRptDisplayUnit);
+                                    long sizeOnDisk = Convert.ToInt64(dr["AllocationSize"].ToString());
+                                    // "AllocationSize" holds the raw byte count and
+                                    // "AllocationDisplaySize" holds the converted text.
+                                    dr["AllocationDisplaySize"] = diskDriveDetails.convertFileSizeToDesiredUnit(sizeOnDisk, DiskDriveDetails.DiskRptDisplayUnit);
                                 }
                                 FileTypeGrid.DataSource = newTable;
                             }
@@ -218,10 +216,10 @@ namespace DiskAnalyzerPro
                                 DataTable newTable = fa.gridviewTable;
                                 foreach (DataRow dr in newTable.Rows)
                                 {
-                                    long fileSize = Convert.ToInt64(dr["File Size"].ToString());
-                                    dr["Size"] = diskDriveDetails.convertFileSizeToDesiredUnit(fileSize, DiskDriveDetails.DiskRptDisplayUnit);
-                                    long sizeOnDisk = Convert.ToInt64(dr["Size on Disk"].ToString());
-                                    dr["Size on Disk "] = diskDriveDetails.convertFileSizeToDesiredUnit(sizeOnDisk, DiskDriveDetails.DiskRptDisplayUnit);
+                                    long fileSize = Convert.ToInt64(dr["FileSize"].ToString());
+                                    dr["FileDisplaySize"] = diskDriveDetails.convertFileSizeToDesiredUnit(fileSize, DiskDriveDetails.DiskRptDisplayUnit);
+                                    long sizeOnDisk = Convert.ToInt64(dr["AllocationSize"].ToString());
+                                    dr["AllocationDisplaySize"] = diskDriveDetails.convertFileSizeToDesiredUnit(sizeOnDisk, DiskDriveDetails.DiskRptDisplayUnit);
                                 }
                                 attributesGrid.DataSource = newTable;
                             }
@@ -277,10 +275,10 @@ namespace DiskAnalyzerPro
                                 DataTable newTable = fSize.gridviewTable;
                                 foreach (DataRow dr in newTable.Rows)
                                 {
-                                    long fileSize = Convert.ToInt64(dr["File Size"].ToString());
-                                    dr["Size"] = diskDriveDetails.convertFileSizeToDesiredUnit(fileSize, DiskDriveDetails.DiskRptDisplayUnit);
-                                    long sizeOnDisk = Convert.ToInt64(dr["Size on Disk"].ToString());
-                                    dr["Size on Disk "] = diskDriveDetails.convertFileSizeToDesiredUnit(sizeOnDisk, DiskDriveDetails.DiskRptDisplayUnit);
+                                    long fileSize = Convert.ToInt64(dr["FileSize"].ToString());
+                                    dr["FileDisplaySize"] = diskDriveDetails.convertFileSizeToDesiredUnit(fileSize, DiskDriveDetails.DiskRptDisplayUnit);
+                                    long sizeOnDisk = Convert.ToInt64(dr["AllocationSize"].ToString());
+                                    dr["AllocationDisplaySize"] = diskDriveDetails.convertFileSizeToDesiredUnit(sizeOnDisk, DiskDriveDetails.DiskRptDisplayUnit);
                                 }
                                 FileSizeGrid.DataSource = newTable;
                             }
@@ -331,15 +329,15 @@ namespace DiskAnalyzerPro
                 string property;
                 if (CreatedDateRadBtn_D.Checked)
                 {
-                    property = "Created Date";
+                    property = "Created";
                 }
                 else if (LastAccessRadBtn_D.Checked)
                 {
-                    property = "Last Accessed";
+                    property = "LastAccess";
                 }
                 else
                 {
-                    property = "Last Modified";
+                    property = "Updated";
                 }
                 FileDateGrid.ColumnHeadersVisible = false;
                 if (!Program.customSearch)
@@ -355,10 +353,10 @@ namespace DiskAnalyzerPro
                                 DataTable newTable = fd.gridviewTable;
                                 foreach (DataRow dr in newTable.Rows)
                                 {
-                                    long fileSize = Convert.ToInt64(dr["File Size"].ToString());
-                                    dr["Size"] = diskDriveDetails.convertFileSizeToDesiredUnit(fileSize, DiskDriveDetails.DiskRptDisplayUnit);
-                                    long sizeOnDisk = Convert.ToInt64(dr["Size on Disk"].ToString());
-                                    dr["Size on Disk "] = diskDriveDetails.convertFileSizeToDesiredUnit(sizeOnDisk, DiskDriveDetails.DiskRptDisplayUnit);
+                                    long fileSize = Convert.ToInt64(dr["FileSize"].ToString());
+                                    dr["FileDisplaySize"] = diskDriveDetails.convertFileSizeToDesiredUnit(fileSize, DiskDriveDetails.DiskRptDisplayUnit);
+                                    long sizeOnDisk = Convert.ToInt64(dr["AllocationSize"].ToString());
+                                    dr["AllocationDisplaySize"] = diskDriveDetails.convertFileSizeToDesiredUnit(sizeOnDisk, DiskDriveDetails.DiskRptDisplayUnit);
                                 }
                                 FileDateGrid.DataSource = newTable;
                             }
@@ -409,15 +407,15 @@ namespace DiskAnalyzerPro
                 // on the Date tab, so the two tabs keep independent selections.
                 if (CreatedDateRadBtn.Checked)
                 {
-                    property = "Created Date";
+                    property = "CreatedTime";
                 }
                 else if (LastAccessedRadBtn.Checked)
                 {
-                    property = "Last Accessed";
+                    property = "LastAccessTime";
                 }
                 else
                 {
-                    property = "Last Modified";
+                    property = "ModifiedTime";
                 }
                 FileTimeGrid.ColumnHeadersVisible = false;
                 if (!Program.customSearch)
@@ -433,10 +431,10 @@ namespace DiskAnalyzerPro
                                 DataTable newTable = ft.gridviewTable;
                                 foreach (DataRow dr in newTable.Rows)
                                 {
-                                    long fileSize = Convert.ToInt64(dr["File Size"].ToString());
-                                    dr["Size"] = diskDriveDetails.convertFileSizeToDesiredUnit(fileSize, DiskDriveDetails.DiskRptDisplayUnit);
-                                    long sizeOnDisk = Convert.ToInt64(dr["Size on Disk"].ToString());
-                                    dr["Size on Disk "] = diskDriveDetails.convertFileSizeToDesiredUnit(sizeOnDisk, DiskDriveDetails.DiskRptDisplayUnit);
+                                    long fileSize = Convert.ToInt64(dr["FileSize"].ToString());
+                                    dr["FileDisplaySize"] = diskDriveDetails.convertFileSizeToDesiredUnit(fileSize, DiskDriveDetails.DiskRptDisplayUnit);
+                                    long sizeOnDisk = Convert.ToInt64(dr["AllocationSize"].ToString());
+                                    dr["AllocationDisplaySize"] = diskDriveDetails.convertFileSizeToDesiredUnit(sizeOnDisk, DiskDriveDetails.DiskRptDisplayUnit);
                                 }
                                 FileTimeGrid.DataSource = newTable;
                             }
@@ -493,10 +491,10 @@ namespace DiskAnalyzerPro
                                 DataTable newTable = fo.gridviewTable;
                                 foreach (DataRow dr in newTable.Rows)
                                 {
-                                    long fileSize = Convert.ToInt64(dr["File Size"].ToString());
-                                    dr["Size"] = diskDriveDetails.convertFileSizeToDesiredUnit(fileSize, DiskDriveDetails.DiskRptDisplayUnit);
-                                    long sizeOnDisk = Convert.ToInt64(dr["Size on Disk"].ToString());
-                                    dr["Size on Disk "] = diskDriveDetails.convertFileSizeToDesiredUnit(sizeOnDisk, DiskDriveDetails.DiskRptDisplayUnit);
+                                    long fileSize = Convert.ToInt64(dr["lblSortSizeCol"].ToString());
+                                    dr["lblFileSizeCol"] = diskDriveDetails.convertFileSizeToDesiredUnit(fileSize, DiskDriveDetails.DiskRptDisplayUnit);
+                                    long sizeOnDisk = Convert.ToInt64(dr["lblSortSizeOnDiskCol"].ToString());
+                                    dr["lblSizeOnDiskCol"] = diskDriveDetails.convertFileSizeToDesiredUnit(sizeOnDisk, DiskDriveDetails.DiskRptDisplayUnit);
                                 }
                                 FileOwnershipGrid.DataSource = newTable;
                             }
@@ -566,10 +564,10 @@ namespace DiskAnalyzerPro
                                 DataTable newTable = fc.gridviewTable;
                                 foreach (DataRow dr in newTable.Rows)
                                 {
-                                    long fileSize = Convert.ToInt64(dr["File Size"].ToString());
-                                    dr["Size"] = diskDriveDetails.convertFileSizeToDesiredUnit(fileSize, DiskDriveDetails.DiskRptDisplayUnit);
-                                    long sizeOnDisk = Convert.ToInt64(dr["Size on Disk"].ToString());
-                                    dr["Size on Disk "] = diskDriveDetails.convertFileSizeToDesiredUnit(sizeOnDisk, DiskDriveDetails.DiskRptDisplayUnit);
+                                    long fileSize = Convert.ToInt64(dr["FileSize"].ToString());
+                                    dr["FileDisplaySize"] = diskDriveDetails.convertFileSizeToDesiredUnit(fileSize, DiskDriveDetails.DiskRptDisplayUnit);
+                                    long sizeOnDisk = Convert.ToInt64(dr["AllocationSize"].ToString());
+                                    dr["AllocationDisplaySize"] = diskDriveDetails.convertFileSizeToDesiredUnit(sizeOnDisk, DiskDriveDetails.DiskRptDisplayUnit);
                                 }
                                 CustomTypesSummaryGrid.DataSource = newTable;
                             }
@@ -626,10 +624,10 @@ namespace DiskAnalyzerPro
                                 DataTable newTable = fs.gridviewTable;
                                 foreach (DataRow dr in newTable.Rows)
                                 {
-                                    long fileSize = Convert.ToInt64(dr["File Size"].ToString());
-                                    dr["Size"] = diskDriveDetails.convertFileSizeToDesiredUnit(fileSize, DiskDriveDetails.DiskRptDisplayUnit);
-                                    long sizeOnDisk = Convert.ToInt64(dr["Size on Disk"].ToString());
-                                    dr["Size on Disk "] = diskDriveDetails.convertFileSizeToDesiredUnit(sizeOnDisk, DiskDriveDetails.DiskRptDisplayUnit);
+                                    long fileSize = Convert.ToInt64(dr["FileSize"].ToString());
+                                    dr["FileDisplaySize"] = diskDriveDetails.convertFileSizeToDesiredUnit(fileSize, DiskDriveDetails.DiskRptDisplayUnit);
+                                    long sizeOnDisk = Convert.ToInt64(dr["AllocationSize"].ToString());
+                                    dr["AllocationDisplaySize"] = diskDriveDetails.convertFileSizeToDesiredUnit(sizeOnDisk, DiskDriveDetails.DiskRptDisplayUnit);
                                 }
                                 FoldersSubFoldersGrid.DataSource = newTable;
                                 // A cache hit with a display unit set stores the table in
@@ -703,7 +701,7 @@ namespace DiskAnalyzerPro
                         // trimmed and then the spaces, leaving "42.5", which is parsed to 42.5m.
                         // Convert.ToDecimal follows the current culture, so a comma-decimal locale
                         // reads this differently. A null DataSource leaves Values unchanged.
-                        string tempRow = newRow["Percentage"].ToString();
+                        string tempRow = newRow["PercentParent"].ToString();
                         string temp2 = tempRow.TrimEnd(new char[] { '%' }).Trim();
                         values[i] = Convert.ToDecimal(temp2);
                     }
@@ -719,6 +717,7 @@ namespace DiskAnalyzerPro
             }
         }
 
+        static Timer dbgT;
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void populateAllGrids(string path)
         {
@@ -730,6 +729,8 @@ namespace DiskAnalyzerPro
             // match the tab page order in the designer.
             int index = FileTypesTabControl.SelectedIndex;
             TreeNode selectedNode = treeView1.SelectedNode;
+            if (dbgT == null) { dbgT = new Timer(); dbgT.Interval = 4000; dbgT.Tick += (s, e) => { if (!this.Enabled) this.Enabled = true; Console.WriteLine("DBGHT foot " + fFilesLbl.Text + "|" + fFoldersLbl.Text + "|" + fSizeLbl.Text + "|" + fSizeOnDiskLbl.Text + "|" + footerPanel.Visible + footerPanel.Bounds + statusPanel.Bounds + statusPanel.Parent.Bounds + driveLblPanel.Bounds + fPathLbl.Bounds + fPathLbl.Text); Console.WriteLine("DBGHT keys " + cResourceManager.LoadString("string_8") + "|" + cResourceManager.LoadString("lblFType") + "|" + cResourceManager.LoadString("folderTypeLbl") + "|" + cResourceManager.LoadString("Count") + "|" + cResourceManager.LoadString("Size")); Console.WriteLine("DBGHT tick en=" + this.Enabled + " forms=" + string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Visible + ":" + f.Enabled + ":" + f.Modal))); }; dbgT.Start(); }
+            Console.WriteLine("DBGHT grids " + index + " " + path + " en=" + this.Enabled + " forms=" + string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Visible + ":" + f.Enabled + ":" + f.Modal)));
 
             if (selectedNode != null)
             {

@@ -329,8 +329,8 @@ namespace DiskAnalyzerPro
         {
             if (e.RowIndex != -1)
             {
-                string name = FileExplorerGrid.Rows[e.RowIndex].Cells[0].Value.ToString();
-                string type = FileExplorerGrid.Rows[e.RowIndex].Cells[1].Value.ToString();
+                string name = FileExplorerGrid.Rows[e.RowIndex].Cells[1].Value.ToString();
+                string type = FileExplorerGrid.Rows[e.RowIndex].Cells[7].Value.ToString();
                 // A trailing backslash is added so the path compares equal to the
                 // DirectoryInfo.FullName form used in selectTreeViewNode; the same string is also
                 // passed when opening a file.
