@@ -452,7 +452,7 @@ namespace DiskAnalyzerPro
             this.ToolsMenuPanel.Controls.Add(this.mapdriveBtn);
             this.ToolsMenuPanel.Controls.Add(this.emptyRecycleBinBtn);
             this.ToolsMenuPanel.Controls.Add(this.RecycleBinDetails);
-            this.RecycleBinDetails.Location = new System.Drawing.Point(12, 3);
+            this.RecycleBinDetails.Location = new System.Drawing.Point(834, 2);
             this.RecycleBinDetails.Name = "RecycleBinDetails";
             this.ToolsMenuPanel.Controls.Add(this.LoadAnalysisBtn);
             this.ToolsMenuPanel.Location = new System.Drawing.Point(193, 35);

@@ -606,7 +606,7 @@ namespace DiskAnalyzerPro
                 // icon when its name matches the root of the system directory, for example "C:\".
                 if (folder.parent == null)
                 {
-                    var winDir = new System.IO.DirectoryInfo(Environment.SystemDirectory);
+                    var winDir = new System.IO.DirectoryInfo(Environment.SystemDirectory + "/"); // empty under Mono: the root "/"
                     string drive = winDir.Root.ToString();
                     if (folder.name == drive)
                     {

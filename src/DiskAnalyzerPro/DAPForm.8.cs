@@ -331,10 +331,10 @@ namespace DiskAnalyzerPro
             {
                 string name = FileExplorerGrid.Rows[e.RowIndex].Cells[1].Value.ToString();
                 string type = FileExplorerGrid.Rows[e.RowIndex].Cells[7].Value.ToString();
-                // A trailing backslash is added so the path compares equal to the
+                // A trailing directory separator is added so the path compares equal to the
                 // DirectoryInfo.FullName form used in selectTreeViewNode; the same string is also
                 // passed when opening a file.
-                string path = System.IO.Path.Combine(fPathLbl.Text, name) + @"\";
+                string path = System.IO.Path.Combine(fPathLbl.Text, name) + System.IO.Path.DirectorySeparatorChar;
 
                 try
                 {

@@ -519,6 +519,7 @@ public partial class DAPForm
 		this.statusPanel.Controls.Add((global::System.Windows.Forms.Control)this.footerPanel);
 		this.statusPanel.Controls.Add((global::System.Windows.Forms.Control)this.fPathLbl);
 		this.statusPanel.Controls.Add((global::System.Windows.Forms.Control)this.avi1);
+		this.avi1.Image = global::DiskAnalyzerPro.Properties.Resources.scan1;
 		this.avi1.Location = new global::System.Drawing.Point(4, 0);
 		this.avi1.Name = "avi1";
 		this.avi1.Size = new global::System.Drawing.Size(290, 34);
