@@ -259,7 +259,11 @@ namespace System.Windows.Forms
             }
         }
 
-        private void DrawFace(Graphics g)
+        /// <summary>The state the face is drawn in.</summary>
+        protected bool IsHover { get { return this.m_Hover; } }
+        protected bool IsDown { get { return this.m_Down; } }
+
+        protected virtual void DrawFace(Graphics g)
         {
             if (this.m_MiddleImage == null)
             {
