@@ -123,11 +123,13 @@ namespace DiskAnalyzerPro
 
         public void CloseShowedForm(ref Form oDisplayForm)
         {
-            // The display form may already be disposed if the user closed it, and Hide on a
-            // disposed form throws.
+            // The display form may already be disposed if the user closed it, and Close on a
+            // disposed form throws. A form shown as a dialog is only hidden by Close, which also
+            // ends its modal loop and gives the windows that it disabled their input back (Mono
+            // leaves them disabled after a plain Hide).
             if (!oDisplayForm.IsDisposed)
             {
-                oDisplayForm.Hide();
+                oDisplayForm.Close();
             }
             this.Hide();
         }

@@ -34,6 +34,8 @@ namespace DiskAnalyzerPro.Tests
                 Assert.EndsWith("big", children[0]);
                 Assert.StartsWith("<", children[0]);
                 Assert.EndsWith("small", children[1]);
+                // The progress dialog has closed and the main window takes input again.
+                ProgramHost.WaitFor(() => ProgramHost.OnUi(main, () => main.Enabled && !main.progressForm.Visible ? "" : null), 20);
                 ProgramHost.Quit(ui);
             }
         }
