@@ -725,7 +725,7 @@ namespace DiskAnalyzerPro
                     FileViewerForm fileViewForm = new FileViewerForm();
                     fileViewForm.startSearchPath_FV = selectedPath;
                     fileViewForm.StartPosition = FormStartPosition.CenterParent;
-                    DataTable fileViewerDt = diskDriveDetails.GetFilesOfCustomType("OLDESTFILES");
+                    DataTable fileViewerDt = diskDriveDetails.GetFilesOfCustomType("Specific Items_Oldest Files");
                     // An empty result shows a message and no viewer, so the dialog never opens on
                     // an empty grid.
                     if (fileViewerDt.Rows.Count > 0)
@@ -836,8 +836,8 @@ namespace DiskAnalyzerPro
                                 DataTable ovDt = OverviewTabObj.gridviewTable;
                                 foreach (DataRow row in ovDt.Rows)
                                 {
-                                    long overviewRowFileSize = Convert.ToInt64(row["FileSize"].ToString());
-                                    row["HFileSize"] = diskDriveDetails.convertFileSizeToDesiredUnit(overviewRowFileSize, DiskDriveDetails.DiskRptDisplayUnit);
+                                    long overviewRowFileSize = Convert.ToInt64(row["ActualSize"].ToString());
+                                    row["DisplaySize"] = diskDriveDetails.convertFileSizeToDesiredUnit(overviewRowFileSize, DiskDriveDetails.DiskRptDisplayUnit);
                                 }
                                 overviewGrid.DataSource = ovDt;
                                 ovDt = null;

@@ -438,7 +438,8 @@ namespace DiskAnalyzerPro
             get
             {
                 string sTemp = Application.UserAppDataRegistry.Name;
-                string sRegKey = sTemp.Substring(0, sTemp.LastIndexOf(PRyNfW6mjuaTGj2S0j.x2e4SAFyXo7xT4t2H1.x18ZyIKtY(2694)));
+                int i = sTemp.LastIndexOf(PRyNfW6mjuaTGj2S0j.x2e4SAFyXo7xT4t2H1.x18ZyIKtY(2694));
+                string sRegKey = (i < 0) ? sTemp : sTemp.Substring(0, i);
                 sRegKey = sRegKey.Substring(sRegKey.IndexOf(PRyNfW6mjuaTGj2S0j.x2e4SAFyXo7xT4t2H1.x18ZyIKtY(2694)) + 1);
 
                 return sRegKey;
@@ -451,7 +452,8 @@ namespace DiskAnalyzerPro
             get
             {
                 string sTemp = Application.UserAppDataRegistry.Name;
-                string sRegKey = sTemp.Substring(0, sTemp.LastIndexOf(PRyNfW6mjuaTGj2S0j.x2e4SAFyXo7xT4t2H1.x18ZyIKtY(2694)));
+                int i = sTemp.LastIndexOf(PRyNfW6mjuaTGj2S0j.x2e4SAFyXo7xT4t2H1.x18ZyIKtY(2694));
+                string sRegKey = (i < 0) ? sTemp : sTemp.Substring(0, i);
                 sRegKey = sRegKey.Substring(sRegKey.IndexOf(PRyNfW6mjuaTGj2S0j.x2e4SAFyXo7xT4t2H1.x18ZyIKtY(2694)) + 1);
 
                 return sRegKey;
@@ -470,7 +472,8 @@ namespace DiskAnalyzerPro
                 string sTemp = Application.UserAppDataRegistry.Name;
                 // Same trimming as the NoHive variant, but with the hive prefix kept, so this can
                 // be passed straight to Registry.SetValue.
-                string sRegKey = sTemp.Substring(0, sTemp.LastIndexOf(PRyNfW6mjuaTGj2S0j.x2e4SAFyXo7xT4t2H1.x18ZyIKtY(2694)));
+                int i = sTemp.LastIndexOf(PRyNfW6mjuaTGj2S0j.x2e4SAFyXo7xT4t2H1.x18ZyIKtY(2694));
+                string sRegKey = (i < 0) ? sTemp : sTemp.Substring(0, i);
 
                 return sRegKey;
             }
