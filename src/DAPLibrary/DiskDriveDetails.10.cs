@@ -393,15 +393,15 @@ namespace DAPLibrary
             // counts for sorting and totals.
             DataTable filesDetails = new DataTable();
             filesDetails.Columns.Add("Name", typeof(string));
-            filesDetails.Columns.Add("Location", typeof(string));
-            filesDetails.Columns.Add("Ext.", typeof(string));
+            filesDetails.Columns.Add("Path", typeof(string));
+            filesDetails.Columns.Add("Type", typeof(string));
             filesDetails.Columns.Add("Actual Size", typeof(string));
             filesDetails.Columns.Add("Size on Disk", typeof(string));
-            filesDetails.Columns.Add("Last Written Time", typeof(DateTime));
+            filesDetails.Columns.Add("Last Modified", typeof(DateTime));
             filesDetails.Columns.Add("Attributes", typeof(string));
-            filesDetails.Columns.Add("Creation Time", typeof(DateTime));
+            filesDetails.Columns.Add("Created", typeof(DateTime));
             filesDetails.Columns.Add("Last Accessed", typeof(DateTime));
-            filesDetails.Columns.Add("Actual Size", typeof(Int64));
+            filesDetails.Columns.Add("Size1", typeof(Int64));
             filesDetails.Columns.Add("Size On Disk", typeof(Int64));
 
             try
@@ -414,7 +414,7 @@ namespace DAPLibrary
                 // other value returns the table with columns and no rows.
                 switch (property)
                 {
-                    case "Creation Time":
+                    case "Created":
                         foreach (FileInfo fi in AllFilesInfo)
                         {
                             // The full path is taken from the non-public FullPath field, the same
@@ -517,7 +517,7 @@ namespace DAPLibrary
                             }
                         }
                         break;
-                    case "Last Written Time":
+                    case "Last Modified":
                         foreach (FileInfo fi in AllFilesInfo)
                         {
                             System.Reflection.FieldInfo filename_fieldinfo = typeof(FileSystemInfo).GetField("FullPath", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);

@@ -14,8 +14,8 @@ namespace DAPLibrary
     public partial class DiskDriveDetails
     {
         /// <summary>
-        /// Builds a table of every file in AllFilesInfo whose chosen date ("Created Date", "Last
-        /// Access Date" or "Modified Date") falls in the current calendar month and year. Any other
+        /// Builds a table of every file in AllFilesInfo whose chosen date ("Created", "Last
+        /// Accessed" or "Last Modified") falls in the current calendar month and year. Any other
         /// value of property matches no case, so the caller gets an empty table that still has all
         /// eleven columns.
         /// </summary>
@@ -27,13 +27,13 @@ namespace DAPLibrary
             DataTable dataTable = new DataTable();
             dataTable.Columns.Add("Name", typeof(string));
             dataTable.Columns.Add("Path", typeof(string));
-            dataTable.Columns.Add("File Type", typeof(string));
+            dataTable.Columns.Add("Type", typeof(string));
             dataTable.Columns.Add("Size", typeof(string));
             dataTable.Columns.Add("Size on Disk", typeof(string));
-            dataTable.Columns.Add("Modified Date", typeof(DateTime));
+            dataTable.Columns.Add("Last Modified", typeof(DateTime));
             dataTable.Columns.Add("Attributes", typeof(string));
-            dataTable.Columns.Add("Created Date", typeof(DateTime));
-            dataTable.Columns.Add("Last Access Date", typeof(DateTime));
+            dataTable.Columns.Add("Created", typeof(DateTime));
+            dataTable.Columns.Add("Last Accessed", typeof(DateTime));
             // The two long columns hold the raw byte counts next to the formatted strings, so the
             // values can still be compared as numbers.
             dataTable.Columns.Add("SizeInBytes", typeof(long));
@@ -51,7 +51,7 @@ namespace DAPLibrary
                 DateTime lastWriteTimeUtc;
                 switch (property)
                 {
-                    case "Created Date":
+                    case "Created":
                         {
                             foreach (FileInfo fileInfo in AllFilesInfo)
                             {
@@ -122,9 +122,9 @@ namespace DAPLibrary
                             }
                             break;
                         }
-                    // Same per-file steps as the "Created Date" case, but the filter tests the
+                    // Same per-file steps as the "Created" case, but the filter tests the
                     // last access date.
-                    case "Last Access Date":
+                    case "Last Accessed":
                         {
                             foreach (FileInfo fileInfo in AllFilesInfo)
                             {
@@ -172,7 +172,7 @@ namespace DAPLibrary
                         }
                     // Same per-file steps as the other cases, but the filter tests the last write
                     // date.
-                    case "Modified Date":
+                    case "Last Modified":
                         {
                             foreach (FileInfo fileInfo in AllFilesInfo)
                             {
@@ -241,13 +241,13 @@ namespace DAPLibrary
             DataTable dataTable = new DataTable();
             dataTable.Columns.Add("Name", typeof(string));
             dataTable.Columns.Add("Path", typeof(string));
-            dataTable.Columns.Add("File Type", typeof(string));
+            dataTable.Columns.Add("Type", typeof(string));
             dataTable.Columns.Add("Size", typeof(string));
             dataTable.Columns.Add("Size on Disk", typeof(string));
-            dataTable.Columns.Add("Modified Date", typeof(DateTime));
+            dataTable.Columns.Add("Last Modified", typeof(DateTime));
             dataTable.Columns.Add("Attributes", typeof(string));
-            dataTable.Columns.Add("Created Date", typeof(DateTime));
-            dataTable.Columns.Add("Last Access Date", typeof(DateTime));
+            dataTable.Columns.Add("Created", typeof(DateTime));
+            dataTable.Columns.Add("Last Accessed", typeof(DateTime));
             dataTable.Columns.Add("SizeInBytes", typeof(long));
             dataTable.Columns.Add("SizeOnDiskInBytes", typeof(long));
             // As in the monthly variant, a zero cluster size makes the size-on-disk division throw
@@ -268,7 +268,7 @@ namespace DAPLibrary
                 DateTime lastWriteTimeUtc;
                 switch (property)
                 {
-                    case "Created Date":
+                    case "Created":
                         {
                             foreach (FileInfo fileInfo in AllFilesInfo)
                             {
@@ -322,8 +322,8 @@ namespace DAPLibrary
                             }
                             break;
                         }
-                    // Same steps as the "Created Date" case, filtered on the last access date.
-                    case "Last Access Date":
+                    // Same steps as the "Created" case, filtered on the last access date.
+                    case "Last Accessed":
                         {
                             foreach (FileInfo fileInfo in AllFilesInfo)
                             {
@@ -369,7 +369,7 @@ namespace DAPLibrary
                             break;
                         }
                     // Same steps again, filtered on the last write date.
-                    case "Modified Date":
+                    case "Last Modified":
                         {
                             foreach (FileInfo fileInfo in AllFilesInfo)
                             {

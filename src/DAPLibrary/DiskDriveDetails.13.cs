@@ -22,15 +22,15 @@ namespace DAPLibrary
             // string size columns are for display; SizeInBytes and SizeInBytesOnDisk hold the raw
             // numbers for sorting.
             DataTable dtLargestSizeFiles = new DataTable();
-            dtLargestSizeFiles.Columns.Add("File", typeof(string));
-            dtLargestSizeFiles.Columns.Add("FileLocOnly", typeof(string));
-            dtLargestSizeFiles.Columns.Add("FileType", typeof(string));
+            dtLargestSizeFiles.Columns.Add("Name", typeof(string));
+            dtLargestSizeFiles.Columns.Add("Path", typeof(string));
+            dtLargestSizeFiles.Columns.Add("Type", typeof(string));
             dtLargestSizeFiles.Columns.Add("FileSize", typeof(string));
             dtLargestSizeFiles.Columns.Add("FileSizeOnDisk", typeof(string));
-            dtLargestSizeFiles.Columns.Add("LastModified", typeof(DateTime));
+            dtLargestSizeFiles.Columns.Add("Last Modified", typeof(DateTime));
             dtLargestSizeFiles.Columns.Add("Attributes", typeof(string));
             dtLargestSizeFiles.Columns.Add("Created", typeof(DateTime));
-            dtLargestSizeFiles.Columns.Add("LastAccess", typeof(DateTime));
+            dtLargestSizeFiles.Columns.Add("Last Accessed", typeof(DateTime));
             dtLargestSizeFiles.Columns.Add("SizeInBytes", typeof(long));
             dtLargestSizeFiles.Columns.Add("SizeInBytesOnDisk", typeof(long));
             string attributes;
@@ -52,7 +52,7 @@ namespace DAPLibrary
                 else
                     month = DateTime.Now.Month - 6;
                 // Selects which of the file's three timestamps is tested. Any value other than
-                // "Created", "LastAccess" or "LastModified" matches no case, and the table is
+                // "Created", "Last Accessed" or "Last Modified" matches no case, and the table is
                 // returned with columns but no rows.
                 switch (property)
                 {
@@ -150,7 +150,7 @@ namespace DAPLibrary
                         // being tested changes, so a change to one block has to be made in all
                         // nine blocks across the three methods.
                         break;
-                    case "LastAccess":
+                    case "Last Accessed":
                         foreach (var file in AllFilesInfo)
                         {
                             System.Reflection.FieldInfo field = typeof(FileSystemInfo).GetField("FullPath", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
@@ -198,7 +198,7 @@ namespace DAPLibrary
                             }
                         }
                         break;
-                    case "LastModified":
+                    case "Last Modified":
                         foreach (var file in AllFilesInfo)
                         {
                             System.Reflection.FieldInfo field = typeof(FileSystemInfo).GetField("FullPath", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
@@ -270,15 +270,15 @@ namespace DAPLibrary
         private DataTable GetFilesOfDateRangeThisYear(string property)
         {
             DataTable dtLargestSizeFiles = new DataTable();
-            dtLargestSizeFiles.Columns.Add("File", typeof(string));
-            dtLargestSizeFiles.Columns.Add("FileLocOnly", typeof(string));
-            dtLargestSizeFiles.Columns.Add("FileType", typeof(string));
+            dtLargestSizeFiles.Columns.Add("Name", typeof(string));
+            dtLargestSizeFiles.Columns.Add("Path", typeof(string));
+            dtLargestSizeFiles.Columns.Add("Type", typeof(string));
             dtLargestSizeFiles.Columns.Add("FileSize", typeof(string));
             dtLargestSizeFiles.Columns.Add("FileSizeOnDisk", typeof(string));
-            dtLargestSizeFiles.Columns.Add("LastModified", typeof(DateTime));
+            dtLargestSizeFiles.Columns.Add("Last Modified", typeof(DateTime));
             dtLargestSizeFiles.Columns.Add("Attributes", typeof(string));
             dtLargestSizeFiles.Columns.Add("Created", typeof(DateTime));
-            dtLargestSizeFiles.Columns.Add("LastAccess", typeof(DateTime));
+            dtLargestSizeFiles.Columns.Add("Last Accessed", typeof(DateTime));
             dtLargestSizeFiles.Columns.Add("SizeInBytes", typeof(long));
             dtLargestSizeFiles.Columns.Add("SizeInBytesOnDisk", typeof(long));
             string attributes;
@@ -338,7 +338,7 @@ namespace DAPLibrary
                             }
                         }
                         break;
-                    case "LastAccess":
+                    case "Last Accessed":
                         foreach (var file in AllFilesInfo)
                         {
                             System.Reflection.FieldInfo field = typeof(FileSystemInfo).GetField("FullPath", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
@@ -383,7 +383,7 @@ namespace DAPLibrary
                             }
                         }
                         break;
-                    case "LastModified":
+                    case "Last Modified":
                         foreach (var file in AllFilesInfo)
                         {
                             System.Reflection.FieldInfo field = typeof(FileSystemInfo).GetField("FullPath", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
@@ -448,15 +448,15 @@ namespace DAPLibrary
         private DataTable GetFilesOfDateRangeLastYear(string property)
         {
             DataTable dtLargestSizeFiles = new DataTable();
-            dtLargestSizeFiles.Columns.Add("File", typeof(string));
-            dtLargestSizeFiles.Columns.Add("FileLocOnly", typeof(string));
-            dtLargestSizeFiles.Columns.Add("FileType", typeof(string));
+            dtLargestSizeFiles.Columns.Add("Name", typeof(string));
+            dtLargestSizeFiles.Columns.Add("Path", typeof(string));
+            dtLargestSizeFiles.Columns.Add("Type", typeof(string));
             dtLargestSizeFiles.Columns.Add("FileSize", typeof(string));
             dtLargestSizeFiles.Columns.Add("FileSizeOnDisk", typeof(string));
-            dtLargestSizeFiles.Columns.Add("LastModified", typeof(DateTime));
+            dtLargestSizeFiles.Columns.Add("Last Modified", typeof(DateTime));
             dtLargestSizeFiles.Columns.Add("Attributes", typeof(string));
             dtLargestSizeFiles.Columns.Add("Created", typeof(DateTime));
-            dtLargestSizeFiles.Columns.Add("LastAccess", typeof(DateTime));
+            dtLargestSizeFiles.Columns.Add("Last Accessed", typeof(DateTime));
             dtLargestSizeFiles.Columns.Add("SizeInBytes", typeof(long));
             dtLargestSizeFiles.Columns.Add("SizeInBytesOnDisk", typeof(long));
             string attributes;
@@ -516,7 +516,7 @@ namespace DAPLibrary
                             }
                         }
                         break;
-                    case "LastAccess":
+                    case "Last Accessed":
                         foreach (var file in AllFilesInfo)
                         {
                             System.Reflection.FieldInfo field = typeof(FileSystemInfo).GetField("FullPath", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
@@ -561,7 +561,7 @@ namespace DAPLibrary
                             }
                         }
                         break;
-                    case "LastModified":
+                    case "Last Modified":
                         foreach (var file in AllFilesInfo)
                         {
                             System.Reflection.FieldInfo field = typeof(FileSystemInfo).GetField("FullPath", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);

@@ -13,7 +13,7 @@ namespace DAPLibrary
 	{
 		/// <summary>
 		/// Builds a table of files whose chosen timestamp falls in a calendar year at least two
-		/// years back. The property must be exactly "Created", "LastAccessed" or "LastWritten"; any
+		/// years back. The property must be exactly "Created", "Last Accessed" or "Last Modified"; any
 		/// other value returns the empty table with its columns.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -25,10 +25,10 @@ namespace DAPLibrary
 			dataTable.Columns.Add("Type", typeof(string));
 			dataTable.Columns.Add("FileSize", typeof(string));
 			dataTable.Columns.Add("FileSizeOnDisk", typeof(string));
-			dataTable.Columns.Add("LastWritten", typeof(DateTime));
+			dataTable.Columns.Add("Last Modified", typeof(DateTime));
 			dataTable.Columns.Add("Attributes", typeof(string));
 			dataTable.Columns.Add("Created", typeof(DateTime));
-			dataTable.Columns.Add("LastAccessed", typeof(DateTime));
+			dataTable.Columns.Add("Last Accessed", typeof(DateTime));
 			dataTable.Columns.Add("SizeInBytes", typeof(long));
 			dataTable.Columns.Add("SizeOnDiskInBytes", typeof(long));
 			try
@@ -107,7 +107,7 @@ namespace DAPLibrary
 						}
 					}
 				}
-				else if (property == "LastAccessed")
+				else if (property == "Last Accessed")
 				{
 					using (List<System.IO.FileInfo>.Enumerator enumerator2 = this.AllFilesInfo.GetEnumerator())
 					{
@@ -163,7 +163,7 @@ namespace DAPLibrary
 						}
 					}
 				}
-				else if (property == "LastWritten")
+				else if (property == "Last Modified")
 				{
 					using (List<System.IO.FileInfo>.Enumerator enumerator3 = this.AllFilesInfo.GetEnumerator())
 					{

@@ -30,19 +30,19 @@ namespace DAPLibrary
 
             if (OldFilesFilterValue != null && OldFilesFilterValue != "")
             {
-                // The filter text must hold at least three space-separated tokens: attribute,
-                // count and unit. RemoveEmptyEntries lets repeated spaces pass, so "A  3 B" still
-                // gives three tokens. With fewer tokens the indexing below throws
-                // IndexOutOfRangeException. A non-numeric count makes Convert.ToInt32 throw
+                // The filter text is the one the settings dialog saves, "<unit> <count>
+                // <direction>", for example "Years 6 Older". RemoveEmptyEntries lets repeated
+                // spaces pass, so "A  3 B" still gives three tokens. With fewer tokens the
+                // indexing below throws IndexOutOfRangeException. A non-numeric count makes Convert.ToInt32 throw
                 // FormatException.
                 string[] cArray_ = OldFilesFilterValue.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-                // The attribute and unit tokens are later compared by exact string equality with
-                // loaded resource strings. A token that matches none of them silently yields an
-                // empty result for the unit. For the attribute, anything other than last-modified
-                // falls through to the last-access branch.
-                cOlderThanTRDAttribute = cArray_[0];
+                // The direction and unit tokens are later compared by exact string equality with
+                // loaded resource strings. A unit that matches none of them silently yields an
+                // empty result. The direction is never last-modified, so a saved filter always
+                // takes the last-access branch, as the dialog's "accessed" caption says.
+                cOlderThanTRDAttribute = cArray_[2];
                 cFileAgeValue = Convert.ToInt32(cArray_[1]);
-                cFileAge = cArray_[2];
+                cFileAge = cArray_[0];
                 cArray_ = null;
             }
 

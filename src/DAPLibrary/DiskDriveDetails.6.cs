@@ -380,15 +380,15 @@ namespace DAPLibrary {
         {
             DataTable dtFilesOfExtension = new DataTable();
 
-            dtFilesOfExtension.Columns.Add("File Name", typeof(string));
+            dtFilesOfExtension.Columns.Add("Name", typeof(string));
             dtFilesOfExtension.Columns.Add("Path", typeof(string));
-            dtFilesOfExtension.Columns.Add("File Type", typeof(string));
+            dtFilesOfExtension.Columns.Add("Type", typeof(string));
             dtFilesOfExtension.Columns.Add("Size", typeof(string));
             dtFilesOfExtension.Columns.Add("Size On Disk", typeof(string));
-            dtFilesOfExtension.Columns.Add("Date Modified", typeof(DateTime));
+            dtFilesOfExtension.Columns.Add("Last Modified", typeof(DateTime));
             dtFilesOfExtension.Columns.Add("Attributes", typeof(string));
-            dtFilesOfExtension.Columns.Add("Date Created", typeof(DateTime));
-            dtFilesOfExtension.Columns.Add("Date Accessed", typeof(DateTime));
+            dtFilesOfExtension.Columns.Add("Created", typeof(DateTime));
+            dtFilesOfExtension.Columns.Add("Last Accessed", typeof(DateTime));
             dtFilesOfExtension.Columns.Add("FileSize", typeof(long));
             dtFilesOfExtension.Columns.Add("FileSizeOnDisk", typeof(long));
 
@@ -482,15 +482,15 @@ namespace DAPLibrary {
         {
             DataTable dtFilesOfAttribute = new DataTable();
 
-            dtFilesOfAttribute.Columns.Add("File Name", typeof(string));
+            dtFilesOfAttribute.Columns.Add("Name", typeof(string));
             dtFilesOfAttribute.Columns.Add("Path", typeof(string));
-            dtFilesOfAttribute.Columns.Add("File Type", typeof(string));
+            dtFilesOfAttribute.Columns.Add("Type", typeof(string));
             dtFilesOfAttribute.Columns.Add("Size", typeof(string));
             dtFilesOfAttribute.Columns.Add("Size On Disk", typeof(string));
-            dtFilesOfAttribute.Columns.Add("Date Modified", typeof(DateTime));
+            dtFilesOfAttribute.Columns.Add("Last Modified", typeof(DateTime));
             dtFilesOfAttribute.Columns.Add("Attributes", typeof(string));
-            dtFilesOfAttribute.Columns.Add("Date Created", typeof(DateTime));
-            dtFilesOfAttribute.Columns.Add("Date Accessed", typeof(DateTime));
+            dtFilesOfAttribute.Columns.Add("Created", typeof(DateTime));
+            dtFilesOfAttribute.Columns.Add("Last Accessed", typeof(DateTime));
             dtFilesOfAttribute.Columns.Add("FileSize", typeof(long));
             dtFilesOfAttribute.Columns.Add("FileSizeOnDisk", typeof(long));
 
@@ -564,15 +564,15 @@ namespace DAPLibrary {
         {
             DataTable dtFilesOfSize = new DataTable();
 
-            dtFilesOfSize.Columns.Add("File Name", typeof(string));
+            dtFilesOfSize.Columns.Add("Name", typeof(string));
             dtFilesOfSize.Columns.Add("Path", typeof(string));
-            dtFilesOfSize.Columns.Add("File Type", typeof(string));
+            dtFilesOfSize.Columns.Add("Type", typeof(string));
             dtFilesOfSize.Columns.Add("Size", typeof(string));
             dtFilesOfSize.Columns.Add("Size On Disk", typeof(string));
-            dtFilesOfSize.Columns.Add("Date Modified", typeof(DateTime));
+            dtFilesOfSize.Columns.Add("Last Modified", typeof(DateTime));
             dtFilesOfSize.Columns.Add("Attributes", typeof(string));
-            dtFilesOfSize.Columns.Add("Date Created", typeof(DateTime));
-            dtFilesOfSize.Columns.Add("Date Accessed", typeof(DateTime));
+            dtFilesOfSize.Columns.Add("Created", typeof(DateTime));
+            dtFilesOfSize.Columns.Add("Last Accessed", typeof(DateTime));
             dtFilesOfSize.Columns.Add("FileSize", typeof(long));
             dtFilesOfSize.Columns.Add("FileSizeOnDisk", typeof(long));
 
@@ -643,15 +643,15 @@ namespace DAPLibrary {
         {
             DataTable dtFilesOfDirectories = new DataTable();
 
-            dtFilesOfDirectories.Columns.Add("File Name", typeof(string));
+            dtFilesOfDirectories.Columns.Add("Name", typeof(string));
             dtFilesOfDirectories.Columns.Add("Path", typeof(string));
-            dtFilesOfDirectories.Columns.Add("File Type", typeof(string));
+            dtFilesOfDirectories.Columns.Add("Type", typeof(string));
             dtFilesOfDirectories.Columns.Add("Size", typeof(string));
             dtFilesOfDirectories.Columns.Add("Size On Disk", typeof(string));
-            dtFilesOfDirectories.Columns.Add("Date Modified", typeof(DateTime));
+            dtFilesOfDirectories.Columns.Add("Last Modified", typeof(DateTime));
             dtFilesOfDirectories.Columns.Add("Attributes", typeof(string));
-            dtFilesOfDirectories.Columns.Add("Date Created", typeof(DateTime));
-            dtFilesOfDirectories.Columns.Add("Date Accessed", typeof(DateTime));
+            dtFilesOfDirectories.Columns.Add("Created", typeof(DateTime));
+            dtFilesOfDirectories.Columns.Add("Last Accessed", typeof(DateTime));
             dtFilesOfDirectories.Columns.Add("FileSize", typeof(long));
             dtFilesOfDirectories.Columns.Add("FileSizeOnDisk", typeof(long));
             uint DefaultClusterSize = this.CalculateClusterSize();//Retriving the cluster size

@@ -23,8 +23,8 @@ namespace DAPLibrary
         {
             DataTable tbl = new DataTable();
 
-            tbl.Columns.Add("File Name", typeof(string));
-            tbl.Columns.Add("Location", typeof(string));
+            tbl.Columns.Add("Name", typeof(string));
+            tbl.Columns.Add("Path", typeof(string));
             tbl.Columns.Add("Type", typeof(string));
             tbl.Columns.Add("Size", typeof(string));
             tbl.Columns.Add("Size On Disk", typeof(string));
@@ -403,8 +403,8 @@ namespace DAPLibrary
             DataTable tbl = new DataTable();
 
             // Add columns to table
-            tbl.Columns.Add("File Name", typeof(string));
-            tbl.Columns.Add("Location", typeof(string));
+            tbl.Columns.Add("Name", typeof(string));
+            tbl.Columns.Add("Path", typeof(string));
             tbl.Columns.Add("Type", typeof(string));
             tbl.Columns.Add("Size", typeof(string));
             tbl.Columns.Add("Size On Disk", typeof(string));

@@ -20,12 +20,12 @@ namespace DAPLibrary
         {
             var dt = new DataTable();
             dt.Columns.Add("Name", typeof(string));
-            dt.Columns.Add("Folder Location", typeof(string));
-            dt.Columns.Add("Extension", typeof(string));
+            dt.Columns.Add("Path", typeof(string));
+            dt.Columns.Add("Type", typeof(string));
             dt.Columns.Add("Size", typeof(string));
             dt.Columns.Add("Size on Disk", typeof(string));
             dt.Columns.Add("Last Modified", typeof(DateTime));
-            dt.Columns.Add("Attribute", typeof(string));
+            dt.Columns.Add("Attributes", typeof(string));
             dt.Columns.Add("Created", typeof(DateTime));
             dt.Columns.Add("Last Accessed", typeof(DateTime));
             dt.Columns.Add("Size1", typeof(long));
@@ -161,12 +161,12 @@ namespace DAPLibrary
             // the chosen range method throws.
             var dt = new DataTable();
             dt.Columns.Add("Name", typeof(string));
-            dt.Columns.Add("Folder Location", typeof(string));
-            dt.Columns.Add("Extension", typeof(string));
+            dt.Columns.Add("Path", typeof(string));
+            dt.Columns.Add("Type", typeof(string));
             dt.Columns.Add("Size", typeof(string));
             dt.Columns.Add("Size on Disk", typeof(string));
             dt.Columns.Add("Last Modified", typeof(DateTime));
-            dt.Columns.Add("Attribute", typeof(string));
+            dt.Columns.Add("Attributes", typeof(string));
             dt.Columns.Add("Created", typeof(DateTime));
             dt.Columns.Add("Last Accessed", typeof(DateTime));
             dt.Columns.Add("Size1", typeof(long));
@@ -184,19 +184,19 @@ namespace DAPLibrary
                     case "Yesterday":
                         dt = GetFilesOfDateRangeYesterday(property);
                         break;
-                    case "Last 7 days":
+                    case "Last 7 Days":
                         dt = GetFilesOfDateRange7Days(property);
                         break;
-                    case "Last 15 days":
+                    case "Last 15 Days":
                         dt = GetFilesOfDateRange15Days(property);
                         break;
-                    case "Month":
+                    case "This Month":
                         dt = GetFilesOfDateRangeMonth(property);
                         break;
-                    case "3 Months":
+                    case "Last 3 Months":
                         dt = GetFilesOfDateRange3Months(property);
                         break;
-                    case "6 Months":
+                    case "Last 6 Months":
                         dt = GetFilesOfDateRange6Months(property);
                         break;
                     case "This Year":

@@ -213,11 +213,11 @@ namespace DiskAnalyzerPro
                 switch (this.fileTypeListBox.SelectedIndex)
                 {
                     case 0:
-                        viewFileDatatable = objViewFileList.GetFilesOfCustomType("Audio");
+                        viewFileDatatable = objViewFileList.GetFilesOfCustomType("Audio Files");
                         objFileViewerForm.FVHeaderLabel.Text = cResourceManager.LoadString("DAP_ID_CTRL_LISTAUDIOTYPE");
                         break;
                     case 1:
-                        viewFileDatatable = objViewFileList.GetFilesOfCustomType("Compressed");
+                        viewFileDatatable = objViewFileList.GetFilesOfCustomType("Compressed Files");
                         objFileViewerForm.FVHeaderLabel.Text = cResourceManager.LoadString("DAP_ID_CTRL_LISTCOMPTYPE");
                         break;
                     case 2:
@@ -229,11 +229,11 @@ namespace DiskAnalyzerPro
                         objFileViewerForm.FVHeaderLabel.Text = cResourceManager.LoadString("DAP_ID_CTRL_LISTCSTYPE");
                         break;
                     case 4:
-                        viewFileDatatable = objViewFileList.GetFilesOfCustomType("Document");
+                        viewFileDatatable = objViewFileList.GetFilesOfCustomType("Document Files");
                         objFileViewerForm.FVHeaderLabel.Text = cResourceManager.LoadString("DAP_ID_CTRL_LISTDOCTYPE");
                         break;
                     case 5:
-                        viewFileDatatable = objViewFileList.GetFilesOfCustomType("Executable");
+                        viewFileDatatable = objViewFileList.GetFilesOfCustomType("Executable Files");
                         objFileViewerForm.FVHeaderLabel.Text = cResourceManager.LoadString("DAP_ID_CTRL_LISTEXETYPE");
                         break;
                     case 6:
@@ -245,11 +245,11 @@ namespace DiskAnalyzerPro
                         objFileViewerForm.FVHeaderLabel.Text = cResourceManager.LoadString("DAP_ID_CTRL_LISTJAVATYPE");
                         break;
                     case 8:
-                        viewFileDatatable = objViewFileList.GetFilesOfCustomType("Other");
+                        viewFileDatatable = objViewFileList.GetFilesOfCustomType("Specific Items_Other");
                         objFileViewerForm.FVHeaderLabel.Text = cResourceManager.LoadString("DAP_ID_CTRL_LISTOTHERTYPE");
                         break;
                     case 9:
-                        viewFileDatatable = objViewFileList.GetFilesOfCustomType("Photo");
+                        viewFileDatatable = objViewFileList.GetFilesOfCustomType("Image Files");
                         objFileViewerForm.FVHeaderLabel.Text = cResourceManager.LoadString("DAP_ID_CTRL_LISTPHOTOTYPE");
                         break;
                     case 10:
@@ -261,7 +261,7 @@ namespace DiskAnalyzerPro
                         objFileViewerForm.FVHeaderLabel.Text = cResourceManager.LoadString("DAP_ID_CTRL_LISTPDFTYPE");
                         break;
                     case 12:
-                        viewFileDatatable = objViewFileList.GetFilesOfCustomType("Video");
+                        viewFileDatatable = objViewFileList.GetFilesOfCustomType("Video Files");
                         objFileViewerForm.FVHeaderLabel.Text = cResourceManager.LoadString("DAP_ID_CTRL_LISTVIDEOTYPE");
                         break;
                     case 13:

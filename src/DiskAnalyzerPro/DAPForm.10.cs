@@ -67,10 +67,10 @@ namespace DiskAnalyzerPro
                     if (selectedRow != null)
                     {
 
-                        string Path = selectedRow.Cells[0].Value.ToString();
-                        string Type = selectedRow.Cells[1].Value.ToString();
+                        string Path = selectedRow.Cells[1].Value.ToString();
+                        string Type = selectedRow.Cells[7].Value.ToString();
 
-                        // Grid cell 0 holds only the entry name. The full path is the current
+                        // Grid cell 1 holds only the entry name. The full path is the current
                         // folder label joined with that name, as in every handler here.
                         string completePath = System.IO.Path.Combine(fPathLbl.Text, Path);
 
@@ -125,8 +125,8 @@ namespace DiskAnalyzerPro
 
                 if (selectedRow != null)
                 {
-                    string Path = selectedRow.Cells[0].Value.ToString();
-                    string Type = selectedRow.Cells[1].Value.ToString();
+                    string Path = selectedRow.Cells[1].Value.ToString();
+                    string Type = selectedRow.Cells[7].Value.ToString();
                     string completePath = System.IO.Path.Combine(fPathLbl.Text, Path);
                     // A trailing separator is added before the type is checked. Folder selection
                     // and Process.Start both receive this form of the path.
@@ -176,7 +176,7 @@ namespace DiskAnalyzerPro
                     if (selectedRow != null)
                     {
 
-                        string Path = selectedRow.Cells[0].Value.ToString();
+                        string Path = selectedRow.Cells[1].Value.ToString();
                         string completePath = System.IO.Path.Combine(fPathLbl.Text, Path);
                         var parts = completePath.Split('.');
                         string extension = parts.ToArray()[parts.Length - 1];
@@ -205,8 +205,8 @@ namespace DiskAnalyzerPro
                     if (selectedRow != null)
                     {
 
-                        string Path = selectedRow.Cells[0].Value.ToString();
-                        string Type = selectedRow.Cells[1].Value.ToString();
+                        string Path = selectedRow.Cells[1].Value.ToString();
+                        string Type = selectedRow.Cells[7].Value.ToString();
                         string completePath = System.IO.Path.Combine(fPathLbl.Text, Path);
                         // Only folders are opened in Explorer. For files, nothing happens.
                         if (Type == cResourceManager.LoadString("folder"))
@@ -249,7 +249,7 @@ namespace DiskAnalyzerPro
                     if (selectedRow != null)
                     {
                         ProcessStartInfo si = new ProcessStartInfo();
-                        string Path = selectedRow.Cells[0].Value.ToString();
+                        string Path = selectedRow.Cells[1].Value.ToString();
                         string completePath = System.IO.Path.Combine(fPathLbl.Text, Path);
                         // The command prompt starts inside the selected entry. If that entry is a
                         // file, Process.Start fails and the error is only logged.
@@ -383,9 +383,9 @@ namespace DiskAnalyzerPro
                 selectedRow = this.FileExplorerGrid.SelectedRows[0];
                 if (selectedRow != null)
                 {
-                    oldFileName = selectedRow.Cells[0].Value.ToString();
+                    oldFileName = selectedRow.Cells[1].Value.ToString();
                     oldFileFullName = System.IO.Path.Combine(fPathLbl.Text, oldFileName);
-                    type = selectedRow.Cells[1].Value.ToString();
+                    type = selectedRow.Cells[7].Value.ToString();
 
                 }
                 // The dialog opens even when no row could be read. In that case the old name
@@ -407,7 +407,7 @@ namespace DiskAnalyzerPro
                     if ((newFileName != null) && (newFileName != ""))
                     {
                         // The grid cell is changed in place rather than reloading the folder.
-                        selectedRow.Cells[0].Value = newFileName;
+                        selectedRow.Cells[1].Value = newFileName;
                         TreeNode curNode = treeView1.SelectedNode;
 
 
@@ -608,8 +608,8 @@ namespace DiskAnalyzerPro
                     // newline after the last path.
                     foreach (System.Windows.Forms.DataGridViewRow row in collection)
                     {
-                        string Path = row.Cells[0].Value.ToString();
-                        string Type = row.Cells[1].Value.ToString();
+                        string Path = row.Cells[1].Value.ToString();
+                        string Type = row.Cells[7].Value.ToString();
                         string completePath = System.IO.Path.Combine(fPathLbl.Text, Path);
 
                         rowPath += completePath + Environment.NewLine;
@@ -637,7 +637,7 @@ namespace DiskAnalyzerPro
                 try
                 {
 
-                    string Path = selectedRow.Cells[0].Value.ToString();
+                    string Path = selectedRow.Cells[1].Value.ToString();
                     string completePath = System.IO.Path.Combine(fPathLbl.Text, Path);
                     ProcessStartInfo p = new ProcessStartInfo();
                     p.Verb = "open";
@@ -687,8 +687,8 @@ namespace DiskAnalyzerPro
                     if (selectedRow != null)
                     {
 
-                        string Path = selectedRow.Cells[0].Value.ToString();
-                        string Type = selectedRow.Cells[1].Value.ToString();
+                        string Path = selectedRow.Cells[1].Value.ToString();
+                        string Type = selectedRow.Cells[7].Value.ToString();
                         string completePath = System.IO.Path.Combine(fPathLbl.Text, Path);
                         // The result of ShowFileProperties is ignored, so a failure shows no
                         // message.

@@ -37,7 +37,7 @@ public partial class DAPForm : Form
             {
                 foreach (DataGridViewRow row in FileTypeGrid.SelectedRows)
                 {
-                    var fileType = row.Cells["FileExtension"].Value.ToString();
+                    var fileType = row.Cells["Extension"].Value.ToString();
                     var fileDetails = diskDriveDetails.GetFilesOfExtension(fileType);
 
                     if (fileDetails.Rows.Count > 0)
@@ -78,9 +78,9 @@ public partial class DAPForm : Form
             {
                 foreach (DataGridViewRow row in FileSizeGrid.SelectedRows)
                 {
-                    var fileSize = row.Cells["RangeColName"].Value.ToString();
-                    string[] separatingStrings = { "--" };
-                    // The size range cell is split on "--" into a lower and an upper bound; empty
+                    var fileSize = row.Cells["SizeRange"].Value.ToString();
+                    string[] separatingStrings = { " - " };
+                    // The size range cell is split on " - " into a lower and an upper bound; empty
                     // pieces are dropped, so a cell with only one side yields a single element and
                     // fileSizes[1] throws.
                     var fileSizes = fileSize.Split(separatingStrings, System.StringSplitOptions.RemoveEmptyEntries);
@@ -104,16 +104,16 @@ public partial class DAPForm : Form
             {
                 foreach (DataGridViewRow row in FileDateGrid.SelectedRows)
                 {
-                    var selectedDateRange = row.Cells["Date"].Value.ToString();
+                    var selectedDateRange = row.Cells["DateRange"].Value.ToString();
                     string filterColumnName;
                     // The radio buttons pick which timestamp column the date filter uses; when
                     // neither created nor last-access is checked, last-write is the default.
                     if (CreatedDateRadBtn_D.Checked)
-                        filterColumnName = "CreatedTime";
+                        filterColumnName = "Created";
                     else if (LastAccessRadBtn_D.Checked)
-                        filterColumnName = "LastAccessTime";
+                        filterColumnName = "Last Accessed";
                     else
-                        filterColumnName = "LastWriteTime";
+                        filterColumnName = "Last Modified";
                     var fileDetails = diskDriveDetails.GetFilesOfDate(selectedDateRange, filterColumnName);
                     if (fileDetails.Rows.Count > 0)
                     {
@@ -136,23 +136,22 @@ public partial class DAPForm : Form
                     // These radio buttons are separate from the date tab's, so the time tab keeps
                     // its own choice of timestamp column.
                     if (CreatedDateRadBtn.Checked)
-                        filterColumnName = "CreatedTime";
+                        filterColumnName = "Created";
                     else if (LastAccessedRadBtn.Checked)
-                        filterColumnName = "LastAccessTime";
+                        filterColumnName = "Last Accessed";
                     else
-                        filterColumnName = "LastWriteTime";
-                    string[] separatingStrings = { "--" };
-                    // A time range cell is expected as two parts joined by "--"; with fewer than
+                        filterColumnName = "Last Modified";
+                    string[] separatingStrings = { " - " };
+                    // A time range cell is expected as two parts joined by " - "; with fewer than
                     // two non-empty parts the index into timeRanges throws and the handler exits
                     // through the catch.
                     var timeRanges = selectedTimeRange.Split(separatingStrings, StringSplitOptions.RemoveEmptyEntries);
-                    // The "t" format lowercased becomes the custom pattern "t", which matches only
-                    // a single AM/PM designator letter, so each half of a range must parse under
-                    // that pattern or ParseExact throws and the whole handler stops at the catch
-                    // below, leaving any later selected rows unshown.
-                    DateTime fromTPart = DateTime.ParseExact(timeRanges[0], "t".ToLower(), CultureInfo.InvariantCulture);
+                    // Each half is read in the "hh:mm tt" form the time grid writes, for example
+                    // "09:00 pm"; text in another form makes ParseExact throw and the whole handler
+                    // stop at the catch below, leaving any later selected rows unshown.
+                    DateTime fromTPart = DateTime.ParseExact(timeRanges[0], "hh:mm tt", CultureInfo.InvariantCulture);
                     var fromTime = fromTPart.TimeOfDay;
-                    DateTime toTPart = DateTime.ParseExact(timeRanges[1], "t".ToLower(), CultureInfo.InvariantCulture);
+                    DateTime toTPart = DateTime.ParseExact(timeRanges[1], "hh:mm tt", CultureInfo.InvariantCulture);
                     var toTime = toTPart.TimeOfDay;
                     var fileDetails = diskDriveDetails.GetFilesOfTimeRange(fromTime, toTime, filterColumnName);
                     if (fileDetails.Rows.Count > 0)
@@ -192,7 +191,7 @@ public partial class DAPForm : Form
             {
                 foreach (DataGridViewRow row in CustomTypesSummaryGrid.SelectedRows)
                 {
-                    var fileCategory = row.Cells["CustomDescription"].Value.ToString();
+                    var fileCategory = row.Cells["Type_CT"].Value.ToString();
                     var fileDetails = diskDriveDetails.GetFilesOfCustomType(fileCategory);
                     if (fileDetails.Rows.Count > 0)
                     {
@@ -243,7 +242,7 @@ public partial class DAPForm : Form
             oFileViewerForm.startSearchPath_FV = selectedPath;
             if (row != null)
             {
-                var selectedPath = row.Cells["FullName"].Value.ToString();
+                var selectedPath = row.Cells["Path"].Value.ToString();
                 var fileDetails = diskDriveDetails.GetAllFilesRecursively(selectedPath);
                 if (fileDetails.Rows.Count > 0)
                 {
@@ -277,7 +276,7 @@ public partial class DAPForm : Form
             var row = FoldersSubFoldersGrid.SelectedRows[0];
             if (row != null)
             {
-                var selectedPath = row.Cells["FullName"].Value.ToString();
+                var selectedPath = row.Cells["Path"].Value.ToString();
                 TreeNode treeNode = treeView1.SelectedNode;
                 treeNode = FileViewerForm.getTreeViewNode(treeView1.SelectedNode, selectedPath);
                 treeView1.SelectedNode = treeNode;
@@ -304,7 +303,7 @@ public partial class DAPForm : Form
             var row = FoldersSubFoldersGrid.SelectedRows[0];
             if (row != null)
             {
-                var selectedPath = row.Cells["FullName"].Value.ToString();
+                var selectedPath = row.Cells["Path"].Value.ToString();
                 DirectoryInfo info = new DirectoryInfo(selectedPath);
                 // A root path such as a drive has no parent, so Parent is null here and the
                 // exception goes to the catch.
@@ -337,7 +336,7 @@ public partial class DAPForm : Form
             var row = FoldersSubFoldersGrid.SelectedRows[0];
             if (row != null)
             {
-                var selectedPath = row.Cells["FullName"].Value.ToString();
+                var selectedPath = row.Cells["Path"].Value.ToString();
                 ProcessStartInfo psi = new ProcessStartInfo();
                 psi.FileName = selectedPath;
                 psi.UseShellExecute = true;
@@ -361,7 +360,7 @@ public partial class DAPForm : Form
             var row = FoldersSubFoldersGrid.SelectedRows[0];
             if (row != null)
             {
-                var selectedPath = row.Cells["FullName"].Value.ToString();
+                var selectedPath = row.Cells["Path"].Value.ToString();
                 ProcessStartInfo psi = new ProcessStartInfo();
                 psi.WorkingDirectory = selectedPath;
                 // The full system directory path is used for cmd.exe rather than relying on the
@@ -388,7 +387,7 @@ public partial class DAPForm : Form
             string selectedPaths = "";
             foreach (DataGridViewRow row in rows)
             {
-                var selectedPath = row.Cells["FullName"].Value.ToString();
+                var selectedPath = row.Cells["Path"].Value.ToString();
                 // Each path is followed by a newline, so the clipboard text also ends with one.
                 selectedPaths = selectedPaths + selectedPath + System.Environment.NewLine;
             }
@@ -411,7 +410,7 @@ public partial class DAPForm : Form
             var row = FoldersSubFoldersGrid.SelectedRows[0];
             if (row != null)
             {
-                var selectedPath = row.Cells["FullName"].Value.ToString();
+                var selectedPath = row.Cells["Path"].Value.ToString();
                 ShowFileProperties(selectedPath);
             }
         }
@@ -524,9 +523,9 @@ public partial class DAPForm : Form
             oFileViewerForm.startSearchPath_FV = this.selectedPath;
             oFileViewerForm.StartPosition = FormStartPosition.CenterParent;
 
-            // "Junk$" is passed as a category name; the listing is for the whole scanned data, not
+            // The junk category is listed; the listing is for the whole scanned data, not
             // the selected node.
-            var fileDetails = diskDriveDetails.GetFilesOfCustomType("Junk$");
+            var fileDetails = diskDriveDetails.GetFilesOfCustomType("Specific Items_Junk Files");
             if (fileDetails.Rows.Count > 0)
             {
                 oFileViewerForm.fileViewerDt = fileDetails;

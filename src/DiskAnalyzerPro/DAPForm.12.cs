@@ -302,7 +302,8 @@ namespace DiskAnalyzerPro
                     // The parent's child list is updated before the node is removed, because
                     // selectnode.Parent is still needed here.
                     updateFileExplorerGrid(selectnode.Parent, selectnode.Name);
-                    treeView1.Nodes.Remove(selectnode);
+                    // The node removes itself: Mono's tree.Nodes.Remove drops only a root node.
+                    selectnode.Remove();
                 }
                 else
                 {

@@ -180,21 +180,20 @@ namespace DiskAnalyzerPro
                 Program.oMainReference.UIThread(delegate
                 {
                     Program.oMainReference.GetLstUserMapDrive_SelectedIndexChanged(null, null);
-                    Program.oMainReference.showWaitScreenForLoadingTree();                    
+                    // The modal wait screen is posted, so the loading thread below starts before
+                    // it blocks; the thread closes it when the tree is filled.
+                    SynchronizationContext.Current.Post(delegate { Program.oMainReference.showWaitScreenForLoadingTree(); }, null);
                 });
 
                 FolderInfoSerializableList fInfoList_S = null;
-                // The XML file is read and converted on a separate thread, so LoadTree returns
-                // right after Start without waiting for the result.
+                // The XML file is read, converted and added to the tree on a separate thread
+                // (_readTreeFS), so LoadTree returns right after Start without waiting for the
+                // result. That thread releases the write lock and closes the wait screen.
                 Thread LoadTreeView = new Thread(delegate()
                 {
-                    fInfoList_S = DeSerializeObject<FolderInfoSerializableList>(filename);
-                    for (int i=0; i<fInfoList_S.folderInfoSerList.Count; i++)
-                    {
-                        // Files listed in the save that no longer exist on disk are dropped during
-                        // this conversion.
-                        FolderInfo fInfo = DeSerializeFolderInfoSerailizable(fInfoList_S.folderInfoSerList[i]);                        
-                    }
+                    // Files listed in the save that no longer exist on disk are dropped during
+                    // the conversion.
+                    Program.oMainReference._readTreeFS(filename);
                 });
                 LoadTreeView.Start();
                 fInfoList_S = null;                
@@ -614,6 +613,7 @@ namespace DiskAnalyzerPro
                 // this form's handlers before it is shown.
                 mainBorder.BaseHandle = this.Handle;
                 mainBorder.GetBtn_Help.Click += new EventHandler(GetBtn_Help_Click);
+                mainBorder.linklblSettings.Click += delegate { settingsForm = new Forms.frmSettings(); settingsForm.OpenSettingsWindow(); };
                 mainBorder.isShowWindowsButtons(true, true, true);
                 mainBorder.btn_close.Click += new EventHandler(btn_close_Click);
                 mainBorder.btn_minimized.Click += new EventHandler(btn_minimized_Click);
@@ -701,7 +701,7 @@ namespace DiskAnalyzerPro
             {
                 Forms.CustomFileSearch cFileSearch = new Forms.CustomFileSearch();
                 // The search dialog is modal, so this handler blocks until the dialog closes.
-                cFileSearch.ShowDialog();
+                if (cFileSearch.ShowDialog() == DialogResult.OK) startButtonClick();
             }
             catch (Exception exception)
             {

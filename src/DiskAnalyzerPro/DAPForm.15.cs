@@ -377,6 +377,8 @@ namespace DiskAnalyzerPro
                     new object[] { cEnums.eUTM_BTN_TYPE.Menu_Home.ToString(), "DiskAnalyser - Custom Filter Clicked" });
                 DiskAnalyzerPro.Forms.CustomFileSearch CustomSearchBrowserDlg = new DiskAnalyzerPro.Forms.CustomFileSearch();
                 Progress_Show(CustomSearchBrowserDlg, true);
+                // As after the start dialog, the scan starts here once the dialog has closed.
+                if (CustomSearchBrowserDlg.DialogResult == DialogResult.OK) startButtonClick();
             }
             catch (Exception ex)
             {

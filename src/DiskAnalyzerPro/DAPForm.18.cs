@@ -709,7 +709,7 @@ namespace DiskAnalyzerPro
         frmFileViewer.startSearchPath_FV = selectedPath;
         frmFileViewer.StartPosition = FormStartPosition.CenterParent;
         // The string key selects which file query the drive details return.
-        DataTable filesOfHDDData = this.diskDriveDetails.GetFilesOfCustomType("View Big Size Files");
+        DataTable filesOfHDDData = this.diskDriveDetails.GetFilesOfCustomType("Specific Items_10 MB+ Files");
 
         if (filesOfHDDData.Rows.Count > 0)
         {

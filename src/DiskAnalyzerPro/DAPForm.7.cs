@@ -717,7 +717,6 @@ namespace DiskAnalyzerPro
             }
         }
 
-        static Timer dbgT;
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void populateAllGrids(string path)
         {
@@ -729,8 +728,6 @@ namespace DiskAnalyzerPro
             // match the tab page order in the designer.
             int index = FileTypesTabControl.SelectedIndex;
             TreeNode selectedNode = treeView1.SelectedNode;
-            if (dbgT == null) { dbgT = new Timer(); dbgT.Interval = 4000; dbgT.Tick += (s, e) => { if (!this.Enabled) this.Enabled = true; Console.WriteLine("DBGHT foot " + fFilesLbl.Text + "|" + fFoldersLbl.Text + "|" + fSizeLbl.Text + "|" + fSizeOnDiskLbl.Text + "|" + footerPanel.Visible + footerPanel.Bounds + statusPanel.Bounds + statusPanel.Parent.Bounds + driveLblPanel.Bounds + fPathLbl.Bounds + fPathLbl.Text); Console.WriteLine("DBGHT keys " + cResourceManager.LoadString("string_8") + "|" + cResourceManager.LoadString("lblFType") + "|" + cResourceManager.LoadString("folderTypeLbl") + "|" + cResourceManager.LoadString("Count") + "|" + cResourceManager.LoadString("Size")); Console.WriteLine("DBGHT tick en=" + this.Enabled + " forms=" + string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Visible + ":" + f.Enabled + ":" + f.Modal))); }; dbgT.Start(); }
-            Console.WriteLine("DBGHT grids " + index + " " + path + " en=" + this.Enabled + " forms=" + string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Visible + ":" + f.Enabled + ":" + f.Modal)));
 
             if (selectedNode != null)
             {

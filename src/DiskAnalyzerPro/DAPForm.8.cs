@@ -77,8 +77,8 @@ namespace DiskAnalyzerPro
                     oForm.startSearchPath_FV = this.selectedPath;
                     // The same cell value is read twice: once for the header label and once as the
                     // extension lookup key.
-                    string sdsd = FileTypeGrid.Rows[e.RowIndex].Cells["PathCol"].Value.ToString();
-                    dt = diskDriveDetails.GetFilesOfExtension(FileTypeGrid.Rows[e.RowIndex].Cells["PathCol"].Value.ToString());
+                    string sdsd = FileTypeGrid.Rows[e.RowIndex].Cells["Extension"].Value.ToString();
+                    dt = diskDriveDetails.GetFilesOfExtension(FileTypeGrid.Rows[e.RowIndex].Cells["Extension"].Value.ToString());
                     if (dt.Rows.Count > 0)
                     {
                         oForm.fileViewerDt = dt;
@@ -112,7 +112,7 @@ namespace DiskAnalyzerPro
                     System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
                     FileViewerForm oForm = new FileViewerForm();
                     oForm.startSearchPath_FV = this.selectedPath;
-                    string attribute = attributesGrid.Rows[e.RowIndex].Cells["AttributeCol"].Value.ToString();
+                    string attribute = attributesGrid.Rows[e.RowIndex].Cells["Attribute"].Value.ToString();
                     FileAttributes attr = GetAttributes(attribute);
                     DataTable dt = diskDriveDetails.GetFilesOfAttribute(attr);
                     if (dt.Rows.Count > 0)
@@ -192,7 +192,7 @@ namespace DiskAnalyzerPro
                     System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
                     FileViewerForm oForm = new FileViewerForm();
                     oForm.startSearchPath_FV = this.selectedPath;
-                    string filesize = FileSizeGrid.Rows[e.RowIndex].Cells["FileSize"].Value.ToString();
+                    string filesize = FileSizeGrid.Rows[e.RowIndex].Cells["SizeRange"].Value.ToString();
                     // The size cell must read "<low> - <high>", each bound a number, a space and a
                     // unit, e.g. "1 KB - 10 KB"; a missing bound makes range[1] throw and the
                     // click is only logged.
@@ -302,7 +302,7 @@ namespace DiskAnalyzerPro
                     System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
                     FileViewerForm oForm = new FileViewerForm();
                     oForm.startSearchPath_FV = this.selectedPath;
-                    string customType = CustomTypesSummaryGrid.Rows[e.RowIndex].Cells["CustomType"].Value.ToString();
+                    string customType = CustomTypesSummaryGrid.Rows[e.RowIndex].Cells["Type_CT"].Value.ToString();
                     DataTable dt = diskDriveDetails.GetFilesOfCustomType(customType);
                     if (dt.Rows.Count > 0)
                     {
@@ -410,30 +410,29 @@ namespace DiskAnalyzerPro
                     System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
                     FileViewerForm oForm = new FileViewerForm();
                     oForm.startSearchPath_FV = this.selectedPath;
-                    string range = FileTimeGrid.Rows[e.RowIndex].Cells["ModifiedDate"].Value.ToString();
+                    string range = FileTimeGrid.Rows[e.RowIndex].Cells["TimeRange"].Value.ToString();
                     string datetype;
                     if (CreatedDateRadBtn.Checked)
                     {
-                        datetype = "CreatedTime";
+                        datetype = "Created";
                     }
                     else if (LastAccessedRadBtn.Checked)
                     {
-                        datetype = "LastAccessTime";
+                        datetype = "Last Accessed";
                     }
                     else //LastModifiedRadBtn.Checked
                     {
-                        datetype = "ModifiedTime";
+                        datetype = "Last Modified";
                     }
                     // The cell text must hold two bounds joined by " - "; with fewer parts the
                     // index below throws and the click is only logged.
                     string[] arrRange = range.Split(new string[] { " - " }, StringSplitOptions.RemoveEmptyEntries);
                     // Only the time of day is kept from each bound; the date part is dropped, so
-                    // the query covers that clock range on every day. The format string is
-                    // lower-cased before parsing, so the grid text must match "mm/dd/yyyy hh:mm
-                    // tt" in lower case, e.g. "01/01/2000 09:00 am".
-                    DateTime dtRange1 = DateTime.ParseExact(arrRange[0], "MM/dd/yyyy hh:mm tt".ToLower(), System.Globalization.CultureInfo.InvariantCulture);
+                    // the query covers that clock range on every day. The grid text must match
+                    // "hh:mm tt", the form the time grid writes, e.g. "09:00 am".
+                    DateTime dtRange1 = DateTime.ParseExact(arrRange[0], "hh:mm tt", System.Globalization.CultureInfo.InvariantCulture);
                     TimeSpan tmRange1 = dtRange1.TimeOfDay;
-                    DateTime dtRange2 = DateTime.ParseExact(arrRange[1], "MM/dd/yyyy hh:mm tt".ToLower(), System.Globalization.CultureInfo.InvariantCulture);
+                    DateTime dtRange2 = DateTime.ParseExact(arrRange[1], "hh:mm tt", System.Globalization.CultureInfo.InvariantCulture);
                     TimeSpan tmRange2 = dtRange2.TimeOfDay;
                     // A range whose upper bound parses to midnight is read as end of day, so a
                     // bucket like "11:00 pm - 12:00 am" covers the last hour instead of an empty
@@ -469,8 +468,8 @@ namespace DiskAnalyzerPro
             try
             {
                 // The three radio handlers share this choice of time field and reload the time tab
-                // for selectedPath with it; the key strings must match the ones the click handler
-                // sends to GetFilesOfTimeRange.
+                // for selectedPath with it; the key strings must match the ones PopulateFileTimeTab
+                // switches on.
                 string datetype;
                 if (CreatedDateRadBtn.Checked)
                 {

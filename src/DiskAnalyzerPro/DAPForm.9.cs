@@ -37,11 +37,11 @@ namespace DiskAnalyzerPro
 
                     fileViewrform.startSearchPath_FV = selectedPath; 
                     
-                    string fileName = FileDateGrid.Rows[e.RowIndex].Cells["FileName"].Value.ToString();                   
+                    string fileName = FileDateGrid.Rows[e.RowIndex].Cells["DateRange"].Value.ToString();                   
                    
                     string filterBy;
                     // The date kind comes from the radio buttons, not from the grid. When neither
-                    // Created nor Last Access is checked, it falls back to "Updated".
+                    // Created nor Last Access is checked, it falls back to "Last Modified".
                     if (CreatedDateRadBtn_D.Checked)
                     {
                         filterBy = "Created";
@@ -49,16 +49,16 @@ namespace DiskAnalyzerPro
                     }
                     else if (LastAccessRadBtn_D.Checked)
                     {
-                        filterBy = "LastAccess";
+                        filterBy = "Last Accessed";
                         fileViewrform.FVHeaderLabel.Text = cResourceManager.LoadString("string_84") + " : " + fileName;
                     }
                     else
                     {
-                        filterBy = "Updated";
+                        filterBy = "Last Modified";
                         fileViewrform.FVHeaderLabel.Text = cResourceManager.LoadString("string_85") + " : " + fileName;
                     }
 
-                    // The row's FileName cell is passed as the key. filterBy must match the date
+                    // The row's DateRange cell is passed as the key. filterBy must match the date
                     // kind the grid was built with, or the lookup covers a different date.
                     DataTable OF_dataTable = diskDriveDetails.GetFilesOfDate(fileName, filterBy);
 
@@ -398,8 +398,8 @@ namespace DiskAnalyzerPro
                     Program.oMainReference.FireEventTrackingPixelInThread("Btn_Click", new object[] { cEnums.eUTM_BTN_TYPE.Explorer_DeleteCopyMoveZip.ToString(), "delete" });
                     foreach (DataGridViewRow dr in selectedRows)
                     {
-                        string iconName = dr.Cells["Icon"].Value.ToString();
-                        string driveName = dr.Cells["FileName"].Value.ToString();
+                        string iconName = dr.Cells["Image"].Value.ToString();
+                        string driveName = dr.Cells["Name_FE"].Value.ToString();
                         string fileType = dr.Cells["Type"].Value.ToString();
                         // fPathLbl.Text is the folder the grid is showing. Each row's FileName is
                         // joined to it to form the full path.
@@ -652,7 +652,7 @@ namespace DiskAnalyzerPro
                             Program.oMainReference.FireEventTrackingPixelInThread("Btn_Click", new object[] { cEnums.eUTM_BTN_TYPE.Explorer_DeleteCopyMoveZip.ToString(), "copy" });
                             foreach (DataGridViewRow row in rowColl)
                             {                                                                
-                                string fileOrFolderName = row.Cells["FileName"].Value.ToString();
+                                string fileOrFolderName = row.Cells["Name_FE"].Value.ToString();
                                 string sourcePath = System.IO.Path.Combine(fPathLbl.Text, fileOrFolderName);
                                 // The target keeps the source's name inside the chosen folder. For
                                 // example, "a.txt" copied to D:\Backup becomes D:\Backup\a.txt.
@@ -716,8 +716,8 @@ namespace DiskAnalyzerPro
                             Program.oMainReference.FireEventTrackingPixelInThread("Btn_Click", new object[] { cEnums.eUTM_BTN_TYPE.Explorer_DeleteCopyMoveZip.ToString(), "move" });
                             foreach (DataGridViewRow row in rowColl)
                             {
-                                string iconName = row.Cells["Icon"].Value.ToString();
-                                string driveName = row.Cells["FileName"].Value.ToString();                                
+                                string iconName = row.Cells["Image"].Value.ToString();
+                                string driveName = row.Cells["Name_FE"].Value.ToString();                                
                                 string oldPath = System.IO.Path.Combine(fPathLbl.Text, driveName);
                                 // Every row goes to the same chosen folder under its own name.
                                 string selectedMovePath = folderSelect.FileName;

@@ -32,12 +32,12 @@ namespace DiskAnalyzerPro
                 if (rowCollection.Count > 0)
                 {
 
-                    // A fresh table is built for each click, and its columns are named after the
-                    // grid columns that supply them.
+                    // A fresh table is built for each click. Its columns bear the names of the
+                    // compression tool's grid columns, which its archive worker reads.
                     zipDt = new DataTable();
-                    zipDt.Columns.Add("Str_Path", typeof(string));
-                    zipDt.Columns.Add("Str_Type", typeof(string));
-                    zipDt.Columns.Add("Str_ModifiedDate", typeof(string));
+                    zipDt.Columns.Add("Name", typeof(string));
+                    zipDt.Columns.Add("Type", typeof(string));
+                    zipDt.Columns.Add("Attribute", typeof(string));
                     zipDt.Columns.Add("Str_Size", typeof(string));
 
 
@@ -49,9 +49,9 @@ namespace DiskAnalyzerPro
                     {
                         // A cell whose value is null throws here. The general handler below
                         // catches it, shows its message and logs it, and no dialog opens.
-                        string fileSize = row.Cells["Str_Size"].Value.ToString(); // Get File Size
-                        string fName = row.Cells["Str_Name"].Value.ToString(); // Get File Name
-                        string fType = row.Cells["Str_Type"].Value.ToString(); // Get file type
+                        string fileSize = row.Cells["Size_FE"].Value.ToString(); // Get File Size
+                        string fName = row.Cells["Name_FE"].Value.ToString(); // Get File Name
+                        string fType = row.Cells["Type"].Value.ToString(); // Get file type
 
                         // Add rows
                         DataRow newRow = zipDt.NewRow();
@@ -95,8 +95,8 @@ namespace DiskAnalyzerPro
                         // dialog opened.
                         foreach (DataGridViewRow row in rowCollection)
                         {
-                            string fName = row.Cells["Str_Name"].Value.ToString();
-                            string fType = row.Cells["Str_Type"].Value.ToString();
+                            string fName = row.Cells["Name_FE"].Value.ToString();
+                            string fType = row.Cells["Type"].Value.ToString();
                             // The row holds only the name, so the full location is built from the
                             // folder shown in the path label.
                             string filelocation = System.IO.Path.Combine(fPathLbl.Text, fName);
@@ -183,7 +183,7 @@ namespace DiskAnalyzerPro
 
                     // The query runs before the viewer is shown, so an empty result shows only a
                     // message box and the viewer never opens.
-                    DataTable dt = diskDriveDetails.GetFilesOfCustomType("Zip");
+                    DataTable dt = diskDriveDetails.GetFilesOfCustomType("Compressed Files");
                     if (dt.Rows.Count > 0)
                     {
                         // The viewer keeps its own reference to the table, so setting dt to null
@@ -237,7 +237,7 @@ namespace DiskAnalyzerPro
                     fileViewerForm.StartPosition = FormStartPosition.CenterParent;
                     // This handler follows the same pattern as the compressed-files one, with the
                     // junk-extension type key and header.
-                    DataTable dt = diskDriveDetails.GetFilesOfCustomType("Junk Ext");
+                    DataTable dt = diskDriveDetails.GetFilesOfCustomType("Specific Items_Junk Files");
                     if (dt.Rows.Count > 0)
                     {
                         fileViewerForm.fileViewerDt = dt;
@@ -288,7 +288,7 @@ namespace DiskAnalyzerPro
                     fileViewerForm.StartPosition = FormStartPosition.CenterParent;
                     // This handler follows the same pattern and lists files for the zero-size type
                     // key.
-                    DataTable dt = diskDriveDetails.GetFilesOfCustomType("ZeroSize");
+                    DataTable dt = diskDriveDetails.GetFilesOfCustomType("Specific Items_Zero Size Files");
                     if (dt.Rows.Count > 0)
                     {
                         fileViewerForm.fileViewerDt = dt;
@@ -338,7 +338,7 @@ namespace DiskAnalyzerPro
                     fileViewerForm.startSearchPath_FV = selectedPath;
                     fileViewerForm.StartPosition = FormStartPosition.CenterParent;
                     // This handler follows the same pattern, using the temporary type key.
-                    DataTable dt = diskDriveDetails.GetFilesOfCustomType("Temporary");
+                    DataTable dt = diskDriveDetails.GetFilesOfCustomType("Temporary Files");
                     if (dt.Rows.Count > 0)
                     {
                         fileViewerForm.fileViewerDt = dt;
@@ -388,7 +388,7 @@ namespace DiskAnalyzerPro
                     fileViewerForm.startSearchPath_FV = selectedPath;
                     fileViewerForm.StartPosition = FormStartPosition.CenterParent;
                     // This handler follows the same pattern, using the image type key.
-                    DataTable dt = diskDriveDetails.GetFilesOfCustomType("Image");
+                    DataTable dt = diskDriveDetails.GetFilesOfCustomType("Image Files");
                     if (dt.Rows.Count > 0)
                     {
                         fileViewerForm.fileViewerDt = dt;
@@ -438,7 +438,7 @@ namespace DiskAnalyzerPro
                     fileViewerForm.startSearchPath_FV = selectedPath;
                     fileViewerForm.StartPosition = FormStartPosition.CenterParent;
                     // This handler follows the same pattern, using the audio type key.
-                    DataTable dt = diskDriveDetails.GetFilesOfCustomType("Audio");
+                    DataTable dt = diskDriveDetails.GetFilesOfCustomType("Audio Files");
                     if (dt.Rows.Count > 0)
                     {
                         fileViewerForm.fileViewerDt = dt;
@@ -488,7 +488,7 @@ namespace DiskAnalyzerPro
                     fileViewerForm.startSearchPath_FV = selectedPath;
                     fileViewerForm.StartPosition = FormStartPosition.CenterParent;
                     // This handler follows the same pattern, using the video type key.
-                    DataTable dt = diskDriveDetails.GetFilesOfCustomType("Video");
+                    DataTable dt = diskDriveDetails.GetFilesOfCustomType("Video Files");
                     if (dt.Rows.Count > 0)
                     {
                         fileViewerForm.fileViewerDt = dt;
@@ -542,7 +542,7 @@ namespace DiskAnalyzerPro
                     fileViewerForm.StartPosition = FormStartPosition.CenterParent;
                     // Duplicates are grouped by name only. The query is passed a fixed mode key,
                     // and the scan itself runs inside the drive-details object.
-                    DataTable dt = diskDriveDetails.GetDuplicateFiles("SameName");
+                    DataTable dt = diskDriveDetails.GetDuplicateFiles(cConstants.REPORT_DUPLICATE_GRP_NAME);
                     if (dt.Rows.Count > 0)
                     {
                         fileViewerForm.fileViewerDt = dt;
@@ -595,7 +595,7 @@ namespace DiskAnalyzerPro
                     fileViewerForm.FVHeaderLabel.Text = "Str_FV_DuplicateFilesWithSameNameAndSize";
                     fileViewerForm.StartPosition = FormStartPosition.CenterParent;
                     // Duplicates here must match on both name and size.
-                    DataTable dt = diskDriveDetails.GetDuplicateFiles("SameNameSize");
+                    DataTable dt = diskDriveDetails.GetDuplicateFiles(cConstants.REPORT_DUPLICATE_GRP_NAME_SIZE);
                     if (dt.Rows.Count > 0)
                     {
                         fileViewerForm.fileViewerDt = dt;
@@ -648,7 +648,7 @@ namespace DiskAnalyzerPro
                     fileViewerForm.FVHeaderLabel.Text = "Str_FV_DuplicateFilesWithSameNameAndDate";
                     fileViewerForm.StartPosition = FormStartPosition.CenterParent;
                     // Duplicates here must match on both name and date.
-                    DataTable dt = diskDriveDetails.GetDuplicateFiles("SameNameDate");
+                    DataTable dt = diskDriveDetails.GetDuplicateFiles(cConstants.REPORT_DUPLICATE_GRP_NAME_MODTIME);
                     if (dt.Rows.Count > 0)
                     {
                         fileViewerForm.fileViewerDt = dt;
@@ -706,7 +706,7 @@ namespace DiskAnalyzerPro
                         //For IE - Javascript: Temporary Internet Files, Cookies, History.
                         if (InternetCache.Contains(fPathLbl.Text))
                         {
-                            dt = diskDriveDetails.GetFilesOfCustomType("IETemporary");
+                            dt = diskDriveDetails.GetFilesOfCustomType("Specific Items_Internet Cache Files");
                         }
                         // When the shown folder is outside the cache, dt is still the empty table
                         // created above, and the no-files message is shown.

@@ -47,7 +47,7 @@ namespace DiskAnalyzerPro
                         fileName = fileName + "%";
                     // Single quotes are doubled so a name containing an apostrophe stays inside
                     // the LIKE literal. For example, O'Neil becomes 'O''Neil%'.
-                    string strFileName = "FileName LIKE '" + fileName.Replace("'", "''") + "'";
+                    string strFileName = "Name LIKE '" + fileName.Replace("'", "''") + "'";
                     var drFileName = resultDatatable.Select(strFileName);
                     if (drFileName.Any())
                     {
@@ -72,10 +72,10 @@ namespace DiskAnalyzerPro
                     // before it goes into the IN list.
                     char[] chars = new char[] { ',', ' ' };
                     string strFiletypes = fileType.TrimEnd(chars);
-                    // The whole trimmed text goes inside a single pair of quotes. The IN list
-                    // therefore holds exactly what lies between those quotes, and it is not
-                    // escaped the way the file name is.
-                    string strFileType = "FileType IN " + "('" + strFiletypes + "') ";
+                    // The type picker hands over quoted items, for example 'TXT File','PDF File',
+                    // so the trimmed text is the IN list as it is, and it is not escaped the way
+                    // the file name is.
+                    string strFileType = "Type IN (" + strFiletypes + ") ";
                     var drFileType = resultDatatable.Select(strFileType);
                     if (drFileType.Any())
                     {
@@ -281,9 +281,9 @@ namespace DiskAnalyzerPro
                 {
                     // The end bound is the start of the day after the chosen end date, so the
                     // whole end day is included. For example, an end date of 5 March gives
-                    // midnight at the start of 6 March. The start bound is written as dd/MM/yyyy
-                    // text inside the filter expression.
-                    var strModifiedDate = "ModifiedDate" + " >= '" + startDate.Date.ToString("dd/MM/yyyy") + "' AND " + "ModifiedDate" + " <=  '" + endDate.Date.AddHours(24) + "'";
+                    // midnight at the start of 6 March. Both bounds are written as text in the
+                    // culture's date format inside the filter expression.
+                    var strModifiedDate = "[Last Modified]" + " >= '" + startDate.Date + "' AND " + "[Last Modified]" + " <=  '" + endDate.Date.AddHours(24) + "'";
                     var drModifiedDate = resultDatatable.Select(strModifiedDate);
                     if (drModifiedDate.Any())
                     {
@@ -300,8 +300,8 @@ namespace DiskAnalyzerPro
                 }
                 else if (DateCreRadBtn.Checked)
                 {
-                    // Same window as the modified-date filter, applied to CreatedDate.
-                    var strCreatedDateDate = "CreatedDate" + " >= '" + startDate.Date.ToString("dd/MM/yyyy") + "' AND " + "CreatedDate" + " <=  '" + endDate.Date.AddHours(24) + "'";
+                    // Same window as the modified-date filter, applied to Created.
+                    var strCreatedDateDate = "Created" + " >= '" + startDate.Date + "' AND " + "Created" + " <=  '" + endDate.Date.AddHours(24) + "'";
                     var drCreatedDate = resultDatatable.Select(strCreatedDateDate);
                     if (drCreatedDate.Any())
                     {
@@ -318,8 +318,8 @@ namespace DiskAnalyzerPro
                 }
                 else if (DateAccRadBtn.Checked)
                 {
-                    // Same window as the modified-date filter, applied to AccessedDate.
-                    var strLastAccessedDate = "AccessedDate" + " >= '" + startDate.Date.ToString("dd/MM/yyyy") + "' AND " + "AccessedDate" + " <=  '" + endDate.Date.AddHours(24) + "'";
+                    // Same window as the modified-date filter, applied to Last Accessed.
+                    var strLastAccessedDate = "[Last Accessed]" + " >= '" + startDate.Date + "' AND " + "[Last Accessed]" + " <=  '" + endDate.Date.AddHours(24) + "'";
                     var drLastAccessedDate = resultDatatable.Select(strLastAccessedDate);
                     if (drLastAccessedDate.Any())
                     {

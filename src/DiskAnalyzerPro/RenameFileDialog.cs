@@ -373,15 +373,15 @@ namespace DiskAnalyzerPro
                     string NewFileName = Path.Combine(FullPath, FileName);
                     if (Type == cResourceManager.LoadString("Folder"))
                     {
-                        // AllDialogs shows the Windows progress and confirmation dialogs.
-                        // DoNothing makes a user cancel return without throwing.
-                        Microsoft.VisualBasic.FileIO.FileSystem.MoveDirectory(OldFileName, NewFileName, UIOption.AllDialogs, UICancelOption.DoNothing);
+                        // Without shell dialogs a name already taken throws IOException, which
+                        // is answered below. (Mono's dialogs replace what is there unasked.)
+                        Microsoft.VisualBasic.FileIO.FileSystem.MoveDirectory(OldFileName, NewFileName);
                         Program.oMainReference.newFileName = FileName;
 
                     }
                     else
                     {
-                        Microsoft.VisualBasic.FileIO.FileSystem.MoveFile(OldFileName, NewFileName, UIOption.AllDialogs, UICancelOption.DoNothing);
+                        Microsoft.VisualBasic.FileIO.FileSystem.MoveFile(OldFileName, NewFileName);
                         Program.oMainReference.newFileName = FileName;
 
                         // Only file renames update the file viewer's name.

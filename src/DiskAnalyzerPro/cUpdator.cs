@@ -338,12 +338,12 @@ namespace DiskAnalyzerPro
                         if (LsUpdates[0].OpenInBrowser == 1)
                         {
                             return (LsUpdates[0].IsMandatoryUpdate == 1) ?
-                                cEnums.eUpdateStatus.FullUpdateAvailableOpenInBrowserandMandatory : cEnums.eUpdateStatus.FullUpdateAvailableOpenInBrowser;
+                                cEnums.eUpdateStatus.NewAppUpDateOpenBrowserMandatory : cEnums.eUpdateStatus.NewAppUpDateOpenBrowser;
                         }
                         else
                         {
                             return (LsUpdates[0].IsMandatoryUpdate == 1) ?
-                                cEnums.eUpdateStatus.FullUpdateAvailableandMandatory : cEnums.eUpdateStatus.FullUpdateAvailable;
+                                cEnums.eUpdateStatus.NewAppUpdateAvailableMandatory : cEnums.eUpdateStatus.NewAppUpdateAvailable;
                         }
                     }
                     else

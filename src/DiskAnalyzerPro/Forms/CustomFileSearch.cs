@@ -11,7 +11,8 @@ namespace DiskAnalyzerPro.Forms
 
     /// <summary>
     /// Custom search dialog. OK stores the chosen criteria in the statics read by
-    /// DiskDriveDetails.checkIfFileMeetsCustomSearchCriteria and starts a custom scan of the path.
+    /// DiskDriveDetails.checkIfFileMeetsCustomSearchCriteria and the path to scan; the caller
+    /// starts the custom scan after the dialog closes with OK.
     /// </summary>
     public class CustomFileSearch : Form
     {
@@ -174,7 +175,6 @@ namespace DiskAnalyzerPro.Forms
                 Program.customSearch = true;
                 Program.oMainReference.folderBrowserSelectedPath = path;
                 this.DialogResult = DialogResult.OK;
-                Program.oMainReference.startButtonClick();
             }
             catch (Exception ex)
             {

@@ -1,0 +1,121 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using DAPLibrary;
+using Xunit;
+
+namespace DiskAnalyzerPro.Tests
+{
+    /// <summary>The file lists of the View menu and the duplicate-file searches, each shown in the file viewer.</summary>
+    [Collection("program")]
+    public class FileListTests
+    {
+        [Fact]
+        public void ViewMenuListsAllBiggestOldestAndEmptyFiles()
+        {
+            ProgramHost.Run(typeof(FileListTests), nameof(ListsScenario));
+        }
+
+        private static void ListsScenario()
+        {
+            using (TestTree tree = new TestTree())
+            {
+                tree.File("big/huge.bin", 21000000);
+                System.IO.File.SetLastAccessTime(tree.File("old/ancient.txt", 100, DateTime.Now.AddYears(-3)), DateTime.Now.AddYears(-3));
+                tree.File("empty/zero.dat", 0);
+                DateTime made = System.IO.File.GetCreationTime(tree.File("note.txt", 10));
+                var ui = ProgramHost.StartMain(tree.Root);
+                DAPForm main = Scanned();
+                // The filters as the settings dialog saves them and the scan loads them.
+                DiskDriveDetails.BigFileSizeFilterValue = "10 MB";
+                DiskDriveDetails.OldFilesFilterValue = "Years 2 Older";
+                Assert.Equal(new[] { "big/huge.bin", "empty/zero.dat", "note.txt", "old/ancient.txt" }, Listed(main, tree, "viewAllFilesincludingSubFoldersToolStripMenuItem1"));
+                Assert.Equal(new[] { "big/huge.bin" }, Listed(main, tree, "viewBigSizeFilesToolStripMenuItem1"));
+                Assert.Equal(new[] { "old/ancient.txt" }, Listed(main, tree, "viewOldestFilesToolStripMenuItem1"));
+                Assert.Equal(new[] { "empty/zero.dat" }, Listed(main, tree, "veiwZeroSizeFilesToolStripMenuItem1"));
+                // "View files list" on a row of the types, date and time tabs.
+                Assert.Equal(new[] { "note.txt", "old/ancient.txt" }, ListedFromRow(main, tree, 2, "FileTypeGrid", "Extension", ".txt"));
+                Assert.Equal(new[] { "big/huge.bin", "empty/zero.dat", "note.txt" }, ListedFromRow(main, tree, 5, "FileDateGrid", "DateRange", cResourceManager.LoadString("IDS_THIS_MONTH")));
+                DateTime hour = made.Date.AddHours(made.Hour);
+                string created = (hour.ToString("hh:mm tt") + " - " + hour.AddHours(1).ToString("hh:mm tt")).ToLower();
+                Assert.Equal(new[] { "big/huge.bin", "empty/zero.dat", "note.txt", "old/ancient.txt" }, ListedFromRow(main, tree, 6, "FileTimeGrid", "TimeRange", created));
+                ProgramHost.Quit(ui);
+            }
+        }
+
+        [Fact]
+        public void DuplicatesAreFoundBySameNameNameAndSizeAndNameAndDate()
+        {
+            ProgramHost.Run(typeof(FileListTests), nameof(DuplicatesScenario));
+        }
+
+        private static void DuplicatesScenario()
+        {
+            using (TestTree tree = new TestTree())
+            {
+                DateTime day = new DateTime(2020, 5, 4, 10, 0, 0);
+                tree.File("a/dup.txt", 10, day);
+                tree.File("b/dup.txt", 10, day);
+                tree.File("c/dup.txt", 20, day);
+                tree.File("d/dup.txt", 10, day.AddDays(1));
+                tree.File("e/single.txt", 10, day);
+                var ui = ProgramHost.StartMain(tree.Root);
+                DAPForm main = Scanned();
+                Assert.Equal(new[] { "a/dup.txt", "b/dup.txt", "c/dup.txt", "d/dup.txt" }, Listed(main, tree, "sameNameToolStripMenuItem2"));
+                Assert.Equal(new[] { "a/dup.txt", "b/dup.txt", "d/dup.txt" }, Listed(main, tree, "sameNameAndSizeToolStripMenuItem2"));
+                Assert.Equal(new[] { "a/dup.txt", "b/dup.txt", "c/dup.txt" }, Listed(main, tree, "sameNameAndDateToolStripMenuItem2"));
+                ProgramHost.Quit(ui);
+            }
+        }
+
+        private static string[] ListedFromRow(DAPForm main, TestTree tree, int tab, string gridName, string column, string value)
+        {
+            DataGridView grid = ProgramHost.Field<DataGridView>(main, gridName);
+            ProgramHost.OnUi(main, () => main.FileTypesTabControl.SelectedIndex = tab);
+            ProgramHost.WaitFor(() => ProgramHost.OnUi(main, () =>
+            {
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => value.Equals(r.Cells[column].Value));
+                if (row == null) return null;
+                grid.ClearSelection();
+                row.Selected = true;
+                return "";
+            }));
+            return Listed(main, tree, "viewFilesListToolStripMenuItem");
+        }
+
+        /// <summary>The main window once the folder on the command line is scanned and selected.</summary>
+        internal static DAPForm Scanned()
+        {
+            DAPForm main = ProgramHost.WaitFor(() => Program.oMainReference);
+            ProgramHost.WaitFor(() => ProgramHost.Field<DiskDriveDetails>(main, "diskDriveDetails").AllFilesInfo);
+            ProgramHost.WaitFor(() => ProgramHost.Field<string>(main, "selectedPath"));
+            // The scan's progress dialog has closed.
+            ProgramHost.WaitFor(() => Application.OpenForms.Cast<Form>().All(f => f == main || !f.Visible) ? "" : null);
+            return main;
+        }
+
+        /// <summary>Clicks a menu item of the main window and returns the viewer it opens.</summary>
+        internal static FileViewerForm Open(DAPForm main, string menuItem)
+        {
+            main.BeginInvoke((MethodInvoker)(() => ProgramHost.Field<ToolStripMenuItem>(main, menuItem).PerformClick()));
+            return ProgramHost.WaitForForm<FileViewerForm>();
+        }
+
+        /// <summary>The files a viewer lists (folder and name, relative to the tree), then closes it.</summary>
+        internal static string[] Listed(DAPForm main, TestTree tree, string menuItem)
+        {
+            FileViewerForm viewer = Open(main, menuItem);
+            string[] files = Files(viewer, tree);
+            viewer.Invoke((MethodInvoker)viewer.Close);
+            ProgramHost.WaitFor(() => Application.OpenForms.OfType<FileViewerForm>().Any() ? null : "");
+            return files;
+        }
+
+        internal static string[] Files(FileViewerForm viewer, TestTree tree)
+        {
+            return ProgramHost.OnUi(viewer, () => ((DataTable)viewer.FileViewerGrid.DataSource).Rows.Cast<DataRow>()
+                .Select(r => (r[1] + "" + r[0]).Substring(tree.Root.Length + 1)).OrderBy(f => f).ToArray());
+        }
+    }
+}

@@ -1,0 +1,80 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DAPLibrary;
+using DiskAnalyzerPro.AppCode;
+using DiskAnalyzerPro.Forms;
+using Xunit;
+
+namespace DiskAnalyzerPro.Tests
+{
+    [Collection("program")]
+    public class SettingsTests
+    {
+        [Fact]
+        public void SettingsAreSavedReloadedAndReset()
+        {
+            ProgramHost.Run(typeof(SettingsTests), nameof(SettingsScenario));
+        }
+
+        /// <summary>Clicks the settings link of the main window's border and waits for the dialog.</summary>
+        private static frmSettings OpenSettings(DAPForm main)
+        {
+            LinkLabel link = ProgramHost.Field<UserControls.ucMainBorder>(main, "mainBorder").linklblSettings;
+            MethodInfo onClick = typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic);
+            ProgramHost.WaitFor(() => Application.OpenForms.OfType<frmSettings>().Any(f => f.Visible) ? null : "");
+            main.BeginInvoke((MethodInvoker)(() => onClick.Invoke(link, new object[] { EventArgs.Empty })));
+            return ProgramHost.WaitForForm<frmSettings>();
+        }
+
+        /// <summary>Clicks a settings button, then waits until the dialog is closed and the tree relabelled.</summary>
+        private static void ClickAndWait(DAPForm main, frmSettings settings, string button)
+        {
+            ProgramHost.Click(settings, button);
+            ProgramHost.WaitFor(() => ProgramHost.OnUi(main, () => settings.Visible ? null : ""));
+            SaveLoadTests.WaitForScanLock(settings);
+        }
+
+        private static void SettingsScenario()
+        {
+            using (TestTree tree = new TestTree())
+            {
+                tree.File("a/big.bin", 300000);
+                tree.File("a/x.tmp", 1000);
+                var ui = ProgramHost.StartMain(tree.Root);
+                DAPForm main = ProgramHost.WaitFor(() => Program.oMainReference);
+                TreeView view = ProgramHost.Field<TreeView>(main, "treeView1");
+                TreeNode folder = ProgramHost.OnUi(main, () => SaveLoadTests.WaitForScan(main, view).Nodes[0]);
+                // The tree shows the size of each folder (Home tab).
+                ProgramHost.Click(main, "PrefixFileSizeBtn");
+
+                // Reset writes the defaults: the tree in GB.
+                ClickAndWait(main, OpenSettings(main), "resetBtn");
+                Assert.Equal("GB", RegistryTool.folderTreeUnit);
+                Assert.Contains("GB)", ProgramHost.OnUi(main, () => folder.Text));
+
+                frmSettings settings = OpenSettings(main);
+                ProgramHost.OnUi(settings, () =>
+                {
+                    ProgramHost.Field<ComboBox>(settings, "FolderTreeComboBox").SelectedItem = "KB";
+                    ProgramHost.Field<TextBox>(settings, "ExcludeFileNameTextBox").Text = "*.tmp";
+                    return "";
+                });
+                ProgramHost.Click(settings, "ExcludeFileNameAddBtn");
+                ClickAndWait(main, settings, "SaveBtn");
+                // Saved and in force: the tree is relabelled in KB, the scan excludes *.tmp.
+                Assert.Contains("KB)", ProgramHost.OnUi(main, () => folder.Text));
+                Assert.Equal("*.tmp;", DiskDriveDetails.Exfiles);
+
+                // Opened again, the dialog shows what was saved; Reset puts the defaults back.
+                settings = OpenSettings(main);
+                Assert.Equal("KB", ProgramHost.OnUi(settings, () => ProgramHost.Field<ComboBox>(settings, "FolderTreeComboBox").SelectedItem));
+                Assert.Equal(new object[] { "*.tmp" }, ProgramHost.OnUi(settings, () => settings.ExludedFilesListBox.Items.Cast<object>().ToArray()));
+                ClickAndWait(main, settings, "resetBtn");
+                Assert.Equal("", RegistryTool.excludedFiles);
+                ProgramHost.Quit(ui);
+            }
+        }
+    }
+}
