@@ -130,7 +130,7 @@ namespace DiskAnalyzerPro
                     string completePath = System.IO.Path.Combine(fPathLbl.Text, Path);
                     // A trailing separator is added before the type is checked. Folder selection
                     // and Process.Start both receive this form of the path.
-                    completePath += "\\";
+                    completePath += System.IO.Path.DirectorySeparatorChar;
 
                     try
                     {

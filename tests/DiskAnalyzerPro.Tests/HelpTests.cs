@@ -29,8 +29,10 @@ namespace DiskAnalyzerPro.Tests
                 ProgramHost.WaitFor(() => ProgramHost.OnUi(main, () => menu.Visible ? menu : null));
                 ToolStripMenuItem[] items = ProgramHost.OnUi(main, () => menu.Items.OfType<ToolStripMenuItem>().ToArray());
                 Assert.Equal(new[] { UserManual, HelpFile, Register, UpdateDialog, AboutDialog },
-                    items.Select(i => ((DAPForm.cHelpMenuItem)i.Tag).eHelpMenuItem));
-                main.BeginInvoke((MethodInvoker)(() => items.Last().PerformClick()));
+                    items.Select(i => ((DAPForm.cHelpMenuItem)i.Tag).eHelpMenuItem).ToArray());
+                // A click on the menu's last entry (the menu raises ItemClicked).
+                main.BeginInvoke((MethodInvoker)(() => typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(menu, new object[] { new ToolStripItemClickedEventArgs(items.Last()) })));
                 AboutDAP about = ProgramHost.WaitForForm<AboutDAP>();
                 Assert.Equal(cResourceManager.LoadString("str_AboutForm_Version") + " " + cGlobalSettings.GetApplicationVersion(),
                     ProgramHost.OnUi(about, () => ProgramHost.Field<Label>(about, "label2").Text));

@@ -16,6 +16,14 @@ namespace DiskAnalyzerPro.Tests
             ProgramHost.Run(typeof(LanguageTests), nameof(LanguageScenario));
         }
 
+        /// <summary>Answers the message box that the program shows with Yes.</summary>
+        internal static void AnswerYes()
+        {
+            Form question = ProgramHost.WaitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible));
+            Button yes = ProgramHost.OnUi(question, () => question.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Yes"));
+            question.BeginInvoke((MethodInvoker)yes.PerformClick);
+        }
+
         private static void LanguageScenario()
         {
             using (TestTree tree = new TestTree())
@@ -28,9 +36,7 @@ namespace DiskAnalyzerPro.Tests
                 MethodInfo english = typeof(DAPForm).GetMethod("englishToolStripMenuItem_Click", BindingFlags.Instance | BindingFlags.NonPublic);
                 main.BeginInvoke((MethodInvoker)(() => english.Invoke(main, new object[] { null, EventArgs.Empty })));
                 // The restart is confirmed with Yes.
-                Form question = ProgramHost.WaitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible));
-                Button yes = ProgramHost.OnUi(question, () => question.Controls.OfType<Button>().First(b => b.DialogResult == DialogResult.Yes));
-                question.BeginInvoke((MethodInvoker)yes.PerformClick);
+                AnswerYes();
 
                 string key = cGlobalSettings.VersionIndependentCommonRootRegKeyNoHive + @"\" + cGlobalSettings.LANGUAGE_SETTINGS_FOLDER;
                 string english_code = cGlobalSettings.oScanSettings.LanguageDetails[0].NameAbbv;

@@ -29,9 +29,10 @@ namespace DiskAnalyzerPro.Tests
         }
 
         /// <summary>Clicks a settings button, then waits until the dialog is closed and the tree relabelled.</summary>
-        private static void ClickAndWait(DAPForm main, frmSettings settings, string button)
+        private static void ClickAndWait(DAPForm main, frmSettings settings, string button, bool confirm = false)
         {
             ProgramHost.Click(settings, button);
+            if (confirm) LanguageTests.AnswerYes();
             ProgramHost.WaitFor(() => ProgramHost.OnUi(main, () => settings.Visible ? null : ""));
             SaveLoadTests.WaitForScanLock(settings);
         }
@@ -45,26 +46,30 @@ namespace DiskAnalyzerPro.Tests
                 var ui = ProgramHost.StartMain(tree.Root);
                 DAPForm main = ProgramHost.WaitFor(() => Program.oMainReference);
                 TreeView view = ProgramHost.Field<TreeView>(main, "treeView1");
-                TreeNode folder = ProgramHost.OnUi(main, () => SaveLoadTests.WaitForScan(main, view).Nodes[0]);
+                TreeNode root = SaveLoadTests.WaitForScan(main, view);
+                TreeNode folder = ProgramHost.OnUi(main, () => root.Nodes[0]);
                 // The tree shows the size of each folder (Home tab).
                 ProgramHost.Click(main, "PrefixFileSizeBtn");
 
                 // Reset writes the defaults: the tree in GB.
                 ClickAndWait(main, OpenSettings(main), "resetBtn");
                 Assert.Equal("GB", RegistryTool.folderTreeUnit);
-                Assert.Contains("GB)", ProgramHost.OnUi(main, () => folder.Text));
+                Assert.Contains(" GB", ProgramHost.OnUi(main, () => folder.Text));
 
                 frmSettings settings = OpenSettings(main);
                 ProgramHost.OnUi(settings, () =>
                 {
                     ProgramHost.Field<ComboBox>(settings, "FolderTreeComboBox").SelectedItem = "KB";
+                    ProgramHost.Field<TabControl>(settings, "settingsUserControlTabControl").SelectedTab = ProgramHost.Field<TabPage>(settings, "excludeTabPage");
                     ProgramHost.Field<TextBox>(settings, "ExcludeFileNameTextBox").Text = "*.tmp";
                     return "";
                 });
                 ProgramHost.Click(settings, "ExcludeFileNameAddBtn");
-                ClickAndWait(main, settings, "SaveBtn");
+                // The defaults hold more column flags than the lists have items, so the file
+                // search list stays unchecked and Save asks to show its first column: Yes.
+                ClickAndWait(main, settings, "SaveBtn", true);
                 // Saved and in force: the tree is relabelled in KB, the scan excludes *.tmp.
-                Assert.Contains("KB)", ProgramHost.OnUi(main, () => folder.Text));
+                Assert.Contains(" KB", ProgramHost.OnUi(main, () => folder.Text));
                 Assert.Equal("*.tmp;", DiskDriveDetails.Exfiles);
 
                 // Opened again, the dialog shows what was saved; Reset puts the defaults back.

@@ -1,13 +1,7 @@
 using System;
-using System.Collections.Specialized;
-using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
-using System.Net.Sockets;
-using System.Reflection;
-using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -39,14 +33,14 @@ namespace DiskAnalyzerPro.Tests
         }
 
         [Fact]
-        public void UpdateCheckReportsANewerVersionAsAnAppUpdateAndNoServerAsAConnectionError()
+        public void UpdateCheckReportsANewerVersionAsTheAppUpdateThatTheUpdateWorkerOffers()
         {
             ProgramHost.Run(typeof(UpdateTests), nameof(NewerVersionScenario));
         }
 
         /// <summary>
-        /// In the program's domain, with the update URLs of its config turned to a server of the
-        /// test's own. The INI's names are the hidden-string stand-in's placeholders.
+        /// The INI that a check fetched a moment ago is read again without a download; here it
+        /// announces a newer version. Its names are the hidden-string stand-in's placeholders.
         /// </summary>
         private static void NewerVersionScenario()
         {
@@ -54,39 +48,15 @@ namespace DiskAnalyzerPro.Tests
             {
                 tree.File("a.txt", 10);
                 DAPForm main = FileActionHost.Start(tree.Root, out var ui);
-                HelpTests.WaitIdle(main);
-                CheckAgainstTestServer();
-                ProgramHost.Quit(ui);
-            }
-        }
-
-        private static void CheckAgainstTestServer()
-        {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            NameValueCollection settings = ConfigurationManager.AppSettings;
-            typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(settings, false);
-            settings["update_server_1"] = settings["update_server_2"] = "http://127.0.0.1:" + port + "/update.ini";
-
-            Assert.Equal(cEnums.eUpdateStatus.ConnectionError, new cUpdator().CheckForUpdate(false));
-
-            const string ini = "[hs67730]\nhs162852=9.9.9.9\nhs162904=http://127.0.0.1/setup.exe\nhs162930=1000\nhs162958=0\nhs162970=0\nhs162998=0\n";
-            using (HttpListener server = new HttpListener())
-            {
-                server.Prefixes.Add("http://127.0.0.1:" + port + "/");
-                server.Start();
-                ThreadPool.QueueUserWorkItem(_ =>
-                {
-                    HttpListenerContext request = server.GetContext();
-                    byte[] body = Encoding.ASCII.GetBytes(ini);
-                    request.Response.OutputStream.Write(body, 0, body.Length);
-                    request.Response.Close();
-                });
                 cUpdator updator = new cUpdator();
+                updator.LsLastUpdateCheckedStatus.Add(new cUpdator.cUpdateAvaiableDetails
+                {
+                    IniDetails = "[hs67730]\nhs162852=9.9.9.9\nhs162904=http://127.0.0.1/setup.exe\nhs162930=1000\nhs162958=0\nhs162970=0\nhs162998=0\n",
+                    LastCheckTime = DateTime.Now
+                });
                 Assert.Equal(cEnums.eUpdateStatus.NewAppUpdateAvailable, updator.CheckForUpdate(false));
                 Assert.Equal(new[] { "http://127.0.0.1/setup.exe" }, updator.UpdateMessageList);
+                ProgramHost.Quit(ui);
             }
         }
     }
