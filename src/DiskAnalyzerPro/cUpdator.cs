@@ -343,7 +343,7 @@ namespace DiskAnalyzerPro
                         else
                         {
                             return (LsUpdates[0].IsMandatoryUpdate == 1) ?
-                                cEnums.eUpdateStatus.FullUpdateAvailableandMandatory : cEnums.eUpdateStatus.FullUpdateAvailable;
+                                cEnums.eUpdateStatus.NewAppUpdateAvailableMandatory : cEnums.eUpdateStatus.NewAppUpdateAvailable;
                         }
                     }
                     else

@@ -31,6 +31,34 @@ namespace DiskAnalyzerPro.Tests
                 ProgramHost.Quit(ui);
             }
         }
+
+        [Fact]
+        public void UpdateCheckReportsANewerVersionAsTheAppUpdateThatTheUpdateWorkerOffers()
+        {
+            ProgramHost.Run(typeof(UpdateTests), nameof(NewerVersionScenario));
+        }
+
+        /// <summary>
+        /// The INI that a check fetched a moment ago is read again without a download; here it
+        /// announces a newer version. Its names are the hidden-string stand-in's placeholders.
+        /// </summary>
+        private static void NewerVersionScenario()
+        {
+            using (TestTree tree = new TestTree())
+            {
+                tree.File("a.txt", 10);
+                DAPForm main = FileActionHost.Start(tree.Root, out var ui);
+                cUpdator updator = new cUpdator();
+                updator.LsLastUpdateCheckedStatus.Add(new cUpdator.cUpdateAvaiableDetails
+                {
+                    IniDetails = "[hs67730]\nhs162852=9.9.9.9\nhs162904=http://127.0.0.1/setup.exe\nhs162930=1000\nhs162958=0\nhs162970=0\nhs162998=0\n",
+                    LastCheckTime = DateTime.Now
+                });
+                Assert.Equal(cEnums.eUpdateStatus.NewAppUpdateAvailable, updator.CheckForUpdate(false));
+                Assert.Equal(new[] { "http://127.0.0.1/setup.exe" }, updator.UpdateMessageList);
+                ProgramHost.Quit(ui);
+            }
+        }
     }
 
     /// <summary>The stand-in update server (stubs/updateserver/server.py), for as long as a test needs it.</summary>
