@@ -494,15 +494,15 @@ namespace DiskAnalyzerPro
             {
                 treeView1.LabelEdit = true;
                 string displayName = node.Text;
-                // The display text is taken to carry a bracketed prefix; everything after the
-                // first ']' is treated as the old name. With no ']', IndexOf gives -1, so i
-                // becomes 0 and the whole text counts as the old name.
-                int i = displayName.IndexOf(']');
+                // The display text carries the "<size>" prefix that addChildNodes gives it;
+                // everything after the first '>' is treated as the old name. With no '>',
+                // IndexOf gives -1, so i becomes 0 and the whole text counts as the old name.
+                int i = displayName.IndexOf('>');
                 i = i + 1;
                 string oldname = displayName.Substring(i, displayName.Length - i);
-                // Only the name part is swapped, so the bracketed prefix stays as it was. Trimming
-                // the start drops the space after ']', so "[12 MB] Docs" with newFileName "Papers"
-                // becomes "[12 MB] Papers".
+                // Only the name part is swapped, so the prefix stays as it was. Trimming the
+                // start drops the spaces after '>', so "<12 MB>  Docs" with newFileName "Papers"
+                // becomes "<12 MB>  Papers".
                 displayName = displayName.Replace(oldname.TrimStart(), newFileName);
                 node.Text = displayName;
 

@@ -24,6 +24,9 @@ namespace DiskAnalyzerPro.Tests
                 tree.File("stay/y.txt", 10);
                 DAPForm main = FileActionHost.Start(tree.Root, out var ui);
                 DataGridView grid = FileActionHost.Explorer(main, 4);
+                TreeNode root = ProgramHost.OnUi(main, () => main.treeView1.Nodes[0]);
+                FolderInfo info = ProgramHost.OnUi(main, () => (FolderInfo)root.Tag);
+                int files = info.noOfFiles;
                 FileActionHost.Select(main, grid, "gone.bin", "old");
                 FileActionHost.Click(main, "deleteBtn");
                 FileActionHost.Answer("Yes");
@@ -31,9 +34,9 @@ namespace DiskAnalyzerPro.Tests
                 Assert.Equal(new[] { "keep.txt", "stay" }, FileActionHost.Names(main, grid));
                 Assert.False(File.Exists(gone));
                 Assert.False(Directory.Exists(Path.Combine(tree.Root, "old")));
-                TreeNode root = ProgramHost.OnUi(main, () => main.treeView1.Nodes[0]);
-                FolderInfo info = ProgramHost.OnUi(main, () => (FolderInfo)root.Tag);
+                // The folder's file list and count drop the file (its size stays: nothing lowers it).
                 Assert.Equal(new[] { "keep.txt" }, info.filesInfo.Select(f => f.Name));
+                Assert.Equal(files - 1, info.noOfFiles);
                 Assert.Equal(new[] { "stay" }, ProgramHost.OnUi(main, () => root.Nodes.Cast<TreeNode>().Select(n => Path.GetFileName(n.Name)).ToArray()));
                 ProgramHost.Quit(ui);
             }

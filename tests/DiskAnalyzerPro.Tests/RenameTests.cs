@@ -29,7 +29,7 @@ namespace DiskAnalyzerPro.Tests
                 ProgramHost.WaitFor(() => FileActionHost.Names(main, grid).Contains("newdir") ? "" : null);
                 TreeNode node = ProgramHost.OnUi(main, () => main.treeView1.Nodes[0].Nodes[0]);
                 Assert.Equal(Path.Combine(tree.Root, "newdir"), ProgramHost.OnUi(main, () => node.Name));
-                Assert.EndsWith("newdir", ProgramHost.OnUi(main, () => node.Text));
+                Assert.Matches("^ *<[^>]+> +newdir$", ProgramHost.OnUi(main, () => node.Text));
                 Assert.True(File.Exists(Path.Combine(tree.Root, "newdir", "x.txt")));
 
                 // A name already taken is refused with a message; the dialog stays open.

@@ -29,10 +29,9 @@ namespace DiskAnalyzerPro.Tests
         }
 
         /// <summary>Clicks a settings button, then waits until the dialog is closed and the tree relabelled.</summary>
-        private static void ClickAndWait(DAPForm main, frmSettings settings, string button, bool confirm = false)
+        private static void ClickAndWait(DAPForm main, frmSettings settings, string button)
         {
             ProgramHost.Click(settings, button);
-            if (confirm) LanguageTests.AnswerYes();
             ProgramHost.WaitFor(() => ProgramHost.OnUi(main, () => settings.Visible ? null : ""));
             SaveLoadTests.WaitForScanLock(settings);
         }
@@ -56,21 +55,26 @@ namespace DiskAnalyzerPro.Tests
                 Assert.Equal("GB", RegistryTool.folderTreeUnit);
                 Assert.Contains(" GB", ProgramHost.OnUi(main, () => folder.Text));
 
+                // The defaults load back whole: one column flag per item, the last setting too.
                 frmSettings settings = OpenSettings(main);
+                Assert.True(ProgramHost.OnUi(settings, () => ProgramHost.Field<CheckedListBox>(settings, "checkedListBox3").GetItemChecked(0)
+                    && ProgramHost.Field<CheckBox>(settings, "showGettingStartedCheckBox").Checked));
                 ProgramHost.OnUi(settings, () =>
                 {
                     ProgramHost.Field<ComboBox>(settings, "FolderTreeComboBox").SelectedItem = "KB";
                     ProgramHost.Field<TabControl>(settings, "settingsUserControlTabControl").SelectedTab = ProgramHost.Field<TabPage>(settings, "excludeTabPage");
                     ProgramHost.Field<TextBox>(settings, "ExcludeFileNameTextBox").Text = "*.tmp";
+                    // A custom filter (its tab is shown to registered copies) typed in, saved by Save.
+                    ProgramHost.Field<TextBox>(settings, "FilterNameTextBox").Text = "Pictures";
+                    ProgramHost.Field<TextBox>(settings, "FilterTypesTextBox").Text = "*.jpg";
                     return "";
                 });
                 ProgramHost.Click(settings, "ExcludeFileNameAddBtn");
-                // The defaults hold more column flags than the lists have items, so the file
-                // search list stays unchecked and Save asks to show its first column: Yes.
-                ClickAndWait(main, settings, "SaveBtn", true);
+                ClickAndWait(main, settings, "SaveBtn");
                 // Saved and in force: the tree is relabelled in KB, the scan excludes *.tmp.
                 Assert.Contains(" KB", ProgramHost.OnUi(main, () => folder.Text));
                 Assert.Equal("*.tmp;", DiskDriveDetails.Exfiles);
+                Assert.Equal("*.jpg", CustomFileSearch.loadFiltersDataGrid().Select("Filter = 'Pictures'").Single()["Types"]);
 
                 // Opened again, the dialog shows what was saved; Reset puts the defaults back.
                 settings = OpenSettings(main);
@@ -78,6 +82,7 @@ namespace DiskAnalyzerPro.Tests
                 Assert.Equal(new object[] { "*.tmp" }, ProgramHost.OnUi(settings, () => settings.ExludedFilesListBox.Items.Cast<object>().ToArray()));
                 ClickAndWait(main, settings, "resetBtn");
                 Assert.Equal("", RegistryTool.excludedFiles);
+                Assert.Equal(0, CustomFileSearch.loadFiltersDataGrid().Rows.Count);
                 ProgramHost.Quit(ui);
             }
         }

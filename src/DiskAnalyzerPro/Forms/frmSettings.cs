@@ -1424,10 +1424,10 @@ namespace DiskAnalyzerPro.Forms
                 AppCode.RegistryTool.excludedFiles = "";
                 AppCode.RegistryTool.excludedPaths = "";
                 // Each flag string is read position by position against the items added in
-                // LoadStrings.
+                // LoadStrings, so it holds one flag per item (11, 9 and 8).
                 AppCode.RegistryTool.fEVisibleColumns = "1 1 0 0 0 1 0 1 0 0 0 ";
-                AppCode.RegistryTool.fVVisibleColumns = "1 0 1 0 1 1 1 1 1 1 ";
-                AppCode.RegistryTool.fSFVisibleColumns = "1 1 0 1 0 0 1 1 0 1 ";
+                AppCode.RegistryTool.fVVisibleColumns = "1 0 1 0 1 1 1 1 1 ";
+                AppCode.RegistryTool.fSFVisibleColumns = "1 1 0 1 0 0 1 1 ";
                 AppCode.RegistryTool.oldFilesFilter = "Years 6 Older";
                 AppCode.RegistryTool.csvSeperator = ",";
                 AppCode.RegistryTool.exportDefaultPath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
