@@ -417,12 +417,11 @@ namespace DiskAnalyzerPro
             DiskDriveDetails.LoadProgramSettingsFromRegitry();
             if (selectedPath != null)
             {
-                // Browsing runs on a worker thread to keep the form responsive; populateAllGrids
-                // is then called from that thread, so it must marshal its own grid updates.
+                // The rescan runs on a worker thread to keep the form responsive: StartSearch
+                // reads the selected folder from disk again and puts it back in the tree.
                 Thread th = new Thread(delegate ()
                 {
-                    diskDriveDetails.BrowseFolder(selectedPath, null);
-                    populateAllGrids(selectedPath);
+                    StartSearch();
                 });
                 th.Name = "BrowseFolder";
                 th.Start();

@@ -270,7 +270,7 @@ namespace DiskAnalyzerPro
                     FileViewerForm oForm = new FileViewerForm();
                     oForm.startSearchPath_FV = this.selectedPath;
                     oForm.StartPosition = FormStartPosition.CenterParent;
-                    string folderPath = FoldersSubFoldersGrid.Rows[e.RowIndex].Cells["FolderPath"].Value.ToString();
+                    string folderPath = FoldersSubFoldersGrid.Rows[e.RowIndex].Cells["Path"].Value.ToString();
                     DataTable dt = diskDriveDetails.GetAllFilesRecursively(folderPath);
                     if (dt.Rows.Count > 0)
                     {

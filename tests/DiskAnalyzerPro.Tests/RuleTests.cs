@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using BackupScanner;
+using DAPLibrary;
 using Xunit;
 
 namespace DiskAnalyzerPro.Tests
@@ -54,6 +55,44 @@ namespace DiskAnalyzerPro.Tests
             {
                 File.Delete(file + ".xml");
             }
+        }
+            [Fact]
+        public void ScanLeavesOutExcludedFoldersAndFilePatterns()
+        {
+            using (TestTree tree = new TestTree())
+            {
+                tree.File("keep/a.bin", 5000);
+                tree.File("skip/b.bin", 700);
+                tree.File("c.tmp", 100);
+                tree.File("d.txt", 1);
+                DiskDriveDetails.ExPaths = Path.Combine(tree.Root, "skip") + ";";
+                DiskDriveDetails.Exfiles = "*.tmp;";
+                try
+                {
+                    FolderInfo info = new DiskDriveDetails().getAllDetailsOfRootDirectory(tree.Root);
+                    Assert.Equal(5001, info.sizeInBytes);
+                    Assert.Equal(2, info.noOfFiles);
+                    Assert.Equal(new[] { "keep" }, info.foldersInfo.Select(f => f.displayName));
+                }
+                finally
+                {
+                    DiskDriveDetails.ExPaths = DiskDriveDetails.Exfiles = "";
+                }
+            }
+        }
+
+        [Fact]
+        public void SizesAreShownInTheChosenUnit()
+        {
+            DiskDriveDetails details = new DiskDriveDetails();
+            Assert.Equal("1536 Bytes", details.convertFileSizeToDesiredUnit(1536, "Byte"));
+            Assert.Equal(1.5 + " KB", details.convertFileSizeToDesiredUnit(1536, "KB"));
+            Assert.Equal(2.5 + " MB", details.convertFileSizeToDesiredUnit(2621440, "MB"));
+            Assert.Equal(1.5 + " GB", details.convertFileSizeToDesiredUnit(1610612736, "GB"));
+            // No decimal places set: two are shown.
+            DiskDriveDetails.DecimalPlaces = 0;
+            Assert.Equal(2.93 + " KB", details.convertFileSizeToDesiredUnit(3000, "KB"));
+            DiskDriveDetails.DecimalPlaces = 1;
         }
     }
 }

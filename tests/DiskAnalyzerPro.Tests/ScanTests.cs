@@ -1,5 +1,10 @@
+using System;
+using System.Data;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using DAPLibrary;
+using DiskAnalyzerPro.Forms;
 using Xunit;
 
 namespace DiskAnalyzerPro.Tests
@@ -36,6 +41,128 @@ namespace DiskAnalyzerPro.Tests
                 Assert.EndsWith("small", children[1]);
                 // The progress dialog has closed and the main window takes input again.
                 ProgramHost.WaitFor(() => ProgramHost.OnUi(main, () => main.Enabled && !main.progressForm.Visible ? "" : null), 20);
+                ProgramHost.Quit(ui);
+            }
+        }
+            [Fact]
+        public void FolderAddedInTheDrivePickerIsScannedUnlessExcluded()
+        {
+            ProgramHost.Run(typeof(ScanTests), nameof(PickerScenario));
+        }
+
+        private static void PickerScenario()
+        {
+            using (TestTree first = new TestTree())
+            using (TestTree second = new TestTree())
+            {
+                second.File("docs/a.txt", 100);
+                DAPForm main = FileActionHost.Start(first.Root, out var ui);
+                // The top bar's button opens the drive picker; its "add folder" link the folder dialog.
+                FileActionHost.Click(main, "StartFileSearchBtn");
+                frmStartSearch picker = ProgramHost.WaitForForm<frmStartSearch>();
+                LinkLabel add = ProgramHost.Field<LinkLabel>(picker, "AddFolderLinkLbl");
+                Action addFolder = () => picker.BeginInvoke((MethodInvoker)(() => typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(add, new object[] { new LinkLabelLinkClickedEventArgs(null) })));
+                // A folder of the exclusion list is refused, and the picker stays open.
+                DiskDriveDetails.ExPaths = "/nowhere;" + second.Root;
+                addFolder();
+                FileActionHost.PickFolder(second.Root);
+                FileActionHost.Answer("Ok");
+                Assert.True(ProgramHost.OnUi(picker, () => picker.Visible));
+                DiskDriveDetails.ExPaths = "";
+                addFolder();
+                FileActionHost.PickFolder(second.Root);
+                TreeNode added = ProgramHost.WaitFor(() => ProgramHost.OnUi(main, () => main.treeView1.Nodes.Count == 2 ? main.treeView1.Nodes[1] : null));
+                Assert.Equal(100, ProgramHost.OnUi(main, () => ((FolderInfo)added.Tag).sizeInBytes));
+                ProgramHost.Quit(ui);
+            }
+        }
+
+        [Fact]
+        public void TreeIsSortedRelabelledClimbedAndRemoved()
+        {
+            ProgramHost.Run(typeof(ScanTests), nameof(TreeScenario));
+        }
+
+        private static void TreeScenario()
+        {
+            using (TestTree tree = new TestTree())
+            {
+                tree.File("a_small/x.txt", 1000);
+                tree.File("z_big/y.bin", 300000);
+                tree.File("z_big/w.bin", 10);
+                DAPForm main = FileActionHost.Start(tree.Root, out var ui);
+                TreeNode root = ProgramHost.OnUi(main, () => main.treeView1.Nodes[0]);
+                Func<string[]> texts = () => ProgramHost.OnUi(main, () => root.Nodes.Cast<TreeNode>().Select(n => n.Text.Trim()).ToArray());
+                Func<string, string[]> after = button =>
+                {
+                    // Each button clears the path label, and the next acts once a folder is
+                    // selected again, as a user's click on the tree does.
+                    ProgramHost.OnUi(main, () => main.treeView1.SelectedNode = null);
+                    ProgramHost.OnUi(main, () => main.treeView1.SelectedNode = root);
+                    ProgramHost.WaitFor(() => ProgramHost.OnUi(main, () => ProgramHost.Field<Label>(main, "fPathLbl").Text != "" ? "" : null));
+                    string[] before = texts();
+                    FileActionHost.Click(main, button);
+                    return ProgramHost.WaitFor(() => texts().SequenceEqual(before) ? null : texts());
+                };
+                Assert.EndsWith("z_big", texts()[0]);
+                Assert.EndsWith("a_small", after("sortByNameBtn1")[0]);
+                Assert.EndsWith("z_big", after("sortBySizeBtn1")[0]);
+                Assert.Matches(@"^<2\s+z_big$", after("PrefixFileCountBtn")[0]);
+                // Size on disk counts whole clusters: a 10-byte file takes one.
+                FolderInfo big = ProgramHost.OnUi(main, () => (FolderInfo)root.Nodes[0].Tag);
+                DiskDriveDetails details = ProgramHost.Field<DiskDriveDetails>(main, "diskDriveDetails");
+                long cluster = details.CalculateClusterSize();
+                Assert.Equal(cluster * ((300000 + cluster - 1) / cluster) + cluster, big.sizeOnDiskInBytes);
+                Assert.StartsWith("<" + details.ToFileSize(big.sizeOnDiskInBytes, DiskDriveDetails.FolderTreeUnit) + " ", after("prefixSizeOnDiskBtn")[0]);
+                Assert.Matches(@"^<99(\.\d+)?%>\s+z_big$", after("PrefixPercentBtn")[0]);
+                Assert.Equal("z_big", after("NoPrefixBtn")[0]);
+                // Go to parent climbs from a folder to the report's root.
+                ProgramHost.OnUi(main, () => main.treeView1.SelectedNode = root.Nodes[1]);
+                FileActionHost.Click(main, "GoToParentBtn");
+                ProgramHost.WaitFor(() => ProgramHost.OnUi(main, () => main.treeView1.SelectedNode == root ? "" : null));
+                FileActionHost.Click(main, "removeDiskReportFromTreeToolStripMenuItem");
+                ProgramHost.WaitFor(() => ProgramHost.OnUi(main, () => main.treeView1.Nodes.Count == 0 ? "" : null));
+                ProgramHost.Quit(ui);
+            }
+        }
+
+        [Fact]
+        public void TabsListTheSelectedFolderInTheChosenUnitAndSearchAgainReadsItAnew()
+        {
+            ProgramHost.Run(typeof(ScanTests), nameof(TabsScenario));
+        }
+
+        private static void TabsScenario()
+        {
+            using (TestTree tree = new TestTree())
+            {
+                tree.File("a.txt", 1000000);
+                tree.File("b.txt", 1000000);
+                tree.File("sub/c.bin", 5000);
+                DAPForm main = FileActionHost.Start(tree.Root, out var ui);
+                Label files = ProgramHost.Field<Label>(main, "fFilesLbl");
+                Assert.EndsWith(" 3", ProgramHost.OnUi(main, () => files.Text));
+                // The types tab: one row per extension, with its count and size.
+                DataGridView types = ProgramHost.Field<DataGridView>(main, "FileTypeGrid");
+                ProgramHost.OnUi(main, () => main.FileTypesTabControl.SelectedIndex = 2);
+                DataRow txt = ProgramHost.WaitFor(() => ProgramHost.OnUi(main, () => ((DataTable)types.DataSource).Select("Extension = '.txt'").SingleOrDefault()));
+                Assert.Equal(2L, txt["Files"]);
+                Assert.Equal(2000000L, txt["FileSize"]);
+                FileActionHost.Click(main, "automaticToolStripMenuItem1");
+                ProgramHost.WaitFor(() => ProgramHost.OnUi(main, () => ((string)txt["FileDisplaySize"]).EndsWith(" MB") ? "" : null));
+                FileActionHost.Click(main, "kBToolStripMenuItem1");
+                ProgramHost.WaitFor(() => ProgramHost.OnUi(main, () => ((string)txt["FileDisplaySize"]).EndsWith(" KB") ? "" : null));
+                // The explorer's double-click on a folder opens it in the tree.
+                DataGridView explorer = FileActionHost.Explorer(main, 3);
+                int sub = ProgramHost.OnUi(main, () => explorer.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["Name_FE"].Value == "sub").Index);
+                main.BeginInvoke((MethodInvoker)(() => typeof(DataGridView).GetMethod("OnCellDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(explorer, new object[] { new DataGridViewCellEventArgs(1, sub) })));
+                ProgramHost.WaitFor(() => ProgramHost.OnUi(main, () => main.treeView1.SelectedNode.Name == Path.Combine(tree.Root, "sub") ? "" : null));
+                // Search again reads the selected folder anew.
+                tree.File("sub/new.txt", 10);
+                FileActionHost.Click(main, "SearchAgainBtn");
+                ProgramHost.WaitFor(() => FileActionHost.Names(main, explorer).Contains("new.txt") ? "" : null);
                 ProgramHost.Quit(ui);
             }
         }
