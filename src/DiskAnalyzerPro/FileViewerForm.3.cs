@@ -377,9 +377,9 @@ namespace DiskAnalyzerPro
             TreeNode node = new TreeNode();
             try
             {
-                string tempSelectedPath = selectedNode.Name.TrimEnd('\\');
+                string tempSelectedPath = selectedNode.Name.TrimEnd(System.IO.Path.DirectorySeparatorChar);
 
-                if (tempSelectedPath == path.TrimEnd('\\'))
+                if (tempSelectedPath == path.TrimEnd(System.IO.Path.DirectorySeparatorChar))
                 {
                     return selectedNode;
                 }

@@ -374,7 +374,8 @@ namespace DiskAnalyzerPro
                     if (Type == cResourceManager.LoadString("Folder"))
                     {
                         // Without shell dialogs a name already taken throws IOException, which
-                        // is answered below. (Mono's dialogs replace what is there unasked.)
+                        // is answered below. (With UIOption.AllDialogs Mono shows no dialog and
+                        // replaces what is there unasked.)
                         Microsoft.VisualBasic.FileIO.FileSystem.MoveDirectory(OldFileName, NewFileName);
                         Program.oMainReference.newFileName = FileName;
 

@@ -74,5 +74,32 @@ namespace DiskAnalyzerPro.Tests
                 ProgramHost.Quit(ui);
             }
         }
+
+        [Fact]
+        public void OverviewDeleteDropsTheFileFromTheScannedFolderAndTheTopFiles()
+        {
+            ProgramHost.Run(typeof(DeleteTests), nameof(OverviewDeleteScenario));
+        }
+
+        private static void OverviewDeleteScenario()
+        {
+            using (TestTree tree = new TestTree())
+            {
+                string gone = tree.File("gone.bin", 5000);
+                tree.File("keep.txt", 100);
+                DAPForm main = FileActionHost.Start(tree.Root, out var ui);
+                DataGridView top = ProgramHost.Field<DataGridView>(main, "OverviewFilesGrid");
+                ProgramHost.WaitFor(() => ProgramHost.OnUi(main, () => top.Rows.Count == 2 ? "" : null));
+                ProgramHost.OnUi(main, () => { foreach (DataGridViewRow r in top.Rows) r.Selected = r.Cells["Name_overview"].Value.Equals("gone.bin"); return 0; });
+                FileActionHost.Click(main, "deleteToRecycleBinToolStripMenuItem1");
+                FileActionHost.Answer("Yes");
+                // The scanned folder's node is found under its name with the trailing separator.
+                FolderInfo info = ProgramHost.OnUi(main, () => (FolderInfo)main.treeView1.Nodes[0].Tag);
+                ProgramHost.WaitFor(() => ProgramHost.OnUi(main, () => info.filesInfo.Count == 1 && top.Rows.Count == 1 ? "" : null));
+                Assert.False(File.Exists(gone));
+                Assert.Equal("keep.txt", ProgramHost.OnUi(main, () => top.Rows[0].Cells["Name_overview"].Value));
+                ProgramHost.Quit(ui);
+            }
+        }
     }
 }
