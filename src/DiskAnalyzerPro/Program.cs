@@ -74,6 +74,8 @@ namespace DiskAnalyzerPro
             // Every UI text comes from the INI files, so they are read before any form exists.
             cGlobalSettings.LoadStringsFromINI();
             SetActivationDetails();
+            // The main window shows the utility kit's button where the program's key enables it.
+            IsUtilityKitRequired = AppCode.RegistryTool.showUtilityKit == 1;
 
             OverviewDtList = new List<OverviewTabInfo>();
             OverviewLowerDtList = new List<OverviewTabInfoLower>();

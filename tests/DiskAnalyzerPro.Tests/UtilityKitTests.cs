@@ -4,7 +4,9 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ASP.UserControls;
+using DiskAnalyzerPro.AppCode;
 using DiskAnalyzerPro.Forms;
+using Microsoft.Win32;
 using Xunit;
 
 namespace DiskAnalyzerPro.Tests
@@ -17,7 +19,19 @@ namespace DiskAnalyzerPro.Tests
         {
             using (UpdateServer.Start())
             {
+                ProgramHost.Run(typeof(UtilityKitTests), nameof(EnableScenario));
                 ProgramHost.Run(typeof(UtilityKitTests), nameof(UtilityKitScenario));
+            }
+        }
+
+        /// <summary>Sets the program key's flag that enables the kit (read at the next start).</summary>
+        private static void EnableScenario()
+        {
+            using (TestTree tree = new TestTree())
+            {
+                FileActionHost.Start(tree.Root, out var ui);
+                Registry.CurrentUser.CreateSubKey(cGlobalSettings.VersionIndependentRegKeyNoHive).SetValue(cRegistrySettings.REGSTR_UTILITIESKIT_ENABLED, 1);
+                ProgramHost.Quit(ui);
             }
         }
 
@@ -28,12 +42,13 @@ namespace DiskAnalyzerPro.Tests
                 tree.File("a.txt", 10);
                 DAPForm main = FileActionHost.Start(tree.Root, out var ui);
                 HelpTests.WaitIdle(main);
-                // The product list the load worker fetches, and the kit's button; the button is only
-                // shown where Program.IsUtilityKitRequired is set, so its handler is called.
+                RegistryKey key = Registry.CurrentUser.OpenSubKey(cGlobalSettings.VersionIndependentRegKeyNoHive, true);
+                key.DeleteValue(cRegistrySettings.REGSTR_UTILITIESKIT_ENABLED);
+                // The product list the load worker fetches, and the kit's button, shown by the key's flag.
                 Call(main, "oBgUtilityKit_DoWork", null, new DoWorkEventArgs(null));
                 FieldInfo products = typeof(cGlobalSettings).GetField("oProductDetails", BindingFlags.Static | BindingFlags.NonPublic);
                 Assert.Empty((IDictionary)products.GetValue(null));
-                main.BeginInvoke((MethodInvoker)(() => Call(main, "UtilityKitBtn_Click", null, System.EventArgs.Empty)));
+                FileActionHost.Click(main, "UtilityKitBtn");
                 frmUtilitiesKit kit = ProgramHost.WaitForForm<frmUtilitiesKit>();
                 ucUtilityKit list = ProgramHost.OnUi(kit, () => kit.ukChildPanel.Controls.OfType<ucUtilityKit>().Single());
                 Assert.Equal(cResourceManager.LoadString("LANG_UK_MAIN_TITLE"), ProgramHost.OnUi(kit, () => list.lblMainTitle.Text));

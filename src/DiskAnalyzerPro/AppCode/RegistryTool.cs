@@ -6,7 +6,8 @@ namespace DiskAnalyzerPro.AppCode
     /// <summary>
     /// The user's settings, read from and written to the program's key under HKEY_CURRENT_USER on
     /// every access. A string setting that was never saved reads as null, a number as 0
-    /// (showGettingStartedGuide as 1, so the guide shows on first start).
+    /// (showGettingStartedGuide as 1, so the guide shows on first start; the units as the
+    /// settings' reset gives them, so their lists show a unit).
     /// </summary>
     public static class RegistryTool
     {
@@ -17,19 +18,19 @@ namespace DiskAnalyzerPro.AppCode
 
         public static string diskReportUnit
         {
-            get { return GetString(cRegistrySettings.REGSTR_DISK_REPORT_UNIT); }
+            get { return GetString(cRegistrySettings.REGSTR_DISK_REPORT_UNIT, "MB"); }
             set { SetString(cRegistrySettings.REGSTR_DISK_REPORT_UNIT, value); }
         }
 
         public static string diskReportSummaryUnit
         {
-            get { return GetString(cRegistrySettings.REGSTR_DISK_REPORT_SUMMARY_UNIT); }
+            get { return GetString(cRegistrySettings.REGSTR_DISK_REPORT_SUMMARY_UNIT, "MB"); }
             set { SetString(cRegistrySettings.REGSTR_DISK_REPORT_SUMMARY_UNIT, value); }
         }
 
         public static string folderTreeUnit
         {
-            get { return GetString(REGSTR_FOLDER_TREE_UNIT); }
+            get { return GetString(REGSTR_FOLDER_TREE_UNIT, "GB"); }
             set { SetString(REGSTR_FOLDER_TREE_UNIT, value); }
         }
 
@@ -105,10 +106,15 @@ namespace DiskAnalyzerPro.AppCode
             set { SetInt(REGSTR_SHOW_GETTING_STARTED_GUIDE, value); }
         }
 
-        private static string GetString(string sName)
+        public static int showUtilityKit
+        {
+            get { return GetInt(cRegistrySettings.REGSTR_UTILITIESKIT_ENABLED, 0); }
+        }
+
+        private static string GetString(string sName, string sDefault = null)
         {
             object oValue = GetValue(sName);
-            return oValue == null ? null : Convert.ToString(oValue);
+            return oValue == null ? sDefault : Convert.ToString(oValue);
         }
 
         private static int GetInt(string sName, int nDefault)
