@@ -91,22 +91,22 @@ namespace DiskAnalyzerPro
                     {
                         if (dt.Columns[i].ColumnName != "path" && dt.Columns[i].ColumnName != "txtName" && dt.Columns[i].ColumnName != "CheckBox" && dt.Columns[i].ColumnName != "percentage" && dt.Columns[i].ColumnName != "iName")
                         {
-                            if (dt.Columns[i].ColumnName == "sizeInBytes")
+                            if (dt.Columns[i].ColumnName == "Size")
                             {
                                 // The totals are copied as displayed label text, not summed from
                                 // dt. The footer therefore matches whatever the labels currently
                                 // show.
                                 Fields[i] = fSizeLbl.Text;
                             }
-                            else if (dt.Columns[i].ColumnName == "sizeOnDiskInBytes")
+                            else if (dt.Columns[i].ColumnName == "DisplaySizeOnDisk")
                             {
                                 Fields[i] = fSizeOnDiskLbl.Text;
                             }
-                            else if (dt.Columns[i].ColumnName == "noOfFiles")
+                            else if (dt.Columns[i].ColumnName == "Files")
                             {
                                 Fields[i] = fFilesLbl.Text;
                             }
-                            else if (dt.Columns[i].ColumnName == "noOfFolders")
+                            else if (dt.Columns[i].ColumnName == "Folders")
                             {
                                 Fields[i] = fFoldersLbl.Text;
                             }

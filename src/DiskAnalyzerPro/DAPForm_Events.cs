@@ -474,8 +474,8 @@ namespace DiskAnalyzerPro
                             publicDataSet.Tables.Add((DataTable)FoldersSubFoldersGrid.DataSource);
                             publicDataSet.WriteXml(saveFileDialog1.FileName);
                         }
-                        // The table stays attached to this DataSet after the method returns.
-                        // Clearing the local variable does not detach it.
+                        // The grid's table is detached again, so that the tab can be exported once more.
+                        publicDataSet.Tables.Clear();
                         publicDataSet = null;
                         break;
                 }

@@ -478,13 +478,13 @@ public partial class DAPForm:Form
                         {
                             continue;
                         }
-                        if(myColumn.ColumnName=="File Size")
+                        if(myColumn.ColumnName=="Size")
                         {
                             strHTMLBuilder.Append("<td style='border-bottom: 1px dotted #d9d9d9;   color:#000000;font-size: 10px;  font-weight: bold;  padding-bottom: 2px;  padding-left: 2px;   padding-right: 2px;  padding-top: 2px;  vertical-align: middle; white-space: normal; width: 100px;  font-family: 'Open Sans'; font-size:10px; font-weight:bold; '>");
                             strHTMLBuilder.Append(fSizeLbl.Text);
                             strHTMLBuilder.Append("</td>");
                         }
-                        else if(myColumn.ColumnName=="Size on disk")
+                        else if(myColumn.ColumnName=="DisplaySizeOnDisk")
                         {
                             strHTMLBuilder.Append("<td style='border-bottom: 1px dotted #d9d9d9;   color:#000000;font-size: 10px;  font-weight: bold;  padding-bottom: 2px;  padding-left: 2px;   padding-right: 2px;  padding-top: 2px;  vertical-align: middle; white-space: normal; width: 100px;  font-family: 'Open Sans'; font-size:10px; font-weight:bold; '>");
                             strHTMLBuilder.Append(fSizeOnDiskLbl.Text);

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using DAPLibrary;
 using DiskAnalyzerPro.AppCode;
 using DiskAnalyzerPro.Forms;
+using Microsoft.Win32;
 using Xunit;
 
 namespace DiskAnalyzerPro.Tests
@@ -50,13 +51,22 @@ namespace DiskAnalyzerPro.Tests
                 // The tree shows the size of each folder (Home tab).
                 ProgramHost.Click(main, "PrefixFileSizeBtn");
 
+                // Units never saved read as the reset's defaults, so the dialog shows a unit in each list.
+                using (RegistryKey key = Registry.CurrentUser.OpenSubKey(cGlobalSettings.VersionIndependentRegKeyNoHive, true))
+                {
+                    foreach (string unit in new[] { cRegistrySettings.REGSTR_DISK_REPORT_UNIT, cRegistrySettings.REGSTR_DISK_REPORT_SUMMARY_UNIT, "FolderTreeUnit" }) key.DeleteValue(unit, false);
+                }
+                frmSettings settings = OpenSettings(main);
+                Assert.Equal(new object[] { "MB", "MB", "GB" }, ProgramHost.OnUi(settings, () => new[] { "DisplayUnit1comboBox", "DisplayUnit2comboBox", "FolderTreeComboBox" }
+                    .Select(name => ProgramHost.Field<ComboBox>(settings, name).SelectedItem).ToArray()));
+
                 // Reset writes the defaults: the tree in GB.
-                ClickAndWait(main, OpenSettings(main), "resetBtn");
+                ClickAndWait(main, settings, "resetBtn");
                 Assert.Equal("GB", RegistryTool.folderTreeUnit);
                 Assert.Contains(" GB", ProgramHost.OnUi(main, () => folder.Text));
 
                 // The defaults load back whole: one column flag per item, the last setting too.
-                frmSettings settings = OpenSettings(main);
+                settings = OpenSettings(main);
                 Assert.True(ProgramHost.OnUi(settings, () => ProgramHost.Field<CheckedListBox>(settings, "checkedListBox3").GetItemChecked(0)
                     && ProgramHost.Field<CheckBox>(settings, "showGettingStartedCheckBox").Checked));
                 ProgramHost.OnUi(settings, () =>
