@@ -30,7 +30,10 @@ namespace DiskAnalyzerPro.Tests
             using (TestTree tree = new TestTree())
             {
                 FileActionHost.Start(tree.Root, out var ui);
-                Registry.CurrentUser.CreateSubKey(cGlobalSettings.VersionIndependentRegKeyNoHive).SetValue(cRegistrySettings.REGSTR_UTILITIESKIT_ENABLED, 1);
+                using (RegistryKey key = Registry.CurrentUser.CreateSubKey(cGlobalSettings.VersionIndependentRegKeyNoHive))
+                {
+                    key.SetValue(cRegistrySettings.REGSTR_UTILITIESKIT_ENABLED, 1);
+                }
                 ProgramHost.Quit(ui);
             }
         }
@@ -42,8 +45,10 @@ namespace DiskAnalyzerPro.Tests
                 tree.File("a.txt", 10);
                 DAPForm main = FileActionHost.Start(tree.Root, out var ui);
                 HelpTests.WaitIdle(main);
-                RegistryKey key = Registry.CurrentUser.OpenSubKey(cGlobalSettings.VersionIndependentRegKeyNoHive, true);
-                key.DeleteValue(cRegistrySettings.REGSTR_UTILITIESKIT_ENABLED);
+                using (RegistryKey key = Registry.CurrentUser.OpenSubKey(cGlobalSettings.VersionIndependentRegKeyNoHive, true))
+                {
+                    key.DeleteValue(cRegistrySettings.REGSTR_UTILITIESKIT_ENABLED);
+                }
                 // The product list the load worker fetches, and the kit's button, shown by the key's flag.
                 Call(main, "oBgUtilityKit_DoWork", null, new DoWorkEventArgs(null));
                 FieldInfo products = typeof(cGlobalSettings).GetField("oProductDetails", BindingFlags.Static | BindingFlags.NonPublic);
