@@ -244,11 +244,11 @@ namespace DAPLibrary
 					this.AllFilesInfo = DiskAnalyzerPro.CustomTypesReport.CustomFormFileInfos;
 				}
 				List<string> list2 = new List<string>();
-				Microsoft.Win32.RegistryKey registryKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(DiskAnalyzerPro.cGlobalSettings.VersionIndependentCommonRootRegKeyNoHive + "\\FileTypes", true);
-				// If the key is missing, the extension list stays empty and no file matches.
+				Microsoft.Win32.RegistryKey registryKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(DiskAnalyzerPro.cGlobalSettings.VersionIndependentCommonRootRegKeyNoHive + "\\FileTypes");
+				// The key is created when missing, and a value never stored reads as the default list.
 				if (registryKey != null)
 				{
-					string text = Convert.ToString(registryKey.GetValue(DiskAnalyzerPro.cResourceManager.LoadString("strtempDocExt"), string.Empty));
+					string text = Convert.ToString(registryKey.GetValue(DiskAnalyzerPro.cResourceManager.LoadString("strtempDocExt"), "*.tmp;*.temp;*.asd;*.wbk"));
 					// The stored value is a pattern list like "*.tmp;*.bak". Trimming the first
 					// '*' and splitting on ";*" gives ".tmp" and ".bak". These match
 					// FileInfo.Extension, which includes the dot.

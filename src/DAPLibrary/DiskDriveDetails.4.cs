@@ -367,12 +367,12 @@ namespace DAPLibrary
                 // Each category method opens the same settings key and reads its own named value
                 // from it. The value name comes from a resource string, so renaming that resource
                 // changes which list is read.
-                RegistryKey cRegistryKey = Registry.CurrentUser.OpenSubKey(DiskAnalyzerPro.cGlobalSettings.VersionIndependentCommonRootRegKeyNoHive + "cOSTypeKeyNameMonitoringRegistryKey", true);
-                // If the settings key is missing, the extension list stays empty. No file matches,
-                // and the method returns an empty list rather than throwing.
+                RegistryKey cRegistryKey = Registry.CurrentUser.CreateSubKey(DiskAnalyzerPro.cGlobalSettings.VersionIndependentCommonRootRegKeyNoHive + "cOSTypeKeyNameMonitoringRegistryKey");
+                // The key is created when missing, and a value never stored reads as the default
+                // list given here; each category method does the same with its own list.
                 if (cRegistryKey != null)
                 {
-                    string videoFileExtensions = Convert.ToString(cRegistryKey.GetValue(DiskAnalyzerPro.cResourceManager.LoadString("cVideoFileExtensionsRegValueName"), string.Empty));
+                    string videoFileExtensions = Convert.ToString(cRegistryKey.GetValue(DiskAnalyzerPro.cResourceManager.LoadString("cVideoFileExtensionsRegValueName"), "*.avi,*.flv,*.mkv,*.mov,*.mp4,*.mpeg,*.mpg,*.wmv"));
                     // The stored list has the form "*.ext1,*.ext2". TrimStart removes the first
                     // "*" and the split on ",*" removes the rest. For example, "*.MP4,*.avi"
                     // becomes ".mp4" and ".avi". The leading dot is kept so entries match
@@ -380,8 +380,8 @@ namespace DAPLibrary
                     videoFileExtensions = videoFileExtensions.TrimStart('*');
                     // Both sides are lowercased, so matching ignores case. RemoveEmptyEntries
                     // drops empty pieces, so a file with no extension (Extension "") never
-                    // matches. An empty or absent registry value gives an empty list, and the
-                    // result is then empty.
+                    // matches. An empty registry value gives an empty list, and the result is
+                    // then empty.
                     videoFileExtensionsList = videoFileExtensions.ToLower().Split(new string[] { ",*" }, StringSplitOptions.RemoveEmptyEntries).ToList();
                     videoFileExtensions = null;
                 }
@@ -426,10 +426,10 @@ namespace DAPLibrary
 
                 //START - DA-0207
 
-                RegistryKey cRegistryKey = Registry.CurrentUser.OpenSubKey(DiskAnalyzerPro.cGlobalSettings.VersionIndependentCommonRootRegKeyNoHive + "cOSTypeKeyNameMonitoringRegistryKey", true);
+                RegistryKey cRegistryKey = Registry.CurrentUser.CreateSubKey(DiskAnalyzerPro.cGlobalSettings.VersionIndependentCommonRootRegKeyNoHive + "cOSTypeKeyNameMonitoringRegistryKey");
                 if (cRegistryKey != null)
                 {
-                    string compressedFileExtensions = Convert.ToString(cRegistryKey.GetValue(DiskAnalyzerPro.cResourceManager.LoadString("cCompressedFileExtensionsRegValueName"), string.Empty));
+                    string compressedFileExtensions = Convert.ToString(cRegistryKey.GetValue(DiskAnalyzerPro.cResourceManager.LoadString("cCompressedFileExtensionsRegValueName"), "*.7z,*.bz2,*.cab,*.gz,*.rar,*.tar,*.zip"));
                     // The same "*.ext,*.ext" parsing as for video files is applied to the
                     // compressed-file list.
                     compressedFileExtensions = compressedFileExtensions.TrimStart('*');
@@ -479,10 +479,10 @@ namespace DAPLibrary
             {
                 List<string> audioFileExtensionsList = new List<string>();
 
-                RegistryKey cRegistryKey = Registry.CurrentUser.OpenSubKey(DiskAnalyzerPro.cGlobalSettings.VersionIndependentCommonRootRegKeyNoHive + "cOSTypeKeyNameMonitoringRegistryKey", true);
+                RegistryKey cRegistryKey = Registry.CurrentUser.CreateSubKey(DiskAnalyzerPro.cGlobalSettings.VersionIndependentCommonRootRegKeyNoHive + "cOSTypeKeyNameMonitoringRegistryKey");
                 if (cRegistryKey != null)
                 {
-                    string audioFileExtensions = Convert.ToString(cRegistryKey.GetValue(DiskAnalyzerPro.cResourceManager.LoadString("cAudioFileExtensionsRegValueName"), string.Empty));
+                    string audioFileExtensions = Convert.ToString(cRegistryKey.GetValue(DiskAnalyzerPro.cResourceManager.LoadString("cAudioFileExtensionsRegValueName"), "*.aac,*.flac,*.m4a,*.mid,*.mp3,*.ogg,*.wav,*.wma"));
                     // The same "*.ext,*.ext" parsing as for video files is applied to the audio
                     // list.
                     audioFileExtensions = audioFileExtensions.TrimStart('*');
@@ -525,10 +525,10 @@ namespace DAPLibrary
             {
                 List<string> imageFileExtensionsList = new List<string>();
 
-                RegistryKey cRegistryKey = Registry.CurrentUser.OpenSubKey(DiskAnalyzerPro.cGlobalSettings.VersionIndependentCommonRootRegKeyNoHive + "cOSTypeKeyNameMonitoringRegistryKey", true);
+                RegistryKey cRegistryKey = Registry.CurrentUser.CreateSubKey(DiskAnalyzerPro.cGlobalSettings.VersionIndependentCommonRootRegKeyNoHive + "cOSTypeKeyNameMonitoringRegistryKey");
                 if (cRegistryKey != null)
                 {
-                    string imageFileExtensions = Convert.ToString(cRegistryKey.GetValue(DiskAnalyzerPro.cResourceManager.LoadString("cImageFileExtensionsRegValueName"), string.Empty));
+                    string imageFileExtensions = Convert.ToString(cRegistryKey.GetValue(DiskAnalyzerPro.cResourceManager.LoadString("cImageFileExtensionsRegValueName"), "*.bmp,*.gif,*.ico,*.jpeg,*.jpg,*.png,*.tif,*.tiff"));
                     // The same "*.ext,*.ext" parsing as for video files is applied to the image
                     // list.
                     imageFileExtensions = imageFileExtensions.TrimStart('*');
@@ -571,10 +571,10 @@ namespace DAPLibrary
             {
                 List<string> exeFileExtensionsList = new List<string>();
 
-                RegistryKey cRegistryKey = Registry.CurrentUser.OpenSubKey(DiskAnalyzerPro.cGlobalSettings.VersionIndependentCommonRootRegKeyNoHive + "cOSTypeKeyNameMonitoringRegistryKey", true);
+                RegistryKey cRegistryKey = Registry.CurrentUser.CreateSubKey(DiskAnalyzerPro.cGlobalSettings.VersionIndependentCommonRootRegKeyNoHive + "cOSTypeKeyNameMonitoringRegistryKey");
                 if (cRegistryKey != null)
                 {
-                    string exeFileExtensions = Convert.ToString(cRegistryKey.GetValue(DiskAnalyzerPro.cResourceManager.LoadString("cExeFileExtensionsRegValueName"), string.Empty));
+                    string exeFileExtensions = Convert.ToString(cRegistryKey.GetValue(DiskAnalyzerPro.cResourceManager.LoadString("cExeFileExtensionsRegValueName"), "*.bat,*.cmd,*.com,*.exe,*.msi"));
                     // The same "*.ext,*.ext" parsing as for video files is applied to the
                     // executable list.
                     exeFileExtensions = exeFileExtensions.TrimStart('*');
@@ -617,10 +617,10 @@ namespace DAPLibrary
             {
                 List<string> docFileExtensionsList = new List<string>();
 
-                RegistryKey cRegistryKey = Registry.CurrentUser.OpenSubKey(DiskAnalyzerPro.cGlobalSettings.VersionIndependentCommonRootRegKeyNoHive + "cOSTypeKeyNameMonitoringRegistryKey", true);
+                RegistryKey cRegistryKey = Registry.CurrentUser.CreateSubKey(DiskAnalyzerPro.cGlobalSettings.VersionIndependentCommonRootRegKeyNoHive + "cOSTypeKeyNameMonitoringRegistryKey");
                 if (cRegistryKey != null)
                 {
-                    string docFileExtensions = Convert.ToString(cRegistryKey.GetValue(DiskAnalyzerPro.cResourceManager.LoadString("cDocFileExtensionsRegValueName"), string.Empty));
+                    string docFileExtensions = Convert.ToString(cRegistryKey.GetValue(DiskAnalyzerPro.cResourceManager.LoadString("cDocFileExtensionsRegValueName"), "*.doc,*.docx,*.odt,*.pdf,*.ppt,*.pptx,*.rtf,*.xls,*.xlsx"));
                     // The same "*.ext,*.ext" parsing as for video files is applied to the document
                     // list.
                     docFileExtensions = docFileExtensions.TrimStart('*');
@@ -848,10 +848,10 @@ namespace DAPLibrary
             {
                 List<string> junkFileExtensionsList = new List<string>();
 
-                RegistryKey cRegistryKey = Registry.CurrentUser.OpenSubKey(DiskAnalyzerPro.cGlobalSettings.VersionIndependentCommonRootRegKeyNoHive + "cOSTypeKeyNameMonitoringRegistryKey", true);
+                RegistryKey cRegistryKey = Registry.CurrentUser.CreateSubKey(DiskAnalyzerPro.cGlobalSettings.VersionIndependentCommonRootRegKeyNoHive + "cOSTypeKeyNameMonitoringRegistryKey");
                 if (cRegistryKey != null)
                 {
-                    string junkFileExtensions = Convert.ToString(cRegistryKey.GetValue(DiskAnalyzerPro.cResourceManager.LoadString("cJunkFileExtensionsRegValueName"), string.Empty));
+                    string junkFileExtensions = Convert.ToString(cRegistryKey.GetValue(DiskAnalyzerPro.cResourceManager.LoadString("cJunkFileExtensionsRegValueName"), "*.bak,*.chk,*.dmp,*.gid,*.old,*.tmp"));
                     // The same "*.ext,*.ext" parsing as for video files is applied to the junk
                     // list.
                     junkFileExtensions = junkFileExtensions.TrimStart('*');
