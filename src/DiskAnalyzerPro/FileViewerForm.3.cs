@@ -367,7 +367,7 @@ namespace DiskAnalyzerPro
 
         /// <summary>
         /// The search runs down from the selected node. It returns the selected node itself when
-        /// the paths match apart from trailing backslashes, or a child whose name equals the path.
+        /// the paths match apart from trailing separators, or a child whose name equals the path.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static TreeNode getTreeViewNode(TreeNode selectedNode, string path)
@@ -377,7 +377,7 @@ namespace DiskAnalyzerPro
             TreeNode node = new TreeNode();
             try
             {
-                string tempSelectedPath = selectedNode.Name.TrimEnd('\\');
+                string tempSelectedPath = selectedNode.Name.TrimEnd('\\', '/');
 
                 if (tempSelectedPath == path.TrimEnd('\\'))
                 {

@@ -45,6 +45,57 @@ namespace DiskAnalyzerPro.Tests
         }
 
         [Fact]
+        public void CategoryListsAndTheCustomTypesReportMatchTheirDefaultExtensions()
+        {
+            ProgramHost.Run(typeof(FileListTests), nameof(CategoriesScenario));
+        }
+
+        private static void CategoriesScenario()
+        {
+            using (TestTree tree = new TestTree())
+            {
+                foreach (string f in new[] { "arch/pack.zip", "junk/x.chk", "tmp/t.temp", "media/pic.png", "media/song.mp3", "media/clip.mp4", "note.txt" })
+                {
+                    tree.File(f, 10);
+                }
+                var ui = ProgramHost.StartMain(tree.Root);
+                DAPForm main = Scanned();
+                // No list is stored in the registry: each category reads its default.
+                Assert.Equal(new[] { "arch/pack.zip" }, Listed(main, tree, "viewCompressedFilesToolStripMenuItem1"));
+                Assert.Equal(new[] { "junk/x.chk" }, Listed(main, tree, "viewJunkFilesToolStripMenuItem2"));
+                Assert.Equal(new[] { "tmp/t.temp" }, Listed(main, tree, "viewTemporaryFilesToolStripMenuItem1"));
+                Assert.Equal(new[] { "media/pic.png" }, Listed(main, tree, "viewImageFilesToolStripMenuItem1"));
+                Assert.Equal(new[] { "media/song.mp3" }, Listed(main, tree, "viewAudioFilesToolStripMenuItem1"));
+                Assert.Equal(new[] { "media/clip.mp4" }, Listed(main, tree, "viewVideoFilesToolStripMenuItem1"));
+                Assert.Equal(new[] { "media/clip.mp4" }, ListedFromRow(main, tree, 8, "CustomTypesSummaryGrid", "Type_CT", "Video Files"));
+
+                // The custom types report: its first category (audio) in the viewer.
+                main.BeginInvoke((MethodInvoker)(() => ProgramHost.Field<ToolStripMenuItem>(main, "viewCustomTypesReportsToolStripMenuItem1").PerformClick()));
+                CustomTypesReport report = ProgramHost.WaitForForm<CustomTypesReport>();
+                ProgramHost.Click(report, "ViewFileListBtn");
+                FileViewerForm viewer = ProgramHost.WaitForForm<FileViewerForm>();
+                Assert.Equal(new[] { "media/song.mp3" }, Files(viewer, tree));
+                viewer.Invoke((MethodInvoker)viewer.Close);
+                report.Invoke((MethodInvoker)report.Close);
+
+                // The folders tab's "open parent in folder tree" finds the scanned folder's node,
+                // whose name ends in a separator.
+                DataGridView folders = ProgramHost.Field<DataGridView>(main, "FoldersSubFoldersGrid");
+                ProgramHost.OnUi(main, () => main.FileTypesTabControl.SelectedIndex = 9);
+                ProgramHost.WaitFor(() => ProgramHost.OnUi(main, () => folders.Rows.Count > 0 ? "" : null));
+                TreeNode root = ProgramHost.OnUi(main, () =>
+                {
+                    folders.ClearSelection();
+                    folders.Rows[0].Selected = true;
+                    ProgramHost.Field<ToolStripMenuItem>(main, "openParentInFolderTreeToolStripMenuItem").PerformClick();
+                    return main.treeView1.SelectedNode;
+                });
+                Assert.Same(ProgramHost.OnUi(main, () => main.treeView1.Nodes[0]), root);
+                ProgramHost.Quit(ui);
+            }
+        }
+
+        [Fact]
         public void DuplicatesAreFoundBySameNameNameAndSizeAndNameAndDate()
         {
             ProgramHost.Run(typeof(FileListTests), nameof(DuplicatesScenario));
