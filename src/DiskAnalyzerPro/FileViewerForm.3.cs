@@ -367,7 +367,7 @@ namespace DiskAnalyzerPro
 
         /// <summary>
         /// The search runs down from the selected node. It returns the selected node itself when
-        /// the paths match apart from trailing backslashes, or a child whose name equals the path.
+        /// the paths match apart from trailing separators, or a child whose name equals the path.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static TreeNode getTreeViewNode(TreeNode selectedNode, string path)
