@@ -521,7 +521,7 @@ namespace DAPLibrary
 			{
 				// A major version below 6 with an x64 platform marks the system as 64-bit XP. The
 				// static flag is only ever set to true here, so once true it stays true.
-				if (Environment.OSVersion.Version.Major < 6 && cWin32APIs.GetPlatform() == cWin32APIs.Platform.X64)
+				if (Environment.OSVersion.Version.Major < 6 && DiskAnalyzerPro.cWin32APIs.GetPlatform() == DiskAnalyzerPro.cEnums.Platform.X64)
 				{
 					DiskDriveDetails.ifWinXp64Bit = true;
 				}

@@ -416,6 +416,8 @@ namespace DAPLibrary
             tbl.Columns.Add("FSizeOnDisk", typeof(long));
 
             long ClusterSize = CalculateClusterSize();
+            // An upper bound of midnight ("11:00 pm - 12:00 am") is the end of the day.
+            if (endTime == TimeSpan.Zero) endTime = new TimeSpan(1, 0, 0, 0);
 
             // Get all File Info List and filter according
             // To given parameters , time range & Property

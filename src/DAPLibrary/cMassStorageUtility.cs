@@ -10,7 +10,7 @@ namespace DAPLibrary
         /// <summary>
         /// Reads the file table of the volume holding sPath and returns every folder of it, keyed
         /// by full path (root included), with the files directly in it; a folder without files has
-        /// a null list. With bSaveToXml the result is also written to sXmlFile.
+        /// a null list.
         /// </summary>
         public static SerializableDictionary<string, List<cFileItem>> MFTGetDirectory(string sPath, bool bSaveToXml, string sXmlFile)
         {
@@ -27,11 +27,6 @@ namespace DAPLibrary
                 {
                     oResult.Add(sFolder, entry.Value);
                 }
-            }
-
-            if (bSaveToXml)
-            {
-                new cSerializer().SerializeToXML(oResult, sXmlFile);
             }
             return oResult;
         }

@@ -153,8 +153,6 @@ public partial class DAPForm : Form
                     var fromTime = fromTPart.TimeOfDay;
                     DateTime toTPart = DateTime.ParseExact(timeRanges[1], "hh:mm tt", CultureInfo.InvariantCulture);
                     var toTime = toTPart.TimeOfDay;
-                    // As in the grid's double-click, an upper bound of midnight is the end of day.
-                    if (toTime == TimeSpan.Zero) toTime = new TimeSpan(1, 0, 0, 0);
                     var fileDetails = diskDriveDetails.GetFilesOfTimeRange(fromTime, toTime, filterColumnName);
                     if (fileDetails.Rows.Count > 0)
                     {

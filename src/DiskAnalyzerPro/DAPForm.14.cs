@@ -185,7 +185,6 @@ namespace DiskAnalyzerPro
                     SynchronizationContext.Current.Post(delegate { Program.oMainReference.showWaitScreenForLoadingTree(); }, null);
                 });
 
-                FolderInfoSerializableList fInfoList_S = null;
                 // The XML file is read, converted and added to the tree on a separate thread
                 // (_readTreeFS), so LoadTree returns right after Start without waiting for the
                 // result. That thread releases the write lock and closes the wait screen.
@@ -196,7 +195,6 @@ namespace DiskAnalyzerPro
                     Program.oMainReference._readTreeFS(filename);
                 });
                 LoadTreeView.Start();
-                fInfoList_S = null;                
             }
             catch (Exception exception)
             {

@@ -69,7 +69,7 @@ namespace DiskAnalyzerPro
                  FolderInfoSerializableList fInfoList_S = DeSerializeObject<FolderInfoSerializableList>(filename.ToString());
                  this.Invoke((MethodInvoker)delegate
                  {
-                     foreach (FolderInfoSerializable rootInfo_S in fInfoList_S.folderInfoSerList)
+                     foreach (FolderInfoSerializable rootInfo_S in fInfoList_S.folderInfoSerializableList)
                      {
                          FolderInfo rootInfo = DeSerializeFolderInfoSerailizable(rootInfo_S);
                          TreeNode rootNode = new TreeNode(rootInfo.name);
@@ -130,7 +130,7 @@ namespace DiskAnalyzerPro
         {
             // This reads the list stored in fInfoList_S by the async reader rather than parsing
             // the file named by filename.
-            foreach (FolderInfoSerializable rootInfo_S in fInfoList_S.folderInfoSerList)
+            foreach (FolderInfoSerializable rootInfo_S in fInfoList_S.folderInfoSerializableList)
             {
                 FolderInfo rootInfo = DeSerializeFolderInfoSerailizable(rootInfo_S);
                 TreeNode rootNode = new TreeNode(rootInfo.name);
@@ -180,7 +180,7 @@ namespace DiskAnalyzerPro
             try
             {
                 fInfoList_S = DeSerializeObject<FolderInfoSerializableList>(filename.ToString());
-                foreach (FolderInfoSerializable rootInfo_S in fInfoList_S.folderInfoSerList)
+                foreach (FolderInfoSerializable rootInfo_S in fInfoList_S.folderInfoSerializableList)
                 {
                     FolderInfo rootInfo = DeSerializeFolderInfoSerailizable(rootInfo_S);
                     // The node is created inside the UI-thread call, and the child loop below

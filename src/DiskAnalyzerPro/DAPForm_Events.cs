@@ -546,14 +546,14 @@ namespace DiskAnalyzerPro
             StringBuilder buffer = new StringBuilder(512);
             try
             {
-                int hr = cWin32APIs.mciSendString(mciString, buffer, buffer.Capacity, hWndCallback);
+                int hr = mciSendString(mciString, buffer, buffer.Capacity, hWndCallback);
 
                 // A nonzero return is an MCI error code. Its text is looked up into a fresh
                 // 256-character buffer, which replaces the reply buffer.
                 if (hr != 0)
                 {
                     buffer = new StringBuilder(256);
-                    cWin32APIs.mciGetErrorString(hr, buffer, buffer.Capacity);
+                    mciGetErrorString(hr, buffer, buffer.Capacity);
                     // This exception is caught just below, so callers never see it. They get the
                     // error text as the return value.
                     throw new ApplicationException(buffer.ToString());

@@ -13,11 +13,6 @@ namespace DiskAnalyzerPro
         public string InitialDirectory { get; set; }
         public string FileName { get; set; }
 
-        public bool ShowDialog()
-        {
-            return ShowDialog(IntPtr.Zero);
-        }
-
         /// <summary>
         /// Shows the dialog over the window with the given handle (none when IntPtr.Zero);
         /// true when a folder was chosen.

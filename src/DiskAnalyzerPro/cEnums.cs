@@ -39,11 +39,7 @@ namespace DiskAnalyzerPro
             NewAppUpdateAvailable,
             NewAppUpdateAvailableMandatory,
             NewAppUpDateOpenBrowser,
-            NewAppUpDateOpenBrowserMandatory,
-            FullUpdateAvailable,
-            FullUpdateAvailableandMandatory,
-            FullUpdateAvailableOpenInBrowser,
-            FullUpdateAvailableOpenInBrowserandMandatory
+            NewAppUpDateOpenBrowserMandatory
         }
 
         public enum eUpdateType

@@ -32,25 +32,14 @@ namespace MyLogger
             }
         }
 
-        /// <summary>
-        /// bShowMessage also shows the text to the user in a message box.
-        /// </summary>
         public void WriteLog(string sMessage, bool bShowMessage = false)
         {
             Write(sMessage);
-            if (bShowMessage)
-            {
-                Show(sMessage);
-            }
         }
 
         public void WriteLogException(string sMessage, Exception ex, bool bShowMessage = false)
         {
             Write(string.Format("{0} : {1}", sMessage, ex));
-            if (bShowMessage)
-            {
-                Show(ex == null ? sMessage : ex.Message);
-            }
         }
 
         private void Write(string sText)
@@ -66,17 +55,6 @@ namespace MyLogger
                     File.AppendAllText(m_sLogFile, string.Format("{0:yyyy-MM-dd HH:mm:ss.fff} [{1}] [{2}] {3}{4}",
                         DateTime.Now, m_sAppName, System.Threading.Thread.CurrentThread.ManagedThreadId, sText, Environment.NewLine));
                 }
-            }
-            catch (Exception)
-            {
-            }
-        }
-
-        private void Show(string sText)
-        {
-            try
-            {
-                System.Windows.Forms.MessageBox.Show(sText, m_sAppName);
             }
             catch (Exception)
             {

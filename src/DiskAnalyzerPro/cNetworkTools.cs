@@ -5,8 +5,6 @@ namespace DiskAnalyzerPro
 {
     public static class cNetworkTools
     {
-        private const uint CREATE_NO_WINDOW_FLAG = 0x08000000;
-
         /// <summary>
         /// Runs the Windows command line that opens the page for network drives and their
         /// credentials; the first word is the program, the rest its arguments. nCreationFlags are
@@ -28,7 +26,7 @@ namespace DiskAnalyzerPro
                 }
                 ProcessStartInfo oStartInfo = new ProcessStartInfo(sCommand, sArguments);
                 oStartInfo.UseShellExecute = false;
-                oStartInfo.CreateNoWindow = (nCreationFlags & CREATE_NO_WINDOW_FLAG) != 0;
+                oStartInfo.CreateNoWindow = (nCreationFlags & cConstants.CREATE_NO_WINDOW) != 0;
                 Process.Start(oStartInfo);
             }
             catch (Exception ex)

@@ -16,12 +16,6 @@ namespace DiskAnalyzerPro
         public static readonly int WM_SHOWFIRSTINSTANCE = RegisterWindowMessage("WM_SHOWFIRSTINSTANCE");
 
         #region WIN API Methods
-        [DllImport("kernel32", CharSet = CharSet.Unicode)]
-        private static extern int GetPrivateProfileString(string section, string key, string def, StringBuilder retVal, int size, string filePath);
-
-        [DllImport("kernel32", CharSet = CharSet.Unicode)]
-        private static extern bool WritePrivateProfileString(string section, string key, string val, string filePath);
-
         [DllImport("kernel32", CharSet = CharSet.Auto)]
         private static extern bool GetDiskFreeSpaceEx(string lpDirectoryName, out ulong lpFreeBytesAvailable, out ulong lpTotalNumberOfBytes, out ulong lpTotalNumberOfFreeBytes);
 
@@ -34,12 +28,6 @@ namespace DiskAnalyzerPro
         [DllImport("user32.dll")]
         public static extern bool PostMessage(IntPtr hWnd, int msg, IntPtr wParam, IntPtr lParam);
 
-        [DllImport("winmm.dll", CharSet = CharSet.Auto)]
-        public static extern int mciSendString(string command, StringBuilder buffer, int bufferSize, IntPtr hwndCallback);
-
-        [DllImport("winmm.dll", CharSet = CharSet.Auto)]
-        public static extern bool mciGetErrorString(int errorCode, StringBuilder errorText, int errorTextSize);
-
         [DllImport("iphlpapi.dll")]
         public static extern int SendARP(int destIp, int srcIp, byte[] macAddr, ref int physicalAddrLen);
         #endregion
@@ -49,14 +37,12 @@ namespace DiskAnalyzerPro
         /// </summary>
         public static string IniReadValue(string Section, string Key, string path)
         {
-            StringBuilder temp = new StringBuilder(cIniFile.MaxValueSize);
-            GetPrivateProfileString(Section, Key, "", temp, cIniFile.MaxValueSize - 1, path);
-            return temp.ToString();
+            return new cIniFile(path).IniReadValue(Section, Key);
         }
 
         public static void IniWriteValue(string Section, string Key, string Value, string path)
         {
-            WritePrivateProfileString(Section, Key, Value, path);
+            new cIniFile(path).IniWriteValue(Section, Key, Value);
         }
 
         public static cEnums.Platform GetPlatform()

@@ -22,7 +22,7 @@ namespace DiskAnalyzerPro
         private PictureBox pictureBox8;
         private PictureBox pictureBox7;
         public event delAbortProgress AbortProgressEvent;
-        private System.Windows.Forms.ProgressBar progressBar1;
+        private ProgressBar progressBar1;
 
         #region "Dispose"
 

@@ -19,7 +19,7 @@ namespace DiskAnalyzerPro
     private Label lblDetails;
     private Label lblupdatetitle1;
     private Button btnCancel;
-    private System.Windows.Forms.ProgressBar progUpdate;
+    private ProgressBar progUpdate;
 
     public frmUpdator()
     {
@@ -191,7 +191,7 @@ namespace DiskAnalyzerPro
       this.imgImageList = new ImageList(this.components);
       this.lblDetails = new Label();
       this.lblupdatetitle1 = new Label();
-      this.progUpdate = new System.Windows.Forms.ProgressBar();
+      this.progUpdate = new ProgressBar();
       this.btnCancel = new Button();
       this.SuspendLayout();
       this.imageListForListView.ColorDepth = ColorDepth.Depth32Bit;

@@ -11,7 +11,7 @@ namespace DiskAnalyzerPro
     {
         public static string getASCIIString(int id)
         {
-            return x2e4SAFyXo7xT4t2H1.Placeholder(id);
+            return x2e4SAFyXo7xT4t2H1.x18ZyIKtY(id);
         }
     }
 
@@ -21,7 +21,7 @@ namespace DiskAnalyzerPro
         {
             public static string GetString(int id)
             {
-                return x2e4SAFyXo7xT4t2H1.Placeholder(id);
+                return x2e4SAFyXo7xT4t2H1.x18ZyIKtY(id);
             }
         }
     }
@@ -58,7 +58,7 @@ namespace DAPLibrary
     {
         public static string LoadString(short id)
         {
-            return x2e4SAFyXo7xT4t2H1.Placeholder(id);
+            return x2e4SAFyXo7xT4t2H1.x18ZyIKtY(id);
         }
     }
 }

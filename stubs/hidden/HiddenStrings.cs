@@ -1,7 +1,7 @@
 // Stand-in for the obfuscator's string table (x2e4SAFyXo7xT4t2H1.x18ZyIKtY) and its runtime hook.
 // It decodes nothing: every id gives the placeholder "hs" + id, a pure function of the id,
 // non-empty and made of lower-case letters and digits only. All integer-keyed hidden-string
-// helpers of the program hand their id to Placeholder, so equal ids give equal strings.
+// helpers of the program hand their id to x18ZyIKtY, so equal ids give equal strings.
 
 namespace PRyNfW6mjuaTGj2S0j
 {
@@ -9,12 +9,7 @@ namespace PRyNfW6mjuaTGj2S0j
     {
         public static string x18ZyIKtY(int id)
         {
-            return Placeholder(id);
-        }
-
-        public static string Placeholder(long id)
-        {
-            return "hs" + (id < 0 ? "m" + (-id) : id.ToString());
+            return "hs" + id;
         }
     }
 }
@@ -31,12 +26,5 @@ namespace LOES243EbYKmKmg9PG
 }
 
 // Namespaces that PCScanner.cs only imports.
-namespace kuKI3FjPOLReN1WdKD
-{
-    internal static class Empty { }
-}
-
-namespace uXx2fcStBV7rFDYwFD
-{
-    internal static class Empty { }
-}
+namespace kuKI3FjPOLReN1WdKD { }
+namespace uXx2fcStBV7rFDYwFD { }

@@ -9,10 +9,6 @@ namespace DiskAnalyzerPro
 {
     public class cArmadilloHelper
     {
-        public cArmadilloHelper()
-        {
-        }
-
         // Result -1 (neither 0 nor 1): the callers install nothing and keep their state.
         public int ActivateOnline(string sKey, IntPtr hWnd, int nFlags, cEnums.eVerificationTime eTime, out cEnums.eKeyActionToTake eActionToTake, out int nVerificationCode, out int nDaysBeforeExpiration)
         {
@@ -58,7 +54,7 @@ namespace DiskAnalyzerPro
 
         public string GetActivationMessege(cEnums.ACTIVATION_MESSAGES eMessage)
         {
-            return cResourceManager.LoadString("sMesgInvalidKey");
+            return string.Empty;
         }
     }
 }

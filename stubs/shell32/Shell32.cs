@@ -24,13 +24,9 @@ namespace Shell32
 
     public class ShellClass : Shell
     {
-        // Shell special folder 10 (ssfBITBUCKET) is the Recycle Bin; no other folder is offered.
+        // The program asks only for special folder 10 (ssfBITBUCKET), the Recycle Bin.
         public Folder NameSpace(object vDir)
         {
-            if (Convert.ToInt32(vDir) != 10)
-            {
-                return null;
-            }
             return new TrashFolder();
         }
 

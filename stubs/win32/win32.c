@@ -273,37 +273,28 @@ int GetPrivateProfileSectionW(const wchar16 *sec, wchar16 *dst, uint32_t cap, co
     return query_w(Q_SECTION, sec, NULL, NULL, dst, cap, file);
 }
 
-/* Sets key=val in [sec] (adding the section or key at its end), or removes the key
- * (val NULL) or the whole section (key NULL). Keeps the file's encoding and line ends. */
+/* Sets key=val in [sec], adding the section or key at its end. Keeps the file's encoding and
+ * line ends. */
 static int ini_write(const char *sec, const char *key, const char *val, const char *file)
 {
     int enc, ok = 1;
     char *path = unix_path(file ? strdup(file) : NULL), *txt;
-    const char *p, *nl, *sec_start = NULL, *sec_end = NULL, *last = NULL;
+    const char *p, *nl, *sec_start = NULL, *last = NULL;
     iniline l, k = {0};
     buf out = {0};
     if (!sec || !path) { free(path); return 0; }
     txt = ini_load(path, &enc);
     nl = strstr(txt, "\r\n") ? "\r\n" : "\n";
     for (p = txt; next_line(&p, &l); ) {
-        if (l.kind == 1 && sec_start) { sec_end = l.start; break; }
+        if (l.kind == 1 && sec_start) break;
         if (l.kind == 1 && same(l.name, sec)) { sec_start = l.start; last = l.next; }
         else if (sec_start && l.kind) {
             last = l.next;
             if (l.kind == 2 && !k.start && same(l.name, key)) k = l;
         }
     }
-    if (sec_start && !sec_end) sec_end = txt + strlen(txt);
     put(&out, "", 0);
-    if (!key) {                              /* remove the section */
-        if (!sec_start) goto done;
-        put(&out, txt, sec_start - txt);
-        put(&out, sec_end, strlen(sec_end));
-    } else if (!val) {                       /* remove the key */
-        if (!k.start) goto done;
-        put(&out, txt, k.start - txt);
-        put(&out, k.next, strlen(k.next));
-    } else if (k.start) {                    /* replace the value */
+    if (k.start) {                    /* replace the value */
         put(&out, txt, k.name.s - txt + k.name.n);
         put(&out, "=", 1); put(&out, val, strlen(val));
         put(&out, k.end > k.start && k.end[-1] == '\r' ? k.end - 1 : k.end, strlen(k.end) + (k.end > k.start && k.end[-1] == '\r'));
@@ -316,14 +307,8 @@ static int ini_write(const char *sec, const char *key, const char *val, const ch
         put(&out, at, strlen(at));
     }
     ok = ini_save(path, out.p, enc);
-done:
     free(out.p); free(txt); free(path);
     return ok;
-}
-
-int WritePrivateProfileStringA(const char *sec, const char *key, const char *val, const char *file)
-{
-    return ini_write(sec, key, val, file);
 }
 
 int64_t WritePrivateProfileStringW(const wchar16 *sec, const wchar16 *key, const wchar16 *val, const wchar16 *file)

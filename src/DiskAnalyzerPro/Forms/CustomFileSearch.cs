@@ -102,13 +102,10 @@ namespace DiskAnalyzerPro.Forms
 
         private void browseBtn_Click(object sender, EventArgs e)
         {
-            using (FolderBrowserDialog fbd = new FolderBrowserDialog())
+            FolderSelectDialog folderSelect = new FolderSelectDialog { InitialDirectory = pathTextBox.Text };
+            if (folderSelect.ShowDialog(this.Handle))
             {
-                fbd.SelectedPath = pathTextBox.Text;
-                if (fbd.ShowDialog(this) == DialogResult.OK)
-                {
-                    pathTextBox.Text = fbd.SelectedPath;
-                }
+                pathTextBox.Text = folderSelect.FileName;
             }
         }
 

@@ -12,7 +12,7 @@ namespace DiskAnalyzerPro.engine
         /// <summary>
         /// Records are kept in insertion order. Duplicates and nulls are stored exactly as passed.
         /// </summary>
-        public List<FolderInfoSerializable> folderInfoSerList;
+        public List<FolderInfoSerializable> folderInfoSerializableList;
         #endregion
 
         #region Constructor
@@ -22,7 +22,7 @@ namespace DiskAnalyzerPro.engine
         public FolderInfoSerializableList()
         {
             // Created here so that Add never needs a null check on a new instance.
-            folderInfoSerList = new List<FolderInfoSerializable>();
+            folderInfoSerializableList = new List<FolderInfoSerializable>();
         }
         #endregion
 
@@ -34,7 +34,7 @@ namespace DiskAnalyzerPro.engine
         /// <param name="folderInfoSerializable">Folder Info Serializable Object</param>
         public void AddFolderInfoSerializable(FolderInfoSerializable folderInfoSerializable)
         {
-            this.folderInfoSerList.Add(folderInfoSerializable);
+            this.folderInfoSerializableList.Add(folderInfoSerializable);
         }
         #endregion
         #endregion

@@ -16,7 +16,6 @@ namespace System.Windows.Forms
         private Image m_LeftImage;
         private Image m_MiddleImage;
         private Image m_RightImage;
-        private Image m_InitialImage;
         private Image m_NormalIcon;
         private Image m_HoverIcon;
         private Image m_DownIcon;
@@ -41,67 +40,64 @@ namespace System.Windows.Forms
         private bool m_ImageContainsDisableImage;
         private bool m_DecreaseFontSizeAccordingToContent;
         private float m_MinimumFontSize = 7f;
-        private int m_DownShiftToRight;
-        private int m_DownShiftToBottom;
         private BorderStyle m_BorderStyle = BorderStyle.None;
         private bool m_Hover;
         private bool m_Down;
-        private bool m_Initializing;
 
-        public Image LeftImage { get { return this.m_LeftImage; } set { this.m_LeftImage = value; this.Redraw(); } }
-        public Image MiddleImage { get { return this.m_MiddleImage; } set { this.m_MiddleImage = value; this.Redraw(); } }
-        public Image RightImage { get { return this.m_RightImage; } set { this.m_RightImage = value; this.Redraw(); } }
+        public Image LeftImage { get { return this.m_LeftImage; } set { this.m_LeftImage = value; this.Invalidate(); } }
+        public Image MiddleImage { get { return this.m_MiddleImage; } set { this.m_MiddleImage = value; this.Invalidate(); } }
+        public Image RightImage { get { return this.m_RightImage; } set { this.m_RightImage = value; this.Invalidate(); } }
         /// <summary>Drawn over the whole face while no middle image is set.</summary>
-        public Image InitialImage { get { return this.m_InitialImage; } set { this.m_InitialImage = value; this.Redraw(); } }
+        public Image InitialImage { get; set; }
 
-        public Image NormalIcon { get { return this.m_NormalIcon; } set { this.m_NormalIcon = value; this.Redraw(); } }
-        public Image HoverIcon { get { return this.m_HoverIcon; } set { this.m_HoverIcon = value; this.Redraw(); } }
-        public Image DownIcon { get { return this.m_DownIcon; } set { this.m_DownIcon = value; this.Redraw(); } }
-        public Image DisabledIcon { get { return this.m_DisabledIcon; } set { this.m_DisabledIcon = value; this.Redraw(); } }
+        public Image NormalIcon { get { return this.m_NormalIcon; } set { this.m_NormalIcon = value; this.Invalidate(); } }
+        public Image HoverIcon { get { return this.m_HoverIcon; } set { this.m_HoverIcon = value; this.Invalidate(); } }
+        public Image DownIcon { get { return this.m_DownIcon; } set { this.m_DownIcon = value; this.Invalidate(); } }
+        public Image DisabledIcon { get { return this.m_DisabledIcon; } set { this.m_DisabledIcon = value; this.Invalidate(); } }
 
-        public Font NormalFont { get { return this.m_NormalFont; } set { this.m_NormalFont = value; this.Redraw(); } }
-        public Font HoverFont { get { return this.m_HoverFont; } set { this.m_HoverFont = value; this.Redraw(); } }
-        public Font DownFont { get { return this.m_DownFont; } set { this.m_DownFont = value; this.Redraw(); } }
-        public Font DisabledFont { get { return this.m_DisabledFont; } set { this.m_DisabledFont = value; this.Redraw(); } }
+        public Font NormalFont { get { return this.m_NormalFont; } set { this.m_NormalFont = value; this.Invalidate(); } }
+        public Font HoverFont { get { return this.m_HoverFont; } set { this.m_HoverFont = value; this.Invalidate(); } }
+        public Font DownFont { get { return this.m_DownFont; } set { this.m_DownFont = value; this.Invalidate(); } }
+        public Font DisabledFont { get { return this.m_DisabledFont; } set { this.m_DisabledFont = value; this.Invalidate(); } }
 
-        public Color NormalForeColor { get { return this.m_NormalForeColor; } set { this.m_NormalForeColor = value; this.Redraw(); } }
-        public Color HoverForeColor { get { return this.m_HoverForeColor; } set { this.m_HoverForeColor = value; this.Redraw(); } }
-        public Color DownForeColor { get { return this.m_DownForeColor; } set { this.m_DownForeColor = value; this.Redraw(); } }
-        public Color DisabledForeColor { get { return this.m_DisabledForeColor; } set { this.m_DisabledForeColor = value; this.Redraw(); } }
+        public Color NormalForeColor { get { return this.m_NormalForeColor; } set { this.m_NormalForeColor = value; this.Invalidate(); } }
+        public Color HoverForeColor { get { return this.m_HoverForeColor; } set { this.m_HoverForeColor = value; this.Invalidate(); } }
+        public Color DownForeColor { get { return this.m_DownForeColor; } set { this.m_DownForeColor = value; this.Invalidate(); } }
+        public Color DisabledForeColor { get { return this.m_DisabledForeColor; } set { this.m_DisabledForeColor = value; this.Invalidate(); } }
 
         /// <summary>Icon position; used only when UseIconLeft/UseIconTop is set, else the icon is centred.</summary>
-        public float IconLeft { get { return this.m_IconLeft; } set { this.m_IconLeft = value; this.Redraw(); } }
-        public float IconTop { get { return this.m_IconTop; } set { this.m_IconTop = value; this.Redraw(); } }
-        public bool UseIconLeft { get { return this.m_UseIconLeft; } set { this.m_UseIconLeft = value; this.Redraw(); } }
-        public bool UseIconTop { get { return this.m_UseIconTop; } set { this.m_UseIconTop = value; this.Redraw(); } }
+        public float IconLeft { get { return this.m_IconLeft; } set { this.m_IconLeft = value; this.Invalidate(); } }
+        public float IconTop { get { return this.m_IconTop; } set { this.m_IconTop = value; this.Invalidate(); } }
+        public bool UseIconLeft { get { return this.m_UseIconLeft; } set { this.m_UseIconLeft = value; this.Invalidate(); } }
+        public bool UseIconTop { get { return this.m_UseIconTop; } set { this.m_UseIconTop = value; this.Invalidate(); } }
 
         /// <summary>Text position; used only when UseTextLeft/UseTextTop is set, else the text is centred.</summary>
-        public float TextLeft { get { return this.m_TextLeft; } set { this.m_TextLeft = value; this.Redraw(); } }
-        public float TextTop { get { return this.m_TextTop; } set { this.m_TextTop = value; this.Redraw(); } }
-        public bool UseTextLeft { get { return this.m_UseTextLeft; } set { this.m_UseTextLeft = value; this.Redraw(); } }
-        public bool UseTextTop { get { return this.m_UseTextTop; } set { this.m_UseTextTop = value; this.Redraw(); } }
+        public float TextLeft { get { return this.m_TextLeft; } set { this.m_TextLeft = value; this.Invalidate(); } }
+        public float TextTop { get { return this.m_TextTop; } set { this.m_TextTop = value; this.Invalidate(); } }
+        public bool UseTextLeft { get { return this.m_UseTextLeft; } set { this.m_UseTextLeft = value; this.Invalidate(); } }
+        public bool UseTextTop { get { return this.m_UseTextTop; } set { this.m_UseTextTop = value; this.Invalidate(); } }
 
         /// <summary>
         /// True: left image, stretched middle image, right image. False: the middle image alone
         /// stretched over the whole face.
         /// </summary>
-        public bool ThreePartImage { get { return this.m_ThreePartImage; } set { this.m_ThreePartImage = value; this.Redraw(); } }
+        public bool ThreePartImage { get { return this.m_ThreePartImage; } set { this.m_ThreePartImage = value; this.Invalidate(); } }
 
         /// <summary>
         /// The face images hold two halves one above the other: the upper one is drawn while
         /// enabled, the lower one while disabled.
         /// </summary>
-        public bool ImageContainsDisableImage { get { return this.m_ImageContainsDisableImage; } set { this.m_ImageContainsDisableImage = value; this.Redraw(); } }
+        public bool ImageContainsDisableImage { get { return this.m_ImageContainsDisableImage; } set { this.m_ImageContainsDisableImage = value; this.Invalidate(); } }
 
         /// <summary>Shrinks the font, down to MinimumFontSize, until the text fits the width.</summary>
-        public bool DecreaseFontSizeAccordingToContent { get { return this.m_DecreaseFontSizeAccordingToContent; } set { this.m_DecreaseFontSizeAccordingToContent = value; this.Redraw(); } }
-        public float MinimumFontSize { get { return this.m_MinimumFontSize; } set { this.m_MinimumFontSize = value; this.Redraw(); } }
+        public bool DecreaseFontSizeAccordingToContent { get { return this.m_DecreaseFontSizeAccordingToContent; } set { this.m_DecreaseFontSizeAccordingToContent = value; this.Invalidate(); } }
+        public float MinimumFontSize { get { return this.m_MinimumFontSize; } set { this.m_MinimumFontSize = value; this.Invalidate(); } }
 
         /// <summary>Pixels the icon and text move while the button is held down.</summary>
-        public int DownShiftToRight { get { return this.m_DownShiftToRight; } set { this.m_DownShiftToRight = value; } }
-        public int DownShiftToBottom { get { return this.m_DownShiftToBottom; } set { this.m_DownShiftToBottom = value; } }
+        public int DownShiftToRight { get; set; }
+        public int DownShiftToBottom { get; set; }
 
-        public BorderStyle BorderStyle { get { return this.m_BorderStyle; } set { this.m_BorderStyle = value; this.Redraw(); } }
+        public BorderStyle BorderStyle { get { return this.m_BorderStyle; } set { this.m_BorderStyle = value; this.Invalidate(); } }
 
         public cMultiResButton()
         {
@@ -117,26 +113,16 @@ namespace System.Windows.Forms
             this.m_HoverFont = font;
             this.m_DownFont = font;
             this.Font = font;
-            this.Redraw();
+            this.Invalidate();
         }
 
         public void BeginInit()
         {
-            this.m_Initializing = true;
         }
 
         public void EndInit()
         {
-            this.m_Initializing = false;
             this.Invalidate();
-        }
-
-        private void Redraw()
-        {
-            if (!this.m_Initializing)
-            {
-                this.Invalidate();
-            }
         }
 
         protected override void OnMouseEnter(EventArgs e)
@@ -212,14 +198,12 @@ namespace System.Windows.Forms
             }
             font = font ?? this.Font;
             color = color.IsEmpty ? this.ForeColor : color;
-            int shiftX = this.m_Down ? this.m_DownShiftToRight : 0;
-            int shiftY = this.m_Down ? this.m_DownShiftToBottom : 0;
 
             if (icon != null)
             {
                 float x = this.m_UseIconLeft ? this.m_IconLeft : (this.Width - icon.Width) / 2f;
                 float y = this.m_UseIconTop ? this.m_IconTop : (this.Height - icon.Height) / 2f;
-                g.DrawImage(icon, x + shiftX, y + shiftY, icon.Width, icon.Height);
+                g.DrawImage(icon, x, y, icon.Width, icon.Height);
             }
 
             if (!string.IsNullOrEmpty(this.Text))
@@ -241,7 +225,7 @@ namespace System.Windows.Forms
                 float ty = this.m_UseTextTop ? this.m_TextTop : (this.Height - size.Height) / 2f;
                 using (SolidBrush brush = new SolidBrush(color))
                 {
-                    g.DrawString(this.Text, font, brush, tx + shiftX, ty + shiftY);
+                    g.DrawString(this.Text, font, brush, tx, ty);
                 }
                 if (smaller != null)
                 {
@@ -253,24 +237,12 @@ namespace System.Windows.Forms
             {
                 ControlPaint.DrawBorder(g, this.ClientRectangle, Color.Black, ButtonBorderStyle.Solid);
             }
-            else if (this.m_BorderStyle == BorderStyle.Fixed3D)
-            {
-                ControlPaint.DrawBorder3D(g, this.ClientRectangle, Border3DStyle.Sunken);
-            }
         }
-
-        /// <summary>The state the face is drawn in.</summary>
-        protected bool IsHover { get { return this.m_Hover; } }
-        protected bool IsDown { get { return this.m_Down; } }
 
         protected virtual void DrawFace(Graphics g)
         {
             if (this.m_MiddleImage == null)
             {
-                if (this.m_InitialImage != null)
-                {
-                    g.DrawImage(this.m_InitialImage, this.ClientRectangle);
-                }
                 return;
             }
             if (!this.m_ThreePartImage)
