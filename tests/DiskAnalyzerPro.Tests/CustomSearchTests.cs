@@ -32,10 +32,8 @@ namespace DiskAnalyzerPro.Tests
                 tree.File("x/skip.txt", 2000);
                 tree.File("big.jpg", 50000);
                 tree.File("small.png", 100);
-                var ui = ProgramHost.StartMain(tree.Root);
-                DAPForm main = ProgramHost.WaitFor(() => Program.oMainReference);
-                TreeView view = ProgramHost.Field<TreeView>(main, "treeView1");
-                SaveLoadTests.WaitForScan(main, view);
+                DAPForm main = FileActionHost.Start(tree.Root, out var ui);
+                SaveLoadTests.WaitForScanLock(main);
 
                 // The Home tab's button (shown to registered copies) opens the dialog.
                 MethodInfo click = typeof(DAPForm).GetMethod("CustomSearchBtn_Click", BindingFlags.Instance | BindingFlags.NonPublic);
@@ -53,9 +51,9 @@ namespace DiskAnalyzerPro.Tests
                 ProgramHost.Click(dialog, "okBtn");
 
                 // The custom scan adds a second root beside the first.
-                ProgramHost.WaitFor(() => ProgramHost.OnUi(main, () => view.Nodes.Count == 2 ? "" : null));
+                ProgramHost.WaitFor(() => ProgramHost.OnUi(main, () => main.treeView1.Nodes.Count == 2 ? "" : null));
                 SaveLoadTests.WaitForScanLock(main);
-                FolderInfo found = ProgramHost.OnUi(main, () => (FolderInfo)view.Nodes[1].Tag);
+                FolderInfo found = ProgramHost.OnUi(main, () => (FolderInfo)main.treeView1.Nodes[1].Tag);
                 Assert.Equal(new[] { "keep.jpg", "small.png" }, AllFiles(found).OrderBy(n => n));
                 Assert.Equal(2100, found.sizeInBytes);
                 ProgramHost.Quit(ui);

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DiskAnalyzerPro.Forms;
@@ -62,7 +61,7 @@ namespace DiskAnalyzerPro.Tests
                 Assert.True(ProgramHost.OnUi(main, () => main.Visible && main.WindowState == FormWindowState.Normal));
 
                 // The tray menu's Exit closes the program.
-                main.BeginInvoke((MethodInvoker)ProgramHost.Field<ToolStripMenuItem>(main, "exitToolStripMenuItem").PerformClick);
+                FileActionHost.Click(main, "exitToolStripMenuItem");
                 Assert.True(ui.Join(30000));
             }
         }

@@ -23,9 +23,8 @@ namespace DiskAnalyzerPro.Tests
                 tree.File("a/one.txt", 1000);
                 tree.File("a/two.txt", 3000);
                 tree.File("pic.jpg", 500);
-                var ui = ProgramHost.StartMain(tree.Root);
-                DAPForm main = ProgramHost.WaitFor(() => Program.oMainReference);
-                SaveLoadTests.WaitForScan(main, ProgramHost.Field<TreeView>(main, "treeView1"));
+                DAPForm main = FileActionHost.Start(tree.Root, out var ui);
+                SaveLoadTests.WaitForScanLock(main);
                 // The file types tab of the scanned folder.
                 DataGridView grid = ProgramHost.Field<DataGridView>(main, "FileTypeGrid");
                 ProgramHost.OnUi(main, () => main.FileTypesTabControl.SelectedIndex = 2);

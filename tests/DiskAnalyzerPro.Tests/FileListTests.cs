@@ -25,8 +25,8 @@ namespace DiskAnalyzerPro.Tests
                 System.IO.File.SetLastAccessTime(tree.File("old/ancient.txt", 100, DateTime.Now.AddYears(-3)), DateTime.Now.AddYears(-3));
                 tree.File("empty/zero.dat", 0);
                 DateTime made = System.IO.File.GetCreationTime(tree.File("note.txt", 10));
-                var ui = ProgramHost.StartMain(tree.Root);
-                DAPForm main = Scanned();
+                DAPForm main = FileActionHost.Start(tree.Root, out var ui);
+                SaveLoadTests.WaitForScanLock(main);
                 // The filters as the settings dialog saves them and the scan loads them.
                 DiskDriveDetails.BigFileSizeFilterValue = "10 MB";
                 DiskDriveDetails.OldFilesFilterValue = "Years 2 Older";
@@ -58,8 +58,8 @@ namespace DiskAnalyzerPro.Tests
                 {
                     tree.File(f, 10);
                 }
-                var ui = ProgramHost.StartMain(tree.Root);
-                DAPForm main = Scanned();
+                DAPForm main = FileActionHost.Start(tree.Root, out var ui);
+                SaveLoadTests.WaitForScanLock(main);
                 // No list is stored in the registry: each category reads its default.
                 Assert.Equal(new[] { "arch/pack.zip" }, Listed(main, tree, "viewCompressedFilesToolStripMenuItem1"));
                 Assert.Equal(new[] { "junk/x.chk" }, Listed(main, tree, "viewJunkFilesToolStripMenuItem2"));
@@ -70,7 +70,7 @@ namespace DiskAnalyzerPro.Tests
                 Assert.Equal(new[] { "media/clip.mp4" }, ListedFromRow(main, tree, 8, "CustomTypesSummaryGrid", "Type_CT", "Video Files"));
 
                 // The custom types report: its first category (audio) in the viewer.
-                main.BeginInvoke((MethodInvoker)(() => ProgramHost.Field<ToolStripMenuItem>(main, "viewCustomTypesReportsToolStripMenuItem1").PerformClick()));
+                FileActionHost.Click(main, "viewCustomTypesReportsToolStripMenuItem1");
                 CustomTypesReport report = ProgramHost.WaitForForm<CustomTypesReport>();
                 ProgramHost.Click(report, "ViewFileListBtn");
                 FileViewerForm viewer = ProgramHost.WaitForForm<FileViewerForm>();
@@ -111,8 +111,8 @@ namespace DiskAnalyzerPro.Tests
                 tree.File("c/dup.txt", 20, day);
                 tree.File("d/dup.txt", 10, day.AddDays(1));
                 tree.File("e/single.txt", 10, day);
-                var ui = ProgramHost.StartMain(tree.Root);
-                DAPForm main = Scanned();
+                DAPForm main = FileActionHost.Start(tree.Root, out var ui);
+                SaveLoadTests.WaitForScanLock(main);
                 Assert.Equal(new[] { "a/dup.txt", "b/dup.txt", "c/dup.txt", "d/dup.txt" }, Listed(main, tree, "sameNameToolStripMenuItem2"));
                 Assert.Equal(new[] { "a/dup.txt", "b/dup.txt", "d/dup.txt" }, Listed(main, tree, "sameNameAndSizeToolStripMenuItem2"));
                 Assert.Equal(new[] { "a/dup.txt", "b/dup.txt", "c/dup.txt" }, Listed(main, tree, "sameNameAndDateToolStripMenuItem2"));
@@ -135,21 +135,10 @@ namespace DiskAnalyzerPro.Tests
             return Listed(main, tree, "viewFilesListToolStripMenuItem");
         }
 
-        /// <summary>The main window once the folder on the command line is scanned and selected.</summary>
-        internal static DAPForm Scanned()
-        {
-            DAPForm main = ProgramHost.WaitFor(() => Program.oMainReference);
-            ProgramHost.WaitFor(() => ProgramHost.Field<DiskDriveDetails>(main, "diskDriveDetails").AllFilesInfo);
-            ProgramHost.WaitFor(() => ProgramHost.Field<string>(main, "selectedPath"));
-            // The scan's progress dialog has closed.
-            ProgramHost.WaitFor(() => Application.OpenForms.Cast<Form>().All(f => f == main || !f.Visible) ? "" : null);
-            return main;
-        }
-
         /// <summary>Clicks a menu item of the main window and returns the viewer it opens.</summary>
         internal static FileViewerForm Open(DAPForm main, string menuItem)
         {
-            main.BeginInvoke((MethodInvoker)(() => ProgramHost.Field<ToolStripMenuItem>(main, menuItem).PerformClick()));
+            FileActionHost.Click(main, menuItem);
             return ProgramHost.WaitForForm<FileViewerForm>();
         }
 

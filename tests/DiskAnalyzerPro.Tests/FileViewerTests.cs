@@ -32,8 +32,8 @@ namespace DiskAnalyzerPro.Tests
                 string script = tree.File("run.sh", 0);
                 File.WriteAllText(script, "#!/bin/sh\necho yes > " + marker + "\n");
                 Process.Start("chmod", "+x " + script).WaitForExit();
-                var ui = ProgramHost.StartMain(tree.Root);
-                DAPForm main = FileListTests.Scanned();
+                DAPForm main = FileActionHost.Start(tree.Root, out var ui);
+                SaveLoadTests.WaitForScanLock(main);
                 FileViewerForm viewer = OpenAllFiles(main);
                 string[] all = { "docs/plan.pdf", "docs/report.txt", "pics/.hidden.txt", "pics/photo.jpg", "run.sh" };
                 Assert.Equal(all, FileListTests.Files(viewer, tree));
@@ -43,15 +43,15 @@ namespace DiskAnalyzerPro.Tests
                 SelectFiletypeFV picker = ProgramHost.WaitForForm<SelectFiletypeFV>();
                 ProgramHost.OnUi(picker, () => { picker.fileTypeCheckedListBox.SetItemChecked(picker.fileTypeCheckedListBox.Items.IndexOf(".TXT"), true); return ""; });
                 ProgramHost.Click(picker, "okBtn");
-                ProgramHost.WaitFor(() => ProgramHost.OnUi(viewer, () => Control<TextBox>(viewer, "FileTypeTextBox").Text.Length > 0 ? "" : null));
+                ProgramHost.WaitFor(() => ProgramHost.OnUi(viewer, () => ProgramHost.Field<TextBox>(viewer, "FileTypeTextBox").Text.Length > 0 ? "" : null));
                 Assert.Equal(new[] { "docs/report.txt", "pics/.hidden.txt" }, Filtered(viewer, tree, () => { }));
 
                 // Dates: the whole of the start and end days, and nothing before or after.
                 Assert.Equal(new[] { "docs/report.txt", "pics/.hidden.txt" }, Filtered(viewer, tree, () =>
                 {
-                    Control<RadioButton>(viewer, "DateModRadBtn").Checked = true;
-                    Control<DateTimePicker>(viewer, "startDateTimePicker").Value = new DateTime(2021, 3, 1);
-                    Control<DateTimePicker>(viewer, "EndDateTimePicker").Value = new DateTime(2021, 3, 20);
+                    ProgramHost.Field<RadioButton>(viewer, "DateModRadBtn").Checked = true;
+                    ProgramHost.Field<DateTimePicker>(viewer, "startDateTimePicker").Value = new DateTime(2021, 3, 1);
+                    ProgramHost.Field<DateTimePicker>(viewer, "EndDateTimePicker").Value = new DateTime(2021, 3, 20);
                 }));
 
                 // Attributes: a file must carry each checked attribute.
@@ -59,7 +59,7 @@ namespace DiskAnalyzerPro.Tests
                 Assert.Equal(new[] { "pics/photo.jpg" }, Filtered(viewer, tree, () => AttributeOnly(viewer, "ReadOnlyCB")));
 
                 // Folder.
-                Assert.Equal(new[] { "docs/plan.pdf", "docs/report.txt" }, Filtered(viewer, tree, () => Control<TextBox>(viewer, "FilePathTextBox").Text = Path.Combine(tree.Root, "docs")));
+                Assert.Equal(new[] { "docs/plan.pdf", "docs/report.txt" }, Filtered(viewer, tree, () => ProgramHost.Field<TextBox>(viewer, "FilePathTextBox").Text = Path.Combine(tree.Root, "docs")));
 
                 // Sorting by a column header, then again the other way.
                 DataGridView grid = viewer.FileViewerGrid;
@@ -81,7 +81,7 @@ namespace DiskAnalyzerPro.Tests
                     grid.ClearSelection();
                     for (int i = 0; i < rows; i++) grid.Rows[i].Selected = true;
                     Raise(grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
-                    return Control<ToolStripMenuItem>(viewer, "openMenuItem").Enabled;
+                    return ProgramHost.Field<ToolStripMenuItem>(viewer, "openMenuItem").Enabled;
                 });
                 Assert.False(openEnabled(2));
                 Assert.True(openEnabled(1));
@@ -124,10 +124,10 @@ namespace DiskAnalyzerPro.Tests
 
         private static void AttributeOnly(FileViewerForm viewer, string box)
         {
-            Control<CheckBox>(viewer, "AttrAnyCB").Checked = false;
+            ProgramHost.Field<CheckBox>(viewer, "AttrAnyCB").Checked = false;
             foreach (string cb in new[] { "ArchiveCB", "SysCB", "ReadOnlyCB", "HiddenCB", "OffineCB", "TempCB", "compressedCB" })
             {
-                Control<CheckBox>(viewer, cb).Checked = cb == box;
+                ProgramHost.Field<CheckBox>(viewer, cb).Checked = cb == box;
             }
         }
 
@@ -140,13 +140,8 @@ namespace DiskAnalyzerPro.Tests
             });
         }
 
-        private static T Control<T>(FileViewerForm viewer, string name)
-        {
-            return ProgramHost.Field<T>(viewer, name);
-        }
-
         /// <summary>Raises a grid event as the grid does for the user's mouse.</summary>
-        private static void Raise(DataGridView grid, string method, EventArgs args)
+        internal static void Raise(DataGridView grid, string method, EventArgs args)
         {
             typeof(DataGridView).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { args.GetType() }, null).Invoke(grid, new object[] { args });
         }

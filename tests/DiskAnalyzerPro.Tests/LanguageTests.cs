@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -16,27 +15,18 @@ namespace DiskAnalyzerPro.Tests
             ProgramHost.Run(typeof(LanguageTests), nameof(LanguageScenario));
         }
 
-        /// <summary>Answers the message box that the program shows with Yes.</summary>
-        internal static void AnswerYes()
-        {
-            Form question = ProgramHost.WaitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible));
-            Button yes = ProgramHost.OnUi(question, () => question.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Yes"));
-            question.BeginInvoke((MethodInvoker)yes.PerformClick);
-        }
-
         private static void LanguageScenario()
         {
             using (TestTree tree = new TestTree())
             {
-                var ui = ProgramHost.StartMain(tree.Root);
-                DAPForm main = ProgramHost.WaitFor(() => Program.oMainReference);
-                SaveLoadTests.WaitForScan(main, ProgramHost.Field<TreeView>(main, "treeView1"));
+                DAPForm main = FileActionHost.Start(tree.Root, out var ui);
+                SaveLoadTests.WaitForScanLock(main);
                 // Another language is in force; the user picks English from the language menu.
                 cGlobalSettings.oScanSettings.LanguageCode = "another";
                 MethodInfo english = typeof(DAPForm).GetMethod("englishToolStripMenuItem_Click", BindingFlags.Instance | BindingFlags.NonPublic);
                 main.BeginInvoke((MethodInvoker)(() => english.Invoke(main, new object[] { null, EventArgs.Empty })));
                 // The restart is confirmed with Yes.
-                AnswerYes();
+                FileActionHost.Answer("Yes");
 
                 string key = cGlobalSettings.VersionIndependentCommonRootRegKeyNoHive + @"\" + cGlobalSettings.LANGUAGE_SETTINGS_FOLDER;
                 string english_code = cGlobalSettings.oScanSettings.LanguageDetails[0].NameAbbv;

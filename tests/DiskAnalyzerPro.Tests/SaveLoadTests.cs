@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -28,13 +27,6 @@ namespace DiskAnalyzerPro.Tests
             });
         }
 
-        internal static TreeNode WaitForScan(DAPForm main, TreeView view)
-        {
-            TreeNode root = ProgramHost.WaitFor(() => ProgramHost.OnUi(main, () => view.Nodes.Count > 0 ? view.Nodes[0] : null));
-            WaitForScanLock(main);
-            return root;
-        }
-
         private static void SaveLoadScenario()
         {
             using (TestTree tree = new TestTree())
@@ -43,10 +35,10 @@ namespace DiskAnalyzerPro.Tests
                 string gone = tree.File("a/b/two.bin", 3000);
                 tree.File("top.dat", 500);
                 string saved = tree.Root + ".DAPANA";
-                var ui = ProgramHost.StartMain(tree.Root);
-                DAPForm main = ProgramHost.WaitFor(() => Program.oMainReference);
-                TreeView view = ProgramHost.Field<TreeView>(main, "treeView1");
-                FolderInfo scanned = (FolderInfo)WaitForScan(main, view).Tag;
+                DAPForm main = FileActionHost.Start(tree.Root, out var ui);
+                TreeView view = main.treeView1;
+                WaitForScanLock(main);
+                FolderInfo scanned = ProgramHost.OnUi(main, () => (FolderInfo)view.Nodes[0].Tag);
 
                 ProgramHost.OnUi(main, () => { DAPForm.SaveTree(view, saved); view.Nodes.Clear(); return ""; });
                 // A file removed after the save is left out of the loaded analysis.

@@ -26,10 +26,8 @@ namespace DiskAnalyzerPro.Tests
                 tree.File("big/deeper/song.mp3", 20000);
                 tree.File("small/note.txt", 1000);
                 tree.File("top.bin", 5000);
-                var ui = ProgramHost.StartMain(tree.Root);
-                DAPForm main = ProgramHost.WaitFor(() => Program.oMainReference);
-                TreeView view = ProgramHost.Field<TreeView>(main, "treeView1");
-                TreeNode root = ProgramHost.WaitFor(() => ProgramHost.OnUi(main, () => view.Nodes.Count > 0 ? view.Nodes[0] : null));
+                DAPForm main = FileActionHost.Start(tree.Root, out var ui);
+                TreeNode root = ProgramHost.OnUi(main, () => main.treeView1.Nodes[0]);
                 FolderInfo info = ProgramHost.OnUi(main, () => (FolderInfo)root.Tag);
                 Assert.Equal(326000, info.sizeInBytes);
                 Assert.Equal(4, info.noOfFiles);
@@ -156,8 +154,7 @@ namespace DiskAnalyzerPro.Tests
                 // The explorer's double-click on a folder opens it in the tree.
                 DataGridView explorer = FileActionHost.Explorer(main, 3);
                 int sub = ProgramHost.OnUi(main, () => explorer.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["Name_FE"].Value == "sub").Index);
-                main.BeginInvoke((MethodInvoker)(() => typeof(DataGridView).GetMethod("OnCellDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(explorer, new object[] { new DataGridViewCellEventArgs(1, sub) })));
+                main.BeginInvoke((MethodInvoker)(() => FileViewerTests.Raise(explorer, "OnCellDoubleClick", new DataGridViewCellEventArgs(1, sub))));
                 ProgramHost.WaitFor(() => ProgramHost.OnUi(main, () => main.treeView1.SelectedNode.Name == Path.Combine(tree.Root, "sub") ? "" : null));
                 // Search again reads the selected folder anew.
                 tree.File("sub/new.txt", 10);

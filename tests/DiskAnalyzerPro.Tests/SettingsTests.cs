@@ -1,6 +1,4 @@
-using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DAPLibrary;
 using DiskAnalyzerPro.AppCode;
@@ -23,9 +21,8 @@ namespace DiskAnalyzerPro.Tests
         private static frmSettings OpenSettings(DAPForm main)
         {
             LinkLabel link = ProgramHost.Field<UserControls.ucMainBorder>(main, "mainBorder").linklblSettings;
-            MethodInfo onClick = typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic);
             ProgramHost.WaitFor(() => Application.OpenForms.OfType<frmSettings>().Any(f => f.Visible) ? null : "");
-            main.BeginInvoke((MethodInvoker)(() => onClick.Invoke(link, new object[] { EventArgs.Empty })));
+            main.BeginInvoke((MethodInvoker)(() => HelpTests.RaiseClick(link)));
             return ProgramHost.WaitForForm<frmSettings>();
         }
 
@@ -43,11 +40,9 @@ namespace DiskAnalyzerPro.Tests
             {
                 tree.File("a/big.bin", 300000);
                 tree.File("a/x.tmp", 1000);
-                var ui = ProgramHost.StartMain(tree.Root);
-                DAPForm main = ProgramHost.WaitFor(() => Program.oMainReference);
-                TreeView view = ProgramHost.Field<TreeView>(main, "treeView1");
-                TreeNode root = SaveLoadTests.WaitForScan(main, view);
-                TreeNode folder = ProgramHost.OnUi(main, () => root.Nodes[0]);
+                DAPForm main = FileActionHost.Start(tree.Root, out var ui);
+                SaveLoadTests.WaitForScanLock(main);
+                TreeNode folder = ProgramHost.OnUi(main, () => main.treeView1.Nodes[0].Nodes[0]);
                 // The tree shows the size of each folder (Home tab).
                 ProgramHost.Click(main, "PrefixFileSizeBtn");
 

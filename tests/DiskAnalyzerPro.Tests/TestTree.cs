@@ -26,11 +26,6 @@ namespace DiskAnalyzerPro.Tests
             return path;
         }
 
-        public string Folder(string relativePath)
-        {
-            return Directory.CreateDirectory(Path.Combine(Root, relativePath)).FullName;
-        }
-
         public void Dispose()
         {
             try { Directory.Delete(Root, true); } catch (IOException) { }

@@ -50,7 +50,7 @@ namespace DiskAnalyzerPro.Tests
                     key.DeleteValue(cRegistrySettings.REGSTR_UTILITIESKIT_ENABLED);
                 }
                 // The product list the load worker fetches, and the kit's button, shown by the key's flag.
-                Call(main, "oBgUtilityKit_DoWork", null, new DoWorkEventArgs(null));
+                FileActionHost.Call(main, "oBgUtilityKit_DoWork", null, new DoWorkEventArgs(null));
                 FieldInfo products = typeof(cGlobalSettings).GetField("oProductDetails", BindingFlags.Static | BindingFlags.NonPublic);
                 Assert.Empty((IDictionary)products.GetValue(null));
                 FileActionHost.Click(main, "UtilityKitBtn");
@@ -62,11 +62,6 @@ namespace DiskAnalyzerPro.Tests
                 ProgramHost.WaitFor(() => kit.Visible ? null : "");
                 ProgramHost.Quit(ui);
             }
-        }
-
-        private static void Call(object owner, string method, params object[] args)
-        {
-            owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
         }
 
         private static System.Collections.Generic.IEnumerable<Control> All(Control parent)

@@ -9,7 +9,7 @@ namespace DiskAnalyzerPro.Tests
     public class WelcomeTests
     {
         [Fact]
-        public void WelcomeScreenKeepsItsShowAtStartCheckboxAndContinuesToTheDrivePicker()
+        public void WelcomeScreenKeepsItsShowAtStartCheckboxAndLeadsThroughTheDrivePickerToTheMainWindow()
         {
             ProgramHost.Run(typeof(WelcomeTests), nameof(WelcomeScenario));
         }
@@ -28,8 +28,14 @@ namespace DiskAnalyzerPro.Tests
                 frmStartSearch picker = ProgramHost.WaitForForm<frmStartSearch>();
                 ProgramHost.Click(picker, "btn_close");
 
-                // A welcome screen opened later shows the box as it was left.
+                // The main window lists the drives, its texts from the English language file.
                 DAPForm main = ProgramHost.WaitFor(() => Program.oMainReference);
+                DataGridView drives = ProgramHost.Field<DataGridView>(main, "diskDriveGrid");
+                ProgramHost.WaitFor(() => ProgramHost.OnUi(main, () => drives.Rows.Count > 0 ? "" : null));
+                Assert.Equal(10, ProgramHost.OnUi(main, () => main.FileTypesTabControl.TabPages.Count));
+                Assert.NotEqual("GET_STRING_FAILS", cResourceManager.LoadString("Drive"));
+                Assert.Equal(cResourceManager.LoadString("Drive"), ProgramHost.OnUi(main, () => drives.Columns[0].HeaderText));
+                // A welcome screen opened later shows the box as it was left.
                 ProgramHost.WaitFor(() => picker.Visible ? null : "");
                 Assert.False(ProgramHost.OnUi(main, () =>
                 {
