@@ -335,11 +335,11 @@ namespace DAPLibrary
 					this.AllFilesInfo = DiskAnalyzerPro.CustomTypesReport.CustomFormFileInfos;
 				}
 				List<string> list2 = new List<string>();
-				Microsoft.Win32.RegistryKey registryKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(DiskAnalyzerPro.cGlobalSettings.VersionIndependentCommonRootRegKeyNoHive + "\\FileTypes", true);
+				Microsoft.Win32.RegistryKey registryKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(DiskAnalyzerPro.cGlobalSettings.VersionIndependentCommonRootRegKeyNoHive + "\\FileTypes");
 				if (registryKey != null)
 				{
 					// Same pattern format as the temporary list: "*.a;*.b" becomes ".a" and ".b".
-					string text = Convert.ToString(registryKey.GetValue(DiskAnalyzerPro.cResourceManager.LoadString("strAdbFlashExt"), string.Empty));
+					string text = Convert.ToString(registryKey.GetValue(DiskAnalyzerPro.cResourceManager.LoadString("strAdbFlashExt"), "*.sol;*.swf"));
 					text = text.TrimStart(new char[]
 					{
 						'*'

@@ -632,7 +632,7 @@ namespace DAPLibrary
                                     // The creation time read directly from the file system is in
                                     // UTC, while FileInfo.CreationTime is in local time, so both
                                     // are bucketed by their own time of day.
-                                    if (createdAt.TimeOfDay >= frmTime && createdAt.TimeOfDay <= toTime)
+                                    if (createdAt.TimeOfDay >= frmTime && createdAt.TimeOfDay < toTime)
                                     {
                                         files.Add(file.Name);
                                         totalSize += size;
@@ -668,7 +668,7 @@ namespace DAPLibrary
                                         field = null;
                                     }
 
-                                    if (lastaccessedAt.TimeOfDay >= frmTime && lastaccessedAt.TimeOfDay <= toTime)
+                                    if (lastaccessedAt.TimeOfDay >= frmTime && lastaccessedAt.TimeOfDay < toTime)
                                     {
                                         files.Add(file.Name);
                                         totalSize += size;
@@ -705,7 +705,7 @@ namespace DAPLibrary
                                         field = null;
                                     }
 
-                                    if (modifiedAt.TimeOfDay >= frmTime && modifiedAt.TimeOfDay <= toTime)
+                                    if (modifiedAt.TimeOfDay >= frmTime && modifiedAt.TimeOfDay < toTime)
                                     {
                                         files.Add(file.Name);
                                         totalSize += size;

@@ -754,15 +754,15 @@ namespace DAPLibrary
                 // get internet cache folder path
                 String pathStr = System.Environment.GetFolderPath(Environment.SpecialFolder.InternetCache);
 
-                // get internet cache directory
-                DirectoryInfo internetHistoryCache = new DirectoryInfo(pathStr);
+                // get internet cache directory (none where the system names no cache folder)
+                DirectoryInfo internetHistoryCache = pathStr == "" ? null : new DirectoryInfo(pathStr);
 
                 // This field is cleared before the check. When the cache row is skipped, no list
                 // left from an earlier scan stays in it.
                 internetTempFInfos = null;
 
                 // if internet cache folder path contains the selected path
-                if (internetHistoryCache.FullName.Contains(path))
+                if (internetHistoryCache != null && internetHistoryCache.FullName.Contains(path))
                 {
                     // get internet temporary file types list
                     List<System.IO.FileInfo> fileInfos19 = GetInternetTemporaryFiles(internetHistoryCache);
@@ -791,7 +791,7 @@ namespace DAPLibrary
                 #endregion
 
                 // sort filetypes data table so as to show in descending order of size when binding to grid.
-                string orderByClause = "lblSortSizeOnDiskCol" + " " + "DESC";
+                string orderByClause = "AllocationSize" + " " + "DESC";
 
                 System.Data.DataRow[] results = dt.Select(null, orderByClause);
 

@@ -663,10 +663,10 @@ namespace DAPLibrary
             {
                 List<string> isoFileExtensionsList = new List<string>();
 
-                RegistryKey cRegistryKey = Registry.CurrentUser.OpenSubKey(DiskAnalyzerPro.cGlobalSettings.VersionIndependentCommonRootRegKeyNoHive + "cOSTypeKeyNameMonitoringRegistryKey", true);
+                RegistryKey cRegistryKey = Registry.CurrentUser.CreateSubKey(DiskAnalyzerPro.cGlobalSettings.VersionIndependentCommonRootRegKeyNoHive + "cOSTypeKeyNameMonitoringRegistryKey");
                 if (cRegistryKey != null)
                 {
-                    string isoFileExtensions = Convert.ToString(cRegistryKey.GetValue(DiskAnalyzerPro.cResourceManager.LoadString("cISOFileExtensionsRegValueName"), string.Empty));
+                    string isoFileExtensions = Convert.ToString(cRegistryKey.GetValue(DiskAnalyzerPro.cResourceManager.LoadString("cISOFileExtensionsRegValueName"), "*.img,*.iso,*.nrg"));
                     // The same "*.ext,*.ext" parsing as for video files is applied to the ISO
                     // list.
                     isoFileExtensions = isoFileExtensions.TrimStart('*');
@@ -709,10 +709,10 @@ namespace DAPLibrary
             {
                 List<string> srcCodeFileExtensionsList = new List<string>();
 
-                RegistryKey cRegistryKey = Registry.CurrentUser.OpenSubKey(DiskAnalyzerPro.cGlobalSettings.VersionIndependentCommonRootRegKeyNoHive + "cOSTypeKeyNameMonitoringRegistryKey", true);
+                RegistryKey cRegistryKey = Registry.CurrentUser.CreateSubKey(DiskAnalyzerPro.cGlobalSettings.VersionIndependentCommonRootRegKeyNoHive + "cOSTypeKeyNameMonitoringRegistryKey");
                 if (cRegistryKey != null)
                 {
-                    string srcCodeFileExtensions = Convert.ToString(cRegistryKey.GetValue(DiskAnalyzerPro.cResourceManager.LoadString("cSrcCodeFileExtensionsRegValueName"), string.Empty));
+                    string srcCodeFileExtensions = Convert.ToString(cRegistryKey.GetValue(DiskAnalyzerPro.cResourceManager.LoadString("cSrcCodeFileExtensionsRegValueName"), "*.c,*.cpp,*.cs,*.h,*.java,*.js,*.py"));
                     // The same "*.ext,*.ext" parsing as for video files is applied to the
                     // source-code list.
                     srcCodeFileExtensions = srcCodeFileExtensions.TrimStart('*');
@@ -755,10 +755,10 @@ namespace DAPLibrary
             {
                 List<string> txtFileExtensionsList = new List<string>();
 
-                RegistryKey cRegistryKey = Registry.CurrentUser.OpenSubKey(DiskAnalyzerPro.cGlobalSettings.VersionIndependentCommonRootRegKeyNoHive + "cOSTypeKeyNameMonitoringRegistryKey", true);
+                RegistryKey cRegistryKey = Registry.CurrentUser.CreateSubKey(DiskAnalyzerPro.cGlobalSettings.VersionIndependentCommonRootRegKeyNoHive + "cOSTypeKeyNameMonitoringRegistryKey");
                 if (cRegistryKey != null)
                 {
-                    string txtFileExtensions = Convert.ToString(cRegistryKey.GetValue(DiskAnalyzerPro.cResourceManager.LoadString("cTxtFileExtensionsRegValueName"), string.Empty));
+                    string txtFileExtensions = Convert.ToString(cRegistryKey.GetValue(DiskAnalyzerPro.cResourceManager.LoadString("cTxtFileExtensionsRegValueName"), "*.ini,*.log,*.txt"));
                     // The same "*.ext,*.ext" parsing as for video files is applied to the text
                     // list.
                     txtFileExtensions = txtFileExtensions.TrimStart('*');
@@ -801,10 +801,10 @@ namespace DAPLibrary
             {
                 List<string> dbFileExtensionsList = new List<string>();
 
-                RegistryKey cRegistryKey = Registry.CurrentUser.OpenSubKey(DiskAnalyzerPro.cGlobalSettings.VersionIndependentCommonRootRegKeyNoHive + "cOSTypeKeyNameMonitoringRegistryKey", true);
+                RegistryKey cRegistryKey = Registry.CurrentUser.CreateSubKey(DiskAnalyzerPro.cGlobalSettings.VersionIndependentCommonRootRegKeyNoHive + "cOSTypeKeyNameMonitoringRegistryKey");
                 if (cRegistryKey != null)
                 {
-                    string dbFileExtensions = Convert.ToString(cRegistryKey.GetValue(DiskAnalyzerPro.cResourceManager.LoadString("cDatabaseFileExtensionsRegValueName"), string.Empty));
+                    string dbFileExtensions = Convert.ToString(cRegistryKey.GetValue(DiskAnalyzerPro.cResourceManager.LoadString("cDatabaseFileExtensionsRegValueName"), "*.accdb,*.db,*.mdb,*.sql,*.sqlite"));
                     // The same "*.ext,*.ext" parsing as for video files is applied to the database
                     // list.
                     dbFileExtensions = dbFileExtensions.TrimStart('*');

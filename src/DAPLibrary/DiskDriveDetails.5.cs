@@ -35,15 +35,12 @@ namespace DAPLibrary
             {
                 List<string> extensionsList = new List<string>();
                 //New Block to Get the Extensions for Font Files
-                RegistryKey ucRegistryKey = Registry.CurrentUser.OpenSubKey(cGlobalSettings.VersionIndependentCommonRootRegKeyNoHive + cConstants.USER_CONTROLS_KEY, true);
-                // If the key cannot be opened, extensionsList stays empty and the method returns
-                // an empty list.
+                RegistryKey ucRegistryKey = Registry.CurrentUser.CreateSubKey(cGlobalSettings.VersionIndependentCommonRootRegKeyNoHive + cConstants.USER_CONTROLS_KEY);
                 if (ucRegistryKey != null)
                 {
                     // Reads a semicolon-separated list of font extensions from the user-controls
-                    // registry key. A missing value yields an empty string, which leaves the list
-                    // empty so no file matches.
-                    string extensions = Convert.ToString(ucRegistryKey.GetValue(DiskAnalyzerPro.cResourceManager.LoadString(cConstants.REGISTRY_KEY_FONT_FILES_EXTENSIONS), string.Empty));
+                    // registry key. A missing value reads as the default list given here.
+                    string extensions = Convert.ToString(ucRegistryKey.GetValue(DiskAnalyzerPro.cResourceManager.LoadString(cConstants.REGISTRY_KEY_FONT_FILES_EXTENSIONS), ".fon;.otf;.ttf"));
                     // TrimStart only strips stars from the start of the whole string, so only the
                     // first entry loses its leading '*'. For example "*.ttf;.otf" becomes
                     // ".ttf;.otf".
@@ -112,12 +109,12 @@ namespace DAPLibrary
             {
                 //New Block to Get the Extensions for CAD Files
                 List<string> extensionsList = new List<string>();
-                RegistryKey ucRegistryKey = Registry.CurrentUser.OpenSubKey(cGlobalSettings.VersionIndependentCommonRootRegKeyNoHive + cConstants.USER_CONTROLS_KEY, true);
+                RegistryKey ucRegistryKey = Registry.CurrentUser.CreateSubKey(cGlobalSettings.VersionIndependentCommonRootRegKeyNoHive + cConstants.USER_CONTROLS_KEY);
                 if (ucRegistryKey != null)
                 {
                     // Same scheme as the font list, but read from the CAD extensions registry
                     // value.
-                    string extensions = Convert.ToString(ucRegistryKey.GetValue(DiskAnalyzerPro.cResourceManager.LoadString(cConstants.REGISTRY_KEY_CAD_FILES_EXTENSIONS), string.Empty));
+                    string extensions = Convert.ToString(ucRegistryKey.GetValue(DiskAnalyzerPro.cResourceManager.LoadString(cConstants.REGISTRY_KEY_CAD_FILES_EXTENSIONS), ".dwf;.dwg;.dxf"));
                     // Only the leading '*' of the first entry is removed, as in GetFontFiles.
                     extensions = extensions.TrimStart(new char[] { '*' });
                     extensionsList = extensions.ToLower().Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries).ToList<string>();

@@ -15,6 +15,19 @@ namespace DAPLibrary
     public partial class DiskDriveDetails
     {
         /// <summary>
+        /// The overview and custom types tabs show a category by its text from the language file:
+        /// each text (by its key) stands for the case of GetFilesOfCustomType that lists its files.
+        /// </summary>
+        private static readonly string[,] shownCategories = {
+            { "lblPictures", "Image Files" }, { "lblImages", "Image Files" }, { "lblDocuments", "Document Files" }, { "lblDocs", "Document Files" },
+            { "lblVideos", "Video Files" }, { "lblVdos", "Video Files" }, { "lblCompressts", "Compressed Files" }, { "lblCompresd", "Compressed Files" },
+            { "lblAudios", "Audio Files" }, { "lblAudio", "Audio Files" }, { "lblJunkFiles", "Specific Items_Junk Files" }, { "lblOtherFile", "Specific Items_Other" },
+            { "lblOldestFiles", "Specific Items_Oldest Files" }, { "lblBiggestFiles", "Specific Items_10 MB+ Files" }, { "lblExes", "Executable Files" },
+            { "lblIsos", "ISO Files" }, { "lblSrcCodeFiles", "Source Code Files" }, { "lblTxts", "Text Files" }, { "lblDBFiles", "Database Files" },
+            { "lblFonts", "Font Files" }, { "lblNoExt", "Specific Items_No Extension" }, { "lblCadFiles", "CAD Drawings" },
+            { "lblZeroSizeFiles", "Specific Items_Zero Size Files" }, { "lblTemporaryFiles", "Temporary Files" }, { "lblInternetTempFiles", "Specific Items_Internet Cache Files" } };
+
+        /// <summary>
         /// Gets list of Files
         /// which have given type
         /// </summary>
@@ -50,6 +63,11 @@ namespace DAPLibrary
                     new object[] { cEnums.eUTM_BTN_TYPE.Menu_View.ToString(), string.Format("FileType={0}", type) });
 
                 Cursor.Current = Cursors.WaitCursor;
+
+                for (int i = 0; i < shownCategories.GetLength(0); i++)
+                {
+                    if (type == cResourceManager.LoadString(shownCategories[i, 0])) type = shownCategories[i, 1];
+                }
 
                 // A type that matches none of the cases leaves the list empty, and the table is
                 // returned with columns but no rows.
@@ -130,6 +148,31 @@ namespace DAPLibrary
                             filteredFInfos = Program.otherFInfosDict[Program.oMainReference.selectedPath];
                         }
 
+                        break;
+                    // The custom types report's own types, each a short list of extensions.
+                    case "C++":
+                        filteredFInfos = GetFilesWithExtensions(".c", ".cpp", ".cxx", ".h", ".hpp");
+                        break;
+                    case "C#":
+                        filteredFInfos = GetFilesWithExtensions(".cs", ".csproj", ".sln");
+                        break;
+                    case "Excel":
+                        filteredFInfos = GetFilesWithExtensions(".xls", ".xlsm", ".xlsx");
+                        break;
+                    case "Java":
+                        filteredFInfos = GetFilesWithExtensions(".class", ".jar", ".java");
+                        break;
+                    case "Presentation":
+                        filteredFInfos = GetFilesWithExtensions(".pps", ".ppsx", ".ppt", ".pptx");
+                        break;
+                    case "PDF":
+                        filteredFInfos = GetFilesWithExtensions(".pdf");
+                        break;
+                    case "WebFile":
+                        filteredFInfos = GetFilesWithExtensions(".css", ".htm", ".html", ".js");
+                        break;
+                    case "Word":
+                        filteredFInfos = GetFilesWithExtensions(".doc", ".docx", ".dot", ".dotx");
                         break;
                 }
 
@@ -229,6 +272,20 @@ namespace DAPLibrary
         }
 
 
+
+        /// <summary>
+        /// The files whose lowercased extension is one of the given ones, matched as the category
+        /// getters match theirs.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public List<FileInfo> GetFilesWithExtensions(params string[] extensions)
+        {
+            if (AllFilesInfo == null)
+            {
+                AllFilesInfo = CustomTypesReport.CustomFormFileInfos;
+            }
+            return AllFilesInfo.Where(f => f != null && extensions.Contains(f.Extension.ToLower())).ToList();
+        }
 
         /// <summary>
         /// Gets List of top files
@@ -463,7 +520,7 @@ namespace DAPLibrary
                         }
 
                         // Filter
-                        if (createTime.TimeOfDay >= startTime && createTime.TimeOfDay <= endTime)
+                        if (createTime.TimeOfDay >= startTime && createTime.TimeOfDay < endTime)
                         {
                             DataRow row = tbl.NewRow();
 
@@ -516,7 +573,7 @@ namespace DAPLibrary
                         }
 
                         // Filter
-                        if (accessTime.TimeOfDay >= startTime && accessTime.TimeOfDay <= endTime)
+                        if (accessTime.TimeOfDay >= startTime && accessTime.TimeOfDay < endTime)
                         {
                             DataRow row = tbl.NewRow();
 
@@ -567,7 +624,7 @@ namespace DAPLibrary
                         }
 
                         // Filter
-                        if (writeTime.TimeOfDay >= startTime && writeTime.TimeOfDay <= endTime)
+                        if (writeTime.TimeOfDay >= startTime && writeTime.TimeOfDay < endTime)
                         {
                             DataRow row = tbl.NewRow();
 

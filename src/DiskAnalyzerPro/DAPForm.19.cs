@@ -570,16 +570,14 @@ namespace DiskAnalyzerPro
         {
             try
             {
-                // A RowIndex of -1 means the header row, which has no Extension cell to drill
-                // into.
+                // A RowIndex of -1 means the header row, which has no category to drill into.
                 if (e.RowIndex >= 0)
                 {
                     Cursor.Current = Cursors.WaitCursor;
                     FileViewerForm frmFileViewer = new FileViewerForm();
                     frmFileViewer.startSearchPath_FV = selectedPath;
-                    // The Extension cell of the clicked row selects which files are listed in the
-                    // viewer.
-                    string selectedExtension = overviewGrid.Rows[e.RowIndex].Cells["Extension"].Value.ToString();
+                    // The category of the clicked row selects which files are listed in the viewer.
+                    string selectedExtension = overviewGrid.Rows[e.RowIndex].Cells["Overview_type"].Value.ToString();
                     DataTable oDt = diskDriveDetails.GetFilesOfCustomType(selectedExtension);
                     // The viewer opens only when files of that type exist. Otherwise the click
                     // just resets the cursor.

@@ -110,13 +110,10 @@ namespace DiskAnalyzerPro
 				this.CustomSummaryTab.Text = DiskAnalyzerPro.cResourceManager.LoadString("Custom_Types_Summary");
 				this.FoldersSubfoldersTab.Text = DiskAnalyzerPro.cResourceManager.LoadString("Folders_Subfolders");
 				this.driveListLbl.Text = DiskAnalyzerPro.cResourceManager.LoadString("Drive_List_");
-				// Column headers are set by position, not by name. The indexes assume the grid's
-				// columns are in the order built by the designer. Reordering or removing a column
-				// changes which header gets which text, or throws and ends this method early.
-				this.diskDriveGrid.Columns[0].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Drive");
-				this.diskDriveGrid.Columns[1].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Capacity");
-				this.diskDriveGrid.Columns[2].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Free");
-				this.diskDriveGrid.Columns[3].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Folder");
+				// Each header is set on the column that it names, found by the column's Name.
+				this.diskDriveGrid.Columns["Name"].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Drive");
+				this.diskDriveGrid.Columns["Capacity"].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Capacity");
+				this.diskDriveGrid.Columns["Free"].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Free");
 				this.RefreshToolStripMenuItem.Text = DiskAnalyzerPro.cResourceManager.LoadString("Refresh");
 				this.ScanToolStripMenuItem.Text = DiskAnalyzerPro.cResourceManager.LoadString("Scan_Now");
 				this.deleteBtn.Text = DiskAnalyzerPro.cResourceManager.LoadString("Delete");
@@ -129,14 +126,13 @@ namespace DiskAnalyzerPro
 				this.FilesFoldersRadBtn.Text = DiskAnalyzerPro.cResourceManager.LoadString("Files_Folders");
 				this.FileRadBtn.Text = DiskAnalyzerPro.cResourceManager.LoadString("Files");
 				this.FoldersRadBtn.Text = DiskAnalyzerPro.cResourceManager.LoadString("Folders");
-				this.overviewGrid.Columns[0].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Size");
-				this.overviewGrid.Columns[1].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Percentage");
-				this.overviewGrid.Columns[2].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Number_of_Files");
-				this.overviewGrid.Columns[3].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("File_Types");
-				this.OverviewFilesGrid.Columns[0].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("File_Name");
-				this.OverviewFilesGrid.Columns[1].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Full_Path");
-				this.OverviewFilesGrid.Columns[2].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("File_Size");
-				this.OverviewFilesGrid.Columns[3].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Last_Modified");
+				this.overviewGrid.Columns["overview_Size"].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Size");
+				this.overviewGrid.Columns["overview_percent"].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Percentage");
+				this.overviewGrid.Columns["overview_filecount"].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Number_of_Files");
+				this.overviewGrid.Columns["Overview_type"].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("File_Types");
+				this.OverviewFilesGrid.Columns["Name_overview"].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("File_Name");
+				this.OverviewFilesGrid.Columns["path_overview"].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Full_Path");
+				this.OverviewFilesGrid.Columns["Size_overview"].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("File_Size");
 				this.openToolStripMenuItem1.Text = DiskAnalyzerPro.cResourceManager.LoadString("Open");
 				this.openWithWindowsExplorerToolStripMenuItem.Text = DiskAnalyzerPro.cResourceManager.LoadString("Open_Windows_Explorer");
 				this.deleteToRecycleBinToolStripMenuItem1.Text = DiskAnalyzerPro.cResourceManager.LoadString("Delete_To_Recycle_Bin");
@@ -145,43 +141,34 @@ namespace DiskAnalyzerPro
 				this.browseFolderBtn.Text = DiskAnalyzerPro.cResourceManager.LoadString("Top10Big_Size_Files");
 				this.BrowseTypesLink.Text = DiskAnalyzerPro.cResourceManager.LoadString("File_Types");
 				this.top100FilesLabel.Text = DiskAnalyzerPro.cResourceManager.LoadString("Top_100_Files");
-				this.FileExplorerGrid.Columns[0].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("File_Name");
-				this.FileExplorerGrid.Columns[1].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Full_Path");
-				this.FileExplorerGrid.Columns[2].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("File_Size");
-				this.FileExplorerGrid.Columns[3].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Type");
-				this.FileExplorerGrid.Columns[4].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("File_Type");
-				this.FileExplorerGrid.Columns[5].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("File_Dates");
-				this.FileExplorerGrid.Columns[6].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Creation_Date");
-				this.FileExplorerGrid.Columns[7].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Last_Modified");
-				this.FileExplorerGrid.Columns[8].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Last_Accessed");
+				this.FileExplorerGrid.Columns["Name_FE"].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("File_Name");
+				this.FileExplorerGrid.Columns["Size_FE"].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("File_Size");
+				this.FileExplorerGrid.Columns["Type"].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Type");
+				this.FileExplorerGrid.Columns["LastModified"].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Last_Modified");
 				// These header keys are named after the grid and column position instead of the
 				// text. The caption comes entirely from the resource entry.
-				this.FileExplorerGrid.Columns[9].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("FileExplorerGrid_Column_9");
-				this.FileExplorerGrid.Columns[10].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("FileExplorerGrid_Column_10");
-				this.FileTypeGrid.Columns[0].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("File_Type");
-				this.FileTypeGrid.Columns[1].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Number_of_Files");
-				this.FileTypeGrid.Columns[2].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Files_Size");
-				this.FileTypeGrid.Columns[3].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Size_Percentage");
-				this.FileTypeGrid.Columns[4].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Number_Percentage");
-				this.FileTypeGrid.Columns[5].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Extensions");
+				this.FileExplorerGrid.Columns["CreatedDate"].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("FileExplorerGrid_Column_9");
+				this.FileExplorerGrid.Columns["LastAccessed"].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("FileExplorerGrid_Column_10");
+				this.FileTypeGrid.Columns["FileType"].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("File_Type");
+				this.FileTypeGrid.Columns["FilesCount"].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Number_of_Files");
+				this.FileTypeGrid.Columns["Size_FT"].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Files_Size");
+				this.FileTypeGrid.Columns["Percent"].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Size_Percentage");
+				this.FileTypeGrid.Columns["Extension"].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Extensions");
 				// The same hint key fills every hint label on the tabs, so one resource entry
 				// changes all of them at once.
 				this.hintLbl.Text = DiskAnalyzerPro.cResourceManager.LoadString("You_can_double_click_to_view_files_of_particular_file_extensions");
-				this.attributesGrid.Columns[0].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Attribute");
-				this.attributesGrid.Columns[1].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Number_of_Files");
-				this.attributesGrid.Columns[2].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Number_Percentage");
-				this.attributesGrid.Columns[4].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("File_Size");
+				this.attributesGrid.Columns["Attribute"].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Attribute");
+				this.attributesGrid.Columns["Files_AT"].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Number_of_Files");
+				this.attributesGrid.Columns["Size_AT"].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("File_Size");
 				this.hintLbl6.Text = DiskAnalyzerPro.cResourceManager.LoadString("You_can_double_click_to_view_files_of_particular_file_extensions");
-				this.FileSizeGrid.Columns[0].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("File_Size");
-				this.FileSizeGrid.Columns[1].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Number_of_Files");
-				this.FileSizeGrid.Columns[2].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Files_Size");
-				this.FileSizeGrid.Columns[3].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Size_Percentage");
-				this.FileSizeGrid.Columns[4].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Number_Percentage");
+				this.FileSizeGrid.Columns["SizeRange"].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("File_Size");
+				this.FileSizeGrid.Columns["Files_FS"].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Number_of_Files");
+				this.FileSizeGrid.Columns["Size_FS"].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Files_Size");
+				this.FileSizeGrid.Columns["Percent_FS"].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Size_Percentage");
 				this.hintLbl7.Text = DiskAnalyzerPro.cResourceManager.LoadString("You_can_double_click_to_view_files_of_particular_file_extensions");
-				this.FileDateGrid.Columns[0].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Date");
-				this.FileDateGrid.Columns[1].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Number_of_Files");
-				this.FileDateGrid.Columns[2].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Files_Size");
-				this.FileDateGrid.Columns[3].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Number_Percentage");
+				this.FileDateGrid.Columns["DateRange"].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Date");
+				this.FileDateGrid.Columns["Files_FD"].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Number_of_Files");
+				this.FileDateGrid.Columns["Size_FD"].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Files_Size");
 				this.hintLbl4.Text = DiskAnalyzerPro.cResourceManager.LoadString("You_can_double_click_to_view_files_of_particular_file_extensions");
 				// The date tab and the time tab each have their own set of creation, modified and
 				// accessed radio buttons. The _D suffix marks the date tab's set, and both sets
@@ -189,37 +176,31 @@ namespace DiskAnalyzerPro
 				this.CreatedDateRadBtn_D.Text = DiskAnalyzerPro.cResourceManager.LoadString("Creation_Date");
 				this.LastModifiedRadBtn_D.Text = DiskAnalyzerPro.cResourceManager.LoadString("Last_Modified");
 				this.LastAccessRadBtn_D.Text = DiskAnalyzerPro.cResourceManager.LoadString("Last_Accessed");
-				this.FileTimeGrid.Columns[0].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Time");
-				this.FileTimeGrid.Columns[1].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Number_of_Files");
-				this.FileTimeGrid.Columns[2].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Files_Size");
-				this.FileTimeGrid.Columns[3].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Number_Percentage");
+				this.FileTimeGrid.Columns["TimeRange"].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Time");
+				this.FileTimeGrid.Columns["Files_FT"].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Number_of_Files");
+				this.FileTimeGrid.Columns["Size_FTm"].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Files_Size");
 				this.hintLbl5.Text = DiskAnalyzerPro.cResourceManager.LoadString("You_can_double_click_to_view_files_of_particular_file_extensions");
 				this.CreatedDateRadBtn.Text = DiskAnalyzerPro.cResourceManager.LoadString("Creation_Date");
 				this.LastModifiedRadBtn.Text = DiskAnalyzerPro.cResourceManager.LoadString("Last_Modified");
 				this.LastAccessedRadBtn.Text = DiskAnalyzerPro.cResourceManager.LoadString("Last_Accessed");
-				this.FileOwnershipGrid.Columns[0].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Owner");
-				this.FileOwnershipGrid.Columns[1].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Number_of_Files");
-				this.FileOwnershipGrid.Columns[2].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Files_Size");
-				this.FileOwnershipGrid.Columns[3].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Size_Percentage");
-				this.FileOwnershipGrid.Columns[4].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Number_Percentage");
-				this.FileOwnershipGrid.Columns[5].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("FileOwnershipGrid_Column_5");
+				this.FileOwnershipGrid.Columns["OwnerName"].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Owner");
+				this.FileOwnershipGrid.Columns["Files_FO"].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Number_of_Files");
+				this.FileOwnershipGrid.Columns["Size_FO"].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Files_Size");
+				this.FileOwnershipGrid.Columns["Percent_FO"].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Size_Percentage");
+				this.FileOwnershipGrid.Columns["SizeOnDisk_FO"].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("FileOwnershipGrid_Column_5");
 				this.hintLbl8.Text = DiskAnalyzerPro.cResourceManager.LoadString("You_can_double_click_to_view_files_of_particular_file_extensions");
-				this.CustomTypesSummaryGrid.Columns[0].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Name");
-				this.CustomTypesSummaryGrid.Columns[1].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Number_of_Files");
-				this.CustomTypesSummaryGrid.Columns[2].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Files_size");
-				this.CustomTypesSummaryGrid.Columns[3].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Percentage");
+				this.CustomTypesSummaryGrid.Columns["Type_CT"].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Name");
+				this.CustomTypesSummaryGrid.Columns["Files_CT"].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Number_of_Files");
+				this.CustomTypesSummaryGrid.Columns["Size_CT"].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Files_size");
 				this.hintLbl2.Text = DiskAnalyzerPro.cResourceManager.LoadString("You_can_double_click_to_view_files_of_particular_file_extensions");
 				// The hint panel's Text is set as well as the hint labels. Whether a panel shows
 				// its Text depends on the control type used for hintPanel.
 				this.hintPanel.Text = DiskAnalyzerPro.cResourceManager.LoadString("You_can_double_click_to_view_files_of_particular_file_extensions");
-				this.FoldersSubFoldersGrid.Columns[0].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Folder");
-				this.FoldersSubFoldersGrid.Columns[1].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Type");
-				this.FoldersSubFoldersGrid.Columns[2].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Total_Subfolders");
-				this.FoldersSubFoldersGrid.Columns[3].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Total_Files");
-				this.FoldersSubFoldersGrid.Columns[4].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Folder_Size");
-				this.FoldersSubFoldersGrid.Columns[5].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Empty_Subfolders");
-				this.FoldersSubFoldersGrid.Columns[6].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Inaccessible_Files");
-				this.FoldersSubFoldersGrid.Columns[7].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("FoldersSubFoldersGrid_Column_7");
+				this.FoldersSubFoldersGrid.Columns["Name_SL"].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Folder");
+				this.FoldersSubFoldersGrid.Columns["Folders_SL"].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Total_Subfolders");
+				this.FoldersSubFoldersGrid.Columns["Files_SL"].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Total_Files");
+				this.FoldersSubFoldersGrid.Columns["Size_SL"].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("Folder_Size");
+				this.FoldersSubFoldersGrid.Columns["LastModified_SL"].HeaderText = DiskAnalyzerPro.cResourceManager.LoadString("FoldersSubFoldersGrid_Column_7");
 				this.hintLbl3.Text = DiskAnalyzerPro.cResourceManager.LoadString("You_can_double_click_to_view_files_of_particular_file_extensions");
 				this.AllFoldersRadBtn.Text = DiskAnalyzerPro.cResourceManager.LoadString("All_Folders");
 				this.EmptyFoldersRadBtn.Text = DiskAnalyzerPro.cResourceManager.LoadString("Empty_Folders");

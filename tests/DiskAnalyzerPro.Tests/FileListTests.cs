@@ -54,7 +54,7 @@ namespace DiskAnalyzerPro.Tests
         {
             using (TestTree tree = new TestTree())
             {
-                foreach (string f in new[] { "arch/pack.zip", "junk/x.chk", "tmp/t.temp", "media/pic.png", "media/song.mp3", "media/clip.mp4", "note.txt" })
+                foreach (string f in new[] { "arch/pack.zip", "junk/x.chk", "tmp/t.temp", "media/pic.png", "media/song.mp3", "media/clip.mp4", "note.txt", "cd/disk.iso", "docs/letter.docx" })
                 {
                     tree.File(f, 10);
                 }
@@ -67,15 +67,20 @@ namespace DiskAnalyzerPro.Tests
                 Assert.Equal(new[] { "media/pic.png" }, Listed(main, tree, "viewImageFilesToolStripMenuItem1"));
                 Assert.Equal(new[] { "media/song.mp3" }, Listed(main, tree, "viewAudioFilesToolStripMenuItem1"));
                 Assert.Equal(new[] { "media/clip.mp4" }, Listed(main, tree, "viewVideoFilesToolStripMenuItem1"));
-                Assert.Equal(new[] { "media/clip.mp4" }, ListedFromRow(main, tree, 8, "CustomTypesSummaryGrid", "Type_CT", "Video Files"));
+                // The custom types tab's rows, and an overview row on double-click, list their category.
+                Assert.Equal(new[] { "junk/x.chk" }, ListedFromRow(main, tree, 8, "CustomTypesSummaryGrid", "Type_CT", "Junk Files"));
+                Assert.Equal(new[] { "cd/disk.iso" }, ListedFromRow(main, tree, 8, "CustomTypesSummaryGrid", "Type_CT", "ISO Files"));
+                DataGridView overview = ProgramHost.Field<DataGridView>(main, "overviewGrid");
+                ProgramHost.OnUi(main, () => main.FileTypesTabControl.SelectedIndex = 0);
+                int pictures = ProgramHost.WaitFor(() => ProgramHost.OnUi(main, () => overview.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => cResourceManager.LoadString("lblPictures").Equals(r.Cells["Overview_type"].Value)))).Index;
+                Assert.Equal(new[] { "media/pic.png" }, Listed(tree, () => main.BeginInvoke((MethodInvoker)(() => FileViewerTests.Raise(overview, "OnCellDoubleClick", new DataGridViewCellEventArgs(1, pictures))))));
 
-                // The custom types report: its first category (audio) in the viewer.
+                // The custom types report: its first category (audio) and its last (Word) in the viewer.
                 FileActionHost.Click(main, "viewCustomTypesReportsToolStripMenuItem1");
                 CustomTypesReport report = ProgramHost.WaitForForm<CustomTypesReport>();
-                ProgramHost.Click(report, "ViewFileListBtn");
-                FileViewerForm viewer = ProgramHost.WaitForForm<FileViewerForm>();
-                Assert.Equal(new[] { "media/song.mp3" }, Files(viewer, tree));
-                viewer.Invoke((MethodInvoker)viewer.Close);
+                Assert.Equal(new[] { "media/song.mp3" }, Listed(tree, () => ProgramHost.Click(report, "ViewFileListBtn")));
+                ProgramHost.OnUi(report, () => ProgramHost.Field<ListBox>(report, "fileTypeListBox").SelectedIndex = 14);
+                Assert.Equal(new[] { "docs/letter.docx" }, Listed(tree, () => ProgramHost.Click(report, "ViewFileListBtn")));
                 report.Invoke((MethodInvoker)report.Close);
 
                 // The folders tab's "open parent in folder tree" finds the scanned folder's node,
@@ -135,17 +140,17 @@ namespace DiskAnalyzerPro.Tests
             return Listed(main, tree, "viewFilesListToolStripMenuItem");
         }
 
-        /// <summary>Clicks a menu item of the main window and returns the viewer it opens.</summary>
-        internal static FileViewerForm Open(DAPForm main, string menuItem)
-        {
-            FileActionHost.Click(main, menuItem);
-            return ProgramHost.WaitForForm<FileViewerForm>();
-        }
-
         /// <summary>The files a viewer lists (folder and name, relative to the tree), then closes it.</summary>
         internal static string[] Listed(DAPForm main, TestTree tree, string menuItem)
         {
-            FileViewerForm viewer = Open(main, menuItem);
+            return Listed(tree, () => FileActionHost.Click(main, menuItem));
+        }
+
+        /// <summary>The files listed by the viewer that an action opens, then closes it.</summary>
+        internal static string[] Listed(TestTree tree, Action open)
+        {
+            open();
+            FileViewerForm viewer = ProgramHost.WaitForForm<FileViewerForm>();
             string[] files = Files(viewer, tree);
             viewer.Invoke((MethodInvoker)viewer.Close);
             ProgramHost.WaitFor(() => Application.OpenForms.OfType<FileViewerForm>().Any() ? null : "");

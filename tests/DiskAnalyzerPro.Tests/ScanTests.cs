@@ -136,7 +136,7 @@ namespace DiskAnalyzerPro.Tests
             using (TestTree tree = new TestTree())
             {
                 tree.File("a.txt", 1000000);
-                tree.File("b.txt", 1000000);
+                tree.File("b.txt", 1000000, DateTime.Today.AddHours(10));
                 tree.File("sub/c.bin", 5000);
                 DAPForm main = FileActionHost.Start(tree.Root, out var ui);
                 Label files = ProgramHost.Field<Label>(main, "fFilesLbl");
@@ -151,6 +151,17 @@ namespace DiskAnalyzerPro.Tests
                 ProgramHost.WaitFor(() => ProgramHost.OnUi(main, () => ((string)txt["FileDisplaySize"]).EndsWith(" MB") ? "" : null));
                 FileActionHost.Click(main, "kBToolStripMenuItem1");
                 ProgramHost.WaitFor(() => ProgramHost.OnUi(main, () => ((string)txt["FileDisplaySize"]).EndsWith(" KB") ? "" : null));
+                // The time tab counts each file once, one stamped on the hour in the hour it starts;
+                // the custom types summary lists its biggest category first.
+                Func<int, string, string, long[]> column = (tab, grid, name) => ProgramHost.OnUi(main, () =>
+                {
+                    main.FileTypesTabControl.SelectedIndex = tab;
+                    ProgramHost.Field<RadioButton>(main, "LastModifiedRadBtn").Checked = true;
+                    return ((DataTable)ProgramHost.Field<DataGridView>(main, grid).DataSource).Rows.Cast<DataRow>().Select(r => (long)r[name]).ToArray();
+                });
+                Assert.Equal(3, column(6, "FileTimeGrid", "Files").Sum());
+                long[] onDisk = column(8, "CustomTypesSummaryGrid", "AllocationSize");
+                Assert.Equal(onDisk.OrderByDescending(s => s), onDisk);
                 // The explorer's double-click on a folder opens it in the tree.
                 DataGridView explorer = FileActionHost.Explorer(main, 3);
                 int sub = ProgramHost.OnUi(main, () => explorer.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["Name_FE"].Value == "sub").Index);

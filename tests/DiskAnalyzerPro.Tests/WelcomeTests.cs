@@ -34,7 +34,7 @@ namespace DiskAnalyzerPro.Tests
                 ProgramHost.WaitFor(() => ProgramHost.OnUi(main, () => drives.Rows.Count > 0 ? "" : null));
                 Assert.Equal(10, ProgramHost.OnUi(main, () => main.FileTypesTabControl.TabPages.Count));
                 Assert.NotEqual("GET_STRING_FAILS", cResourceManager.LoadString("Drive"));
-                Assert.Equal(cResourceManager.LoadString("Drive"), ProgramHost.OnUi(main, () => drives.Columns[0].HeaderText));
+                Assert.Equal(cResourceManager.LoadString("Drive"), ProgramHost.OnUi(main, () => drives.Columns["Name"].HeaderText));
                 // A welcome screen opened later shows the box as it was left.
                 ProgramHost.WaitFor(() => picker.Visible ? null : "");
                 Assert.False(ProgramHost.OnUi(main, () =>
