@@ -337,8 +337,8 @@ namespace DAPLibrary
                             field = null;
                         }
 
-                        // Both ends of a band are inclusive.
-                        if (fileSize >= lowSize && fileSize <= highSize)
+                        // A band includes its lower end and excludes its upper end.
+                        if (fileSize >= lowSize && fileSize < highSize)
                         {
                             files.Add(file.Name);
                             totalSize += fileSize;
@@ -403,7 +403,7 @@ namespace DAPLibrary
                             field = null;
                         }
 
-                        if (fileSize >= lowSize && fileSize <= highSize)
+                        if (fileSize >= lowSize && fileSize < highSize)
                         {
                             files.Add(file.Name);
                             totalSize += fileSize;
@@ -469,7 +469,7 @@ namespace DAPLibrary
                             field = null;
                         }
 
-                        if (fileSize >= lowSize && fileSize <= highSize)
+                        if (fileSize >= lowSize && fileSize < highSize)
                         {
                             files.Add(file.Name);
                             totalSize += fileSize;

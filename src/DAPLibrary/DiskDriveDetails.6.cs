@@ -608,9 +608,9 @@ namespace DAPLibrary {
                             dtLastWriteTime = DateTime.FromFileTimeUtc(((long)findData.ftLastWriteTime.dwHighDateTime << 32) | (uint)findData.ftLastWriteTime.dwLowDateTime);
                         }
 
-                        // Both ends of the range are inclusive. toSize is the lower bound and
+                        // The range includes its lower end and excludes its upper end. toSize is the lower bound and
                         // fromSize is the upper bound, both in bytes.
-                        if (fileSize >= toSize && fileSize <= fromSize)
+                        if (fileSize >= toSize && fileSize < fromSize)
                         {
                             DataRow dr = dtFilesOfSize.NewRow();
                             dr[0] = f.Name;
