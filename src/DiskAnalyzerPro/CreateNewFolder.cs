@@ -143,8 +143,8 @@ namespace DiskAnalyzerPro
                 DAPLibrary.DiskDriveDetails oDriveDetails = new DAPLibrary.DiskDriveDetails();
                 string folderName = folderNameTextBox.Text;
                 string fullpath = "";
-                // An empty name creates nothing and still closes the dialog, but leaves
-                // newFolderFullName as it was rather than setting it to null. A name of only
+                // An empty name creates nothing and still closes the dialog, and leaves
+                // newFolderFullName null, as the main window set it. A name of only
                 // spaces passes this check.
                 if (folderName != "")
                 {

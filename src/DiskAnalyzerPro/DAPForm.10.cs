@@ -128,9 +128,6 @@ namespace DiskAnalyzerPro
                     string Path = selectedRow.Cells[1].Value.ToString();
                     string Type = selectedRow.Cells[7].Value.ToString();
                     string completePath = System.IO.Path.Combine(fPathLbl.Text, Path);
-                    // A trailing separator is added before the type is checked. Folder selection
-                    // and Process.Start both receive this form of the path.
-                    completePath += System.IO.Path.DirectorySeparatorChar;
 
                     try
                     {
@@ -138,7 +135,7 @@ namespace DiskAnalyzerPro
                         // opened in this window's tree, and all other entries are handed to the
                         // shell.
                         if (Type == cResourceManager.LoadString("folder"))
-                            selectTreeViewNode(completePath);
+                            selectTreeViewNode(completePath + System.IO.Path.DirectorySeparatorChar);
                         else
                             Process.Start(completePath);
                     }
@@ -281,6 +278,7 @@ namespace DiskAnalyzerPro
                     #region CreateNewFolder
 
                     CreateNewFolder.folderPath = fPathLbl.Text;
+                    newFolderFullName = null;
 
                     CreateNewFolder.ShowDialog();
                     CreateNewFolder = null;
@@ -398,6 +396,7 @@ namespace DiskAnalyzerPro
                     rName.FullPath = fPathLbl.Text;
                     rName.OldFileName = oldFileFullName;
                     rName.Type = type;
+                    newFileName = null;
                     rName.ShowDialog();
 
                     System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;

@@ -750,20 +750,22 @@ namespace DiskAnalyzerPro
                                     MessageBox.Show(cResourceManager.LoadString("string_lengthy_paths_err_message"), cGlobalSettings.GetProductNameFromDesc(), MessageBoxButtons.OK, MessageBoxIcon.Stop);
                                     cGlobalSettings.oLogger.WriteLogException("DAP_EXPLORER: L745", ex, false);
                                     // Any failure reports the error and ends the batch. Rows
-                                    // already moved stay moved and have already been removed from
-                                    // the grid.
-                                    return;
+                                    // already moved stay moved and leave the grid with the
+                                    // reselect below.
+                                    break;
                                 }
                                 catch (Exception ex)
                                 {
                                     MessageBox.Show(ex.Message, cGlobalSettings.GetProductNameFromDesc(), MessageBoxButtons.OK, MessageBoxIcon.Stop);
                                     cGlobalSettings.oLogger.WriteLogException("DAP_EXPLORER: L748", ex, false);
-                                    return;
+                                    break;
                                 }                                
-                                // The row is removed from the grid only after its move and
-                                // bookkeeping succeed.
-                                FileExplorerGrid.Rows.Remove(row);                                
                             }
+                            // As in deleteBtn_Click, reselecting the node reloads the grid
+                            // without the moved rows.
+                            TreeNode selectedNode = treeView1.SelectedNode;
+                            treeView1.SelectedNode = null;
+                            treeView1.SelectedNode = selectedNode;
                         }
                     }
                 }

@@ -21,7 +21,7 @@ namespace DiskAnalyzerPro.Tests
             {
                 string a = tree.File("a.txt", 100);
                 tree.File("d/x.txt", 300);
-                tree.File("m.txt", 10);
+                tree.File("b.txt", 10);
                 DAPForm main = FileActionHost.Start(tree.Root, out var ui);
                 DataGridView grid = FileActionHost.Explorer(main, 3);
 
@@ -33,13 +33,14 @@ namespace DiskAnalyzerPro.Tests
                 Assert.True(File.Exists(Path.Combine(target.Root, "a.txt")) && File.Exists(a));
 
                 // A move takes the row out of the tab and the file out of the folder's node.
-                FileActionHost.Select(main, grid, "m.txt");
+                FileActionHost.Select(main, grid, "b.txt");
                 FileActionHost.Click(main, "moveBtn");
                 FileActionHost.PickFolder(target.Root);
                 FileActionHost.Answer("Yes");
                 ProgramHost.WaitFor(() => FileActionHost.Names(main, grid).Length == 2 ? "" : null);
-                Assert.True(File.Exists(Path.Combine(target.Root, "m.txt")));
-                Assert.False(File.Exists(Path.Combine(tree.Root, "m.txt")));
+                Assert.Equal(new[] { "a.txt", "d" }, FileActionHost.Names(main, grid));
+                Assert.True(File.Exists(Path.Combine(target.Root, "b.txt")));
+                Assert.False(File.Exists(Path.Combine(tree.Root, "b.txt")));
                 FolderInfo info = ProgramHost.OnUi(main, () => (FolderInfo)main.treeView1.Nodes[0].Tag);
                 Assert.Equal(new[] { "a.txt" }, info.filesInfo.Select(f => f.Name));
                 ProgramHost.Quit(ui);

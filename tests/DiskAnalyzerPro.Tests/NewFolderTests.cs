@@ -31,6 +31,12 @@ namespace DiskAnalyzerPro.Tests
                 Assert.True(Directory.Exists(fresh));
                 ProgramHost.WaitFor(() => FileActionHost.Names(main, grid).Length == 2 ? "" : null);
                 Assert.Equal(new[] { "a.txt", "fresh" }, FileActionHost.Names(main, grid));
+                // An empty name creates nothing and adds no node.
+                FileActionHost.Click(main, "createNewFolderToolStripMenuItem");
+                CreateNewFolder empty = ProgramHost.WaitForForm<CreateNewFolder>();
+                ProgramHost.Click(empty, "OkBtn");
+                ProgramHost.WaitFor(() => empty.Visible ? null : "");
+                Assert.Equal(new[] { "a.txt", "fresh" }, FileActionHost.Names(main, grid));
                 ProgramHost.Quit(ui);
             }
         }

@@ -34,6 +34,10 @@ namespace DiskAnalyzerPro.Tests
                 ProgramHost.WaitFor(() => ProgramHost.OnUi(main, () => button.Enabled ? null : ""));
                 Assert.False(File.Exists(trashed));
                 Assert.Equal(0, DAPForm.GetCount());
+                // The Tools tab's bin note is drawn by the main window's thread, with a text.
+                Control note = ProgramHost.Field<Control>(main, "RecycleBinDetails");
+                string text = ProgramHost.WaitFor(() => ProgramHost.OnUi(main, () => note.Visible && !note.InvokeRequired ? note.Controls["lblMessage"].Text : null), 20);
+                Assert.NotEqual("GET_STRING_FAILS", text);
                 ProgramHost.Quit(ui);
             }
         }

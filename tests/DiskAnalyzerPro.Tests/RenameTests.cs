@@ -21,16 +21,23 @@ namespace DiskAnalyzerPro.Tests
                 string old = tree.File("old.txt", 100);
                 string taken = tree.File("taken.txt", 7);
                 tree.File("dir/x.txt", 300);
+                tree.File("dir2/y.txt", 1);
                 DAPForm main = FileActionHost.Start(tree.Root, out var ui);
-                DataGridView grid = FileActionHost.Explorer(main, 3);
+                DataGridView grid = FileActionHost.Explorer(main, 4);
 
                 FileActionHost.Select(main, grid, "dir");
                 Rename(main, "newdir");
                 ProgramHost.WaitFor(() => FileActionHost.Names(main, grid).Contains("newdir") ? "" : null);
-                TreeNode node = ProgramHost.OnUi(main, () => main.treeView1.Nodes[0].Nodes[0]);
+                TreeNode node = ProgramHost.OnUi(main, () => main.treeView1.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text.EndsWith("newdir")));
                 Assert.Equal(Path.Combine(tree.Root, "newdir"), ProgramHost.OnUi(main, () => node.Name));
                 Assert.Matches("^ *<[^>]+> +newdir$", ProgramHost.OnUi(main, () => node.Text));
                 Assert.True(File.Exists(Path.Combine(tree.Root, "newdir", "x.txt")));
+
+                // An empty name renames nothing, though a rename came before.
+                FileActionHost.Select(main, grid, "dir2");
+                RenameFileDialog empty = Rename(main, "");
+                ProgramHost.WaitFor(() => empty.Visible ? null : "");
+                Assert.Equal(new[] { "dir2", "newdir", "old.txt", "taken.txt" }, FileActionHost.Names(main, grid));
 
                 // A name already taken is refused with a message; the dialog stays open.
                 FileActionHost.Select(main, grid, "old.txt");

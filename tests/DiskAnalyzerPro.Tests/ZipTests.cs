@@ -30,7 +30,7 @@ namespace DiskAnalyzerPro.Tests
                 FileActionHost.Click(main, "zipBtn");
                 FileCompressionTool tool = ProgramHost.WaitForForm<FileCompressionTool>();
                 tool.BeginInvoke((MethodInvoker)(() => ProgramHost.Field<CheckBox>(tool, "deleteSelectedcheckBox").Checked = true));
-                FileActionHost.Answer("Yes");
+                Assert.Contains("delete", FileActionHost.Answer("Yes"));
                 ProgramHost.Click(tool, "CompressBtn");
                 string zip = Path.Combine(target.Root, "packed.zip");
                 FileActionHost.SaveAs(zip);

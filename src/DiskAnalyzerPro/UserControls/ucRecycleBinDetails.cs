@@ -36,7 +36,7 @@ namespace DiskAnalyzerPro.UserControls
         /// </summary>
         public void InitControl()
         {
-            this.UIThread(delegate
+            Program.oMainReference.UIThread(delegate
             {
                 picIcon.Image = m_Icon;
                 lblMessage.Text = cResourceManager.LoadString(m_MessageKey);
