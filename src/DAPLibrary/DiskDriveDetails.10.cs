@@ -395,13 +395,13 @@ namespace DAPLibrary
             filesDetails.Columns.Add("Name", typeof(string));
             filesDetails.Columns.Add("Path", typeof(string));
             filesDetails.Columns.Add("Type", typeof(string));
-            filesDetails.Columns.Add("Actual Size", typeof(string));
+            filesDetails.Columns.Add("Size", typeof(string));
             filesDetails.Columns.Add("Size on Disk", typeof(string));
             filesDetails.Columns.Add("Last Modified", typeof(DateTime));
             filesDetails.Columns.Add("Attributes", typeof(string));
             filesDetails.Columns.Add("Created", typeof(DateTime));
             filesDetails.Columns.Add("Last Accessed", typeof(DateTime));
-            filesDetails.Columns.Add("Size1", typeof(Int64));
+            filesDetails.Columns.Add("SizeInBytes", typeof(Int64));
             filesDetails.Columns.Add("Size On Disk", typeof(Int64));
 
             try

@@ -25,7 +25,7 @@ namespace DAPLibrary
             dtLargestSizeFiles.Columns.Add("Name", typeof(string));
             dtLargestSizeFiles.Columns.Add("Path", typeof(string));
             dtLargestSizeFiles.Columns.Add("Type", typeof(string));
-            dtLargestSizeFiles.Columns.Add("FileSize", typeof(string));
+            dtLargestSizeFiles.Columns.Add("Size", typeof(string));
             dtLargestSizeFiles.Columns.Add("FileSizeOnDisk", typeof(string));
             dtLargestSizeFiles.Columns.Add("Last Modified", typeof(DateTime));
             dtLargestSizeFiles.Columns.Add("Attributes", typeof(string));
@@ -273,7 +273,7 @@ namespace DAPLibrary
             dtLargestSizeFiles.Columns.Add("Name", typeof(string));
             dtLargestSizeFiles.Columns.Add("Path", typeof(string));
             dtLargestSizeFiles.Columns.Add("Type", typeof(string));
-            dtLargestSizeFiles.Columns.Add("FileSize", typeof(string));
+            dtLargestSizeFiles.Columns.Add("Size", typeof(string));
             dtLargestSizeFiles.Columns.Add("FileSizeOnDisk", typeof(string));
             dtLargestSizeFiles.Columns.Add("Last Modified", typeof(DateTime));
             dtLargestSizeFiles.Columns.Add("Attributes", typeof(string));
@@ -451,7 +451,7 @@ namespace DAPLibrary
             dtLargestSizeFiles.Columns.Add("Name", typeof(string));
             dtLargestSizeFiles.Columns.Add("Path", typeof(string));
             dtLargestSizeFiles.Columns.Add("Type", typeof(string));
-            dtLargestSizeFiles.Columns.Add("FileSize", typeof(string));
+            dtLargestSizeFiles.Columns.Add("Size", typeof(string));
             dtLargestSizeFiles.Columns.Add("FileSizeOnDisk", typeof(string));
             dtLargestSizeFiles.Columns.Add("Last Modified", typeof(DateTime));
             dtLargestSizeFiles.Columns.Add("Attributes", typeof(string));

@@ -23,7 +23,7 @@ namespace DAPLibrary
 			dataTable.Columns.Add("Name", typeof(string));
 			dataTable.Columns.Add("Path", typeof(string));
 			dataTable.Columns.Add("Type", typeof(string));
-			dataTable.Columns.Add("FileSize", typeof(string));
+			dataTable.Columns.Add("Size", typeof(string));
 			dataTable.Columns.Add("FileSizeOnDisk", typeof(string));
 			dataTable.Columns.Add("Last Modified", typeof(DateTime));
 			dataTable.Columns.Add("Attributes", typeof(string));

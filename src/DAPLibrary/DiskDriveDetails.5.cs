@@ -341,7 +341,7 @@ namespace DAPLibrary
             DataColumn dcol7 = new DataColumn("Attributes", typeof(System.String));
             DataColumn dcol8 = new DataColumn("Created", typeof(System.DateTime));
             DataColumn dcol9 = new DataColumn("Last Accessed", typeof(System.DateTime));
-            DataColumn dcol10 = new DataColumn("Real Size", typeof(System.Int64));
+            DataColumn dcol10 = new DataColumn("SizeInBytes", typeof(System.Int64));
             DataColumn dcol11 = new DataColumn("Real Disk Size", typeof(System.Int64));
 
             dt.Columns.Add(dcol1);

@@ -389,7 +389,7 @@ namespace DAPLibrary {
             dtFilesOfExtension.Columns.Add("Attributes", typeof(string));
             dtFilesOfExtension.Columns.Add("Created", typeof(DateTime));
             dtFilesOfExtension.Columns.Add("Last Accessed", typeof(DateTime));
-            dtFilesOfExtension.Columns.Add("FileSize", typeof(long));
+            dtFilesOfExtension.Columns.Add("SizeInBytes", typeof(long));
             dtFilesOfExtension.Columns.Add("FileSizeOnDisk", typeof(long));
 
             uint DefaultClusterSize = this.CalculateClusterSize();//Retriving the cluster size
@@ -491,7 +491,7 @@ namespace DAPLibrary {
             dtFilesOfAttribute.Columns.Add("Attributes", typeof(string));
             dtFilesOfAttribute.Columns.Add("Created", typeof(DateTime));
             dtFilesOfAttribute.Columns.Add("Last Accessed", typeof(DateTime));
-            dtFilesOfAttribute.Columns.Add("FileSize", typeof(long));
+            dtFilesOfAttribute.Columns.Add("SizeInBytes", typeof(long));
             dtFilesOfAttribute.Columns.Add("FileSizeOnDisk", typeof(long));
 
             uint DefaultClusterSize = this.CalculateClusterSize(); //Retriving the cluster size
@@ -573,7 +573,7 @@ namespace DAPLibrary {
             dtFilesOfSize.Columns.Add("Attributes", typeof(string));
             dtFilesOfSize.Columns.Add("Created", typeof(DateTime));
             dtFilesOfSize.Columns.Add("Last Accessed", typeof(DateTime));
-            dtFilesOfSize.Columns.Add("FileSize", typeof(long));
+            dtFilesOfSize.Columns.Add("SizeInBytes", typeof(long));
             dtFilesOfSize.Columns.Add("FileSizeOnDisk", typeof(long));
 
             uint DefaultClusterSize = this.CalculateClusterSize();
@@ -652,7 +652,7 @@ namespace DAPLibrary {
             dtFilesOfDirectories.Columns.Add("Attributes", typeof(string));
             dtFilesOfDirectories.Columns.Add("Created", typeof(DateTime));
             dtFilesOfDirectories.Columns.Add("Last Accessed", typeof(DateTime));
-            dtFilesOfDirectories.Columns.Add("FileSize", typeof(long));
+            dtFilesOfDirectories.Columns.Add("SizeInBytes", typeof(long));
             dtFilesOfDirectories.Columns.Add("FileSizeOnDisk", typeof(long));
             uint DefaultClusterSize = this.CalculateClusterSize();//Retriving the cluster size
             try

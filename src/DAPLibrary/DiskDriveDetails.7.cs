@@ -32,7 +32,7 @@ namespace DAPLibrary
             tbl.Columns.Add("Attributes", typeof(string));
             tbl.Columns.Add("Created", typeof(DateTime));
             tbl.Columns.Add("Last Accessed", typeof(DateTime));
-            tbl.Columns.Add("FSize", typeof(long));
+            tbl.Columns.Add("SizeInBytes", typeof(long));
             tbl.Columns.Add("FSizeOnDisk", typeof(long));
 
             long ClusterSize = CalculateClusterSize();
@@ -199,7 +199,7 @@ namespace DAPLibrary
                 // Zero length rows are dropped only when at least one row has a size above zero;
                 // when every row is zero, the full table is returned unchanged, zero size rows
                 // included.
-                string qry = "FSize > 0";
+                string qry = "SizeInBytes > 0";
                 DataRow[] foundRows = tbl.Select(qry);
 
 
@@ -412,7 +412,7 @@ namespace DAPLibrary
             tbl.Columns.Add("Attributes", typeof(string));
             tbl.Columns.Add("Created", typeof(DateTime));
             tbl.Columns.Add("Last Accessed", typeof(DateTime));
-            tbl.Columns.Add("FSize", typeof(long));
+            tbl.Columns.Add("SizeInBytes", typeof(long));
             tbl.Columns.Add("FSizeOnDisk", typeof(long));
 
             long ClusterSize = CalculateClusterSize();

@@ -28,7 +28,7 @@ namespace DAPLibrary
             dt.Columns.Add("Attributes", typeof(string));
             dt.Columns.Add("Created", typeof(DateTime));
             dt.Columns.Add("Last Accessed", typeof(DateTime));
-            dt.Columns.Add("Size1", typeof(long));
+            dt.Columns.Add("SizeInBytes", typeof(long));
             dt.Columns.Add("SizeOnDisk1", typeof(long));
 
             long clusterSize = CalculateClusterSize();
@@ -169,7 +169,7 @@ namespace DAPLibrary
             dt.Columns.Add("Attributes", typeof(string));
             dt.Columns.Add("Created", typeof(DateTime));
             dt.Columns.Add("Last Accessed", typeof(DateTime));
-            dt.Columns.Add("Size1", typeof(long));
+            dt.Columns.Add("SizeInBytes", typeof(long));
             dt.Columns.Add("SizeOnDisk1", typeof(long));
 
             try

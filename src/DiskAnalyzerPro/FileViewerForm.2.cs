@@ -145,8 +145,8 @@ namespace DiskAnalyzerPro
                         double dblFrom = Convert.ToDouble(SizeTo.Text); double dblTo = Convert.ToDouble(SizeFrom.Text);
                         string unite = comboBox2.SelectedItem.ToString();
                         // The number and the unit from the combo box are joined into one string,
-                        // for example "10 MB", so that ToBytes converts the range bounds and the
-                        // column values the same way.
+                        // for example "10 MB", so that ToBytes converts the range bounds to bytes;
+                        // the table's byte column is compared with them as it is.
                         string strTempFrom = dblFrom + " " + unite; Int64 fromInBytes = ToBytes(strTempFrom);
                         string strTempTo = dblTo + " " + unite; Int64 toInBytes = ToBytes(strTempTo);
 
@@ -154,7 +154,7 @@ namespace DiskAnalyzerPro
                         {
                             DataRow dr = resultDatatable.Rows[i];
                             var fileSizeToCheck = dr[cGridColumnNames.SIZEINBYTES].ToString();
-                            Int64 fileSizeToCompare = ToBytes(fileSizeToCheck);
+                            Int64 fileSizeToCompare = Convert.ToInt64(fileSizeToCheck);
                             // Both bounds are inclusive. A file whose size equals either bound is
                             // kept.
                             if (fileSizeToCompare >= fromInBytes && fileSizeToCompare <= toInBytes)
@@ -197,7 +197,7 @@ namespace DiskAnalyzerPro
                                 {
                                     DataRow dr = resultDatatable.Rows[i];
                                     var fileSizeToCheck = dr[cGridColumnNames.SIZEINBYTES].ToString();
-                                    Int64 fileSizeToCompare = ToBytes(fileSizeToCheck);
+                                    Int64 fileSizeToCompare = Convert.ToInt64(fileSizeToCheck);
                                     if (fileSizeToCompare == valueInBytes)
                                     {
                                         resDataTable.Rows.Add(dr.ItemArray);
@@ -210,7 +210,7 @@ namespace DiskAnalyzerPro
                                 {
                                     DataRow dr = resultDatatable.Rows[i];
                                     var fileSizeToCheck = dr[cGridColumnNames.SIZEINBYTES].ToString();
-                                    Int64 fileSizeToCompare = ToBytes(fileSizeToCheck);
+                                    Int64 fileSizeToCompare = Convert.ToInt64(fileSizeToCheck);
                                     if (fileSizeToCompare > valueInBytes)
                                     {
                                         resDataTable.Rows.Add(dr.ItemArray);
@@ -223,7 +223,7 @@ namespace DiskAnalyzerPro
                                 {
                                     DataRow dr = resultDatatable.Rows[i];
                                     var fileSizeToCheck = dr[cGridColumnNames.SIZEINBYTES].ToString();
-                                    Int64 fileSizeToCompare = ToBytes(fileSizeToCheck);
+                                    Int64 fileSizeToCompare = Convert.ToInt64(fileSizeToCheck);
                                     if (fileSizeToCompare < valueInBytes)
                                     {
                                         resDataTable.Rows.Add(dr.ItemArray);
@@ -236,7 +236,7 @@ namespace DiskAnalyzerPro
                                 {
                                     DataRow dr = resultDatatable.Rows[i];
                                     var fileSizeToCheck = dr[cGridColumnNames.SIZEINBYTES].ToString();
-                                    Int64 fileSizeToCompare = ToBytes(fileSizeToCheck);
+                                    Int64 fileSizeToCompare = Convert.ToInt64(fileSizeToCheck);
                                     if (fileSizeToCompare >= valueInBytes)
                                     {
                                         resDataTable.Rows.Add(dr.ItemArray);
@@ -249,7 +249,7 @@ namespace DiskAnalyzerPro
                                 {
                                     DataRow dr = resultDatatable.Rows[i];
                                     var fileSizeToCheck = dr[cGridColumnNames.SIZEINBYTES].ToString();
-                                    Int64 fileSizeToCompare = ToBytes(fileSizeToCheck);
+                                    Int64 fileSizeToCompare = Convert.ToInt64(fileSizeToCheck);
                                     if (fileSizeToCompare <= valueInBytes)
                                     {
                                         resDataTable.Rows.Add(dr.ItemArray);

@@ -79,17 +79,26 @@ namespace DiskAnalyzerPro
                 ApplyFilterBtn.Text =cResourceManager.LoadString("FF_APPLY_FILTER");
 				RemoveFilterBtn.Text =cResourceManager.LoadString("FF_REMOVE_FILTER"); 
 
-                // These lookups by column name throw if a column is renamed in the designer. The
-                // catch then skips the remaining labels and the context-menu texts below.
-                FileViewerGrid.Columns["Name"].HeaderText = cResourceManager.LoadString("FF_NAME");
-                FileViewerGrid.Columns["Path"].HeaderText = cResourceManager.LoadString("FF_PATH");
-                FileViewerGrid.Columns["Type"].HeaderText = cResourceManager.LoadString("FF_TYPE");
-                FileViewerGrid.Columns["Size"].HeaderText = cResourceManager.LoadString("FF_SIZE");
-                FileViewerGrid.Columns["CreatedDate"].HeaderText = cResourceManager.LoadString("FF_DATE_CREATED");
-                FileViewerGrid.Columns["LastModifiedDate"].HeaderText = cResourceManager.LoadString("FF_DATE_MODIFIED");
-                FileViewerGrid.Columns["ModifiedDate"].HeaderText = cResourceManager.LoadString("FF_DATE_ACCESSED");
-                FileViewerGrid.Columns["Group"].HeaderText = cResourceManager.LoadString("FF_GROUP");
-                FileViewerGrid.Columns["Attrib"].HeaderText = cResourceManager.LoadString("FF_ATTRIBUTES");
+                // The grid makes its columns from each table bound to it (by the caller after this
+                // constructor, and by each filter), so the headers are named after every binding.
+                FileViewerGrid.DataBindingComplete += delegate
+                {
+                    try
+                    {
+                        FileViewerGrid.Columns["Name"].HeaderText = cResourceManager.LoadString("FF_NAME");
+                        FileViewerGrid.Columns["Path"].HeaderText = cResourceManager.LoadString("FF_PATH");
+                        FileViewerGrid.Columns["Type"].HeaderText = cResourceManager.LoadString("FF_TYPE");
+                        FileViewerGrid.Columns["Size"].HeaderText = cResourceManager.LoadString("FF_SIZE");
+                        FileViewerGrid.Columns["Created"].HeaderText = cResourceManager.LoadString("FF_DATE_CREATED");
+                        FileViewerGrid.Columns["Last Modified"].HeaderText = cResourceManager.LoadString("FF_DATE_MODIFIED");
+                        FileViewerGrid.Columns["Last Accessed"].HeaderText = cResourceManager.LoadString("FF_DATE_ACCESSED");
+                        FileViewerGrid.Columns["Attributes"].HeaderText = cResourceManager.LoadString("FF_ATTRIBUTES");
+                    }
+                    catch (System.Exception Ex)
+                    {
+                        cGlobalSettings.oLogger.WriteLogException("FileViewer.LoadString() : ", Ex);
+                    }
+                };
 
                 openMenuItem.Text = cResourceManager.LoadString("FF_OPEN");
                 openWithMenuItem.Text = cResourceManager.LoadString("FF_SHOW_IN_WINDOWS_EXPLORER");

@@ -26,7 +26,7 @@ namespace DiskAnalyzerPro.Tests
             {
                 tree.File("docs/report.txt", 1000, new DateTime(2021, 3, 10, 12, 0, 0));
                 tree.File("docs/plan.pdf", 3000, new DateTime(2021, 2, 15, 12, 0, 0));
-                tree.File("pics/.hidden.txt", 10, new DateTime(2021, 3, 20, 12, 0, 0));
+                tree.File("pics/.hidden.txt", 0, new DateTime(2021, 3, 20, 12, 0, 0));
                 File.SetAttributes(tree.File("pics/photo.jpg", 2000, new DateTime(2021, 4, 1, 12, 0, 0)), FileAttributes.ReadOnly);
                 string marker = Path.Combine(tree.Root, "opened");
                 string script = tree.File("run.sh", 0);
@@ -61,8 +61,26 @@ namespace DiskAnalyzerPro.Tests
                 // Folder.
                 Assert.Equal(new[] { "docs/plan.pdf", "docs/report.txt" }, Filtered(viewer, tree, () => ProgramHost.Field<TextBox>(viewer, "FilePathTextBox").Text = Path.Combine(tree.Root, "docs")));
 
-                // Sorting by a column header, then again the other way.
+                // Size: the bounds against each file's byte count (0 to 0 bytes: the empty file).
+                Assert.Equal(new[] { "pics/.hidden.txt" }, Filtered(viewer, tree, () =>
+                {
+                    ProgramHost.Field<RadioButton>(viewer, "radioButton2").Checked = true;
+                    ProgramHost.Field<TextBox>(viewer, "SizeTo").Text = "0";
+                    ProgramHost.Field<TextBox>(viewer, "SizeFrom").Text = "0";
+                }));
+                // Every list keeps its bytes under the name that the filter reads, and its text
+                // under the name that the headers are set on.
+                DiskDriveDetails details = ProgramHost.Field<DiskDriveDetails>(main, "diskDriveDetails");
+                Assert.All(ProgramHost.OnUi(main, () => new[] { details.GetFilesOfCustomType("Specific Items_Zero Size Files"), details.GetFilesOfExtension(".txt"),
+                    details.GetFilesOfDate("Today", "Created"), details.GetFilesOfDate("This Year", "Created"), details.GetDuplicateFiles("Name") }),
+                    t => Assert.True(t.Columns.Contains(cGridColumnNames.SIZEINBYTES) && t.Columns.Contains("Size")));
+
+                // The headers and the context menu carry the language file's texts, after filters too.
                 DataGridView grid = viewer.FileViewerGrid;
+                Assert.Equal("Date Created", ProgramHost.OnUi(viewer, () => grid.Columns["Created"].HeaderText));
+                Assert.Equal("Open Command Prompt Here", ProgramHost.OnUi(viewer, () => ProgramHost.Field<ToolStripMenuItem>(viewer, "CMDMenuItem").Text));
+
+                // Sorting by a column header, then again the other way.
                 Func<string[]> shown = () => ProgramHost.OnUi(viewer, () => grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value).ToArray());
                 HeaderClick(viewer, 0);
                 Assert.Equal(new[] { ".hidden.txt", "photo.jpg", "plan.pdf", "report.txt", "run.sh" }, shown());
