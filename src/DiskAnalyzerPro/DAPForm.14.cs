@@ -85,28 +85,29 @@ namespace DiskAnalyzerPro
                     //records
                     string[] Fields = new string[dt.Columns.Count];
                     // The footer keeps the same column positions as the records. Only the four
-                    // size and count columns get the totals shown in the form's labels, and every
-                    // other included column is left empty.
+                    // size and count columns (as the file explorer's or the folders tab's table
+                    // names them) get the totals shown in the form's labels, and every other
+                    // included column is left empty.
                     for (int i = 0; i < dt.Columns.Count; i++)
                     {
                         if (dt.Columns[i].ColumnName != "path" && dt.Columns[i].ColumnName != "txtName" && dt.Columns[i].ColumnName != "CheckBox" && dt.Columns[i].ColumnName != "percentage" && dt.Columns[i].ColumnName != "iName")
                         {
-                            if (dt.Columns[i].ColumnName == "Size")
+                            if (dt.Columns[i].ColumnName == "Size" || dt.Columns[i].ColumnName == "FileDisplaySize")
                             {
                                 // The totals are copied as displayed label text, not summed from
                                 // dt. The footer therefore matches whatever the labels currently
                                 // show.
                                 Fields[i] = fSizeLbl.Text;
                             }
-                            else if (dt.Columns[i].ColumnName == "DisplaySizeOnDisk")
+                            else if (dt.Columns[i].ColumnName == "DisplaySizeOnDisk" || dt.Columns[i].ColumnName == "AllocationDisplaySize")
                             {
                                 Fields[i] = fSizeOnDiskLbl.Text;
                             }
-                            else if (dt.Columns[i].ColumnName == "Files")
+                            else if (dt.Columns[i].ColumnName == "Files" || dt.Columns[i].ColumnName == "FilesCount")
                             {
                                 Fields[i] = fFilesLbl.Text;
                             }
-                            else if (dt.Columns[i].ColumnName == "Folders")
+                            else if (dt.Columns[i].ColumnName == "Folders" || dt.Columns[i].ColumnName == "No.Folders")
                             {
                                 Fields[i] = fFoldersLbl.Text;
                             }
@@ -501,7 +502,7 @@ namespace DiskAnalyzerPro
                 return default(T);
             }
             // When reading or parsing fails, default(T) is returned after the error has been
-            // shown, so callers must expect null.
+            // shown on the main window's thread, so callers must expect null.
             T objectOut = default(T);
             try
             {
@@ -516,7 +517,7 @@ namespace DiskAnalyzerPro
             catch (Exception exception)
             {
                 cGlobalSettings.oLogger.WriteLogException("DAPForm.DeSerializeObject", exception);
-                MessageBox.Show(exception.Message, cGlobalSettings.GetProductNameFromDesc(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                Program.oMainReference.UIThread(() => MessageBox.Show(exception.Message, cGlobalSettings.GetProductNameFromDesc(), MessageBoxButtons.OK, MessageBoxIcon.Error));
             }
             return objectOut;
         }

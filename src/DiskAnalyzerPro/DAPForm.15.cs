@@ -188,6 +188,12 @@ namespace DiskAnalyzerPro
                     this.FileTypesTabControl.SelectedIndex = 0;
                     frmExitScreenNew ExitScreen = new frmExitScreenNew();
                     Progress_Show(ExitScreen, true);
+                    // Quit on the exit screen closes it with OK; the program then exits as above.
+                    if (ExitScreen.DialogResult == DialogResult.OK)
+                    {
+                        ReleaseGlobalVariables();
+                        Application.Exit();
+                    }
                 }
             }
             catch (Exception ex)

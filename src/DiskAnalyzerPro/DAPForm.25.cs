@@ -180,6 +180,8 @@ namespace DiskAnalyzerPro
             try
             {
                 fInfoList_S = DeSerializeObject<FolderInfoSerializableList>(filename.ToString());
+                // A file that does not read has had its error shown; the load stops here.
+                if (fInfoList_S == null) return;
                 foreach (FolderInfoSerializable rootInfo_S in fInfoList_S.folderInfoSerializableList)
                 {
                     FolderInfo rootInfo = DeSerializeFolderInfoSerailizable(rootInfo_S);

@@ -105,20 +105,23 @@ namespace DiskAnalyzerPro
                 FileExplorerGrid.DataSource = FileExplorerDT;
                 if (RegistryTool.fEVisibleColumns != null)
                 {
-                    // The stored string holds space-separated flags, one per column, in column
-                    // order. For example, "1 0 1" shows column 0, hides column 1 and shows column
-                    // 2. Any value other than 1 hides its column. A non-numeric flag throws, and
-                    // more flags than columns throws an index error; the catch logs either one.
+                    // The stored string holds space-separated flags, one per item of the settings'
+                    // file column list, in the list's order. For example, "1 0 1" shows Name, hides
+                    // Size and shows Size on Disk. Any value other than 1 hides its column. Items
+                    // that name no column of this grid (the attribute items) change nothing. A
+                    // non-numeric flag throws; the catch logs it.
                     string[] cValues = RegistryTool.fEVisibleColumns.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                    string[] cNames = { "Name_FE", "Size_FE", "SizeOnDisk", "LastAccessed", "CreatedDate", "LastModified", "", "", "", "", "" };
                     for (int i = 0; i < cValues.Count(); i++)
                     {
+                        if (!FileExplorerGrid.Columns.Contains(cNames[i])) continue;
                         if (Convert.ToInt32(cValues[i]) == 1)
                         {
-                            FileExplorerGrid.Columns[i].Visible = true;
+                            FileExplorerGrid.Columns[cNames[i]].Visible = true;
                         }
                         else
                         {
-                            FileExplorerGrid.Columns[i].Visible = false;
+                            FileExplorerGrid.Columns[cNames[i]].Visible = false;
                         }
                     }
                 }
@@ -660,19 +663,22 @@ namespace DiskAnalyzerPro
                 }
                 FoldersSubFoldersGrid.ColumnHeadersVisible = true;
                 // Column visibility is applied after the headers are shown, unlike the file
-                // explorer tab. It uses its own saved flag string, in the same "1 0 1" format.
-                if (RegistryTool.fSFVisibleColumns != null)
+                // explorer tab. It uses the settings' folder column list (saved as fVVisibleColumns),
+                // in the same "1 0 1" format; items with no column here change nothing.
+                if (RegistryTool.fVVisibleColumns != null)
                 {
-                    string[] cValues = RegistryTool.fSFVisibleColumns.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                    string[] cValues = RegistryTool.fVVisibleColumns.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                    string[] cNames = { "Size_SL", "", "SizeOnDisk_SL", "", "Files_SL", "Folders_SL", "", "LastModified_SL", "" };
                     for (int i = 0; i < cValues.Count(); i++)
                     {
+                        if (!FoldersSubFoldersGrid.Columns.Contains(cNames[i])) continue;
                         if (Convert.ToInt32(cValues[i]) == 1)
                         {
-                            FoldersSubFoldersGrid.Columns[i].Visible = true;
+                            FoldersSubFoldersGrid.Columns[cNames[i]].Visible = true;
                         }
                         else
                         {
-                            FoldersSubFoldersGrid.Columns[i].Visible = false;
+                            FoldersSubFoldersGrid.Columns[cNames[i]].Visible = false;
                         }
                     }
                 }

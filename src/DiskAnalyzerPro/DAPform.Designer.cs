@@ -478,25 +478,25 @@ public partial class DAPForm:Form
                         {
                             continue;
                         }
-                        if(myColumn.ColumnName=="Size")
+                        if(myColumn.ColumnName=="Size"||myColumn.ColumnName=="FileDisplaySize")
                         {
                             strHTMLBuilder.Append("<td style='border-bottom: 1px dotted #d9d9d9;   color:#000000;font-size: 10px;  font-weight: bold;  padding-bottom: 2px;  padding-left: 2px;   padding-right: 2px;  padding-top: 2px;  vertical-align: middle; white-space: normal; width: 100px;  font-family: 'Open Sans'; font-size:10px; font-weight:bold; '>");
                             strHTMLBuilder.Append(fSizeLbl.Text);
                             strHTMLBuilder.Append("</td>");
                         }
-                        else if(myColumn.ColumnName=="DisplaySizeOnDisk")
+                        else if(myColumn.ColumnName=="DisplaySizeOnDisk"||myColumn.ColumnName=="AllocationDisplaySize")
                         {
                             strHTMLBuilder.Append("<td style='border-bottom: 1px dotted #d9d9d9;   color:#000000;font-size: 10px;  font-weight: bold;  padding-bottom: 2px;  padding-left: 2px;   padding-right: 2px;  padding-top: 2px;  vertical-align: middle; white-space: normal; width: 100px;  font-family: 'Open Sans'; font-size:10px; font-weight:bold; '>");
                             strHTMLBuilder.Append(fSizeOnDiskLbl.Text);
                             strHTMLBuilder.Append("</td>");
                         }
-                        else if(myColumn.ColumnName=="Files")
+                        else if(myColumn.ColumnName=="Files"||myColumn.ColumnName=="FilesCount")
                         {
                             strHTMLBuilder.Append("<td style='border-bottom: 1px dotted #d9d9d9;   color:#000000;font-size: 10px;  font-weight: bold;  padding-bottom: 2px;  padding-left: 2px;   padding-right: 2px;  padding-top: 2px;  vertical-align: middle; white-space: normal; width: 100px;  font-family: 'Open Sans'; font-size:10px; font-weight:bold; '>");
                             strHTMLBuilder.Append(fFilesLbl.Text);
                             strHTMLBuilder.Append("</td>");
                         }
-                        else if(myColumn.ColumnName=="Folders")
+                        else if(myColumn.ColumnName=="Folders"||myColumn.ColumnName=="No.Folders")
                         {
                             strHTMLBuilder.Append("<td style='border-bottom: 1px dotted #d9d9d9;   color:#000000;font-size: 10px;  font-weight: bold;  padding-bottom: 2px;  padding-left: 2px;   padding-right: 2px;  padding-top: 2px;  vertical-align: middle; white-space: normal; width: 100px;  font-family: 'Open Sans'; font-size:10px; font-weight:bold; '>");
                             strHTMLBuilder.Append(fFoldersLbl.Text);

@@ -333,27 +333,28 @@ namespace DiskAnalyzerPro
                 }
 
                 //To set the visible columns from previous Windows File Viewer visual
-                if(RegistryTool.fVVisibleColumns!=null)
+                if(RegistryTool.fSFVisibleColumns!=null)
                 {
-                    // The saved value holds one token per grid column, in column-index order,
-                    // separated by spaces. "1" shows a column and any other number hides it.
-                    // Example: "1 1 0 1" shows columns 0, 1 and 3 and hides column 2. A token that
-                    // is not a number makes Convert.ToInt32 throw, and more tokens than columns
-                    // makes the column index go out of range. Either way the catch below ends the
+                    // The saved value holds one token per item of the settings' file search column
+                    // list (saved as fSFVisibleColumns), in the list's order, separated by spaces.
+                    // "1" shows the column that the item names and any other number hides it.
+                    // Example: "1 1 0 1" shows Name, Size and Path and hides Size On Disk. A token
+                    // that is not a number makes Convert.ToInt32 throw; the catch below ends the
                     // load, and any code after this block is skipped.
-                    string[] columnsvisibility = RegistryTool.fVVisibleColumns.Split(new char[]{' '},StringSplitOptions.RemoveEmptyEntries);
+                    string[] columnsvisibility = RegistryTool.fSFVisibleColumns.Split(new char[]{' '},StringSplitOptions.RemoveEmptyEntries);
+                    string[] columnNames = { "Name", "Size", "Size On Disk", "Path", "Last Accessed", "Created", "Last Modified", "Attributes" };
                     
-                    // Columns beyond the number of saved tokens keep the visibility they were
-                    // given at design time.
+                    // Columns that no item names, or that this list's table lacks, keep their visibility.
                     for(int count = 0; count < columnsvisibility.Count(); count++)
                     {
+                        if(!FileViewerGrid.Columns.Contains(columnNames[count])) continue;
                         if(Convert.ToInt32(columnsvisibility[count]) == 1)
                         {
-                            FileViewerGrid.Columns[count].Visible = true;
+                            FileViewerGrid.Columns[columnNames[count]].Visible = true;
                         }
                         else
                         {
-                            FileViewerGrid.Columns[count].Visible = false;
+                            FileViewerGrid.Columns[columnNames[count]].Visible = false;
                         }
                     }
 

@@ -26,10 +26,9 @@ namespace DiskAnalyzerPro.Tests
                 main.BeginInvoke((MethodInvoker)main.mainBorder.btn_close.PerformClick);
                 frmExitScreenNew exit = ProgramHost.WaitForForm<frmExitScreenNew>();
                 ProgramHost.Click(exit, "QuitBtn");
-                // Every window closes and the program's globals are released. (Under Mono the
-                // message loop of Main outlives an Application.Exit made in a modal dialog.)
-                ProgramHost.WaitFor(() => Program.oMainReference == null && Application.OpenForms.Count == 0 ? "" : null);
-                Assert.True(main.IsDisposed);
+                // Every window closes, the program's globals are released and Main ends.
+                Assert.True(ui.Join(30000));
+                Assert.True(main.IsDisposed && Program.oMainReference == null);
             }
         }
 

@@ -49,14 +49,20 @@ namespace DiskAnalyzerPro.Tests
                     string html = ProgramHost.OnUi(main, () => main.ExportDatatableToHtml(types, false));
                     Assert.Equal(types.Rows.Count + 1, html.Split(new[] { "<tr>" }, System.StringSplitOptions.None).Length - 1);
 
-                    // The explorer tab's totals row puts the footer's labels under their columns.
+                    // The explorer's and the folders tab's totals rows put the footer's labels under their columns.
                     RegistryTool.csvSeperator = ";";
                     DataTable explorer = FileActionHost.Explorer(main, 2).DataSource as DataTable;
                     string[] labels = ProgramHost.OnUi(main, () => new[] { "fSizeLbl", "fSizeOnDiskLbl", "fFilesLbl", "fFoldersLbl" }.Select(l => ProgramHost.Field<Label>(main, l).Text).ToArray());
-                    string[] total = ProgramHost.OnUi(main, () => main.ExportDataGridToCSV(explorer, true)).Trim().Split('\n').Last().Trim().Split(';');
-                    Assert.Equal(labels, new[] { "Size", "DisplaySizeOnDisk", "Files", "Folders" }.Select(c => total[explorer.Columns.IndexOf(c)]));
-                    html = ProgramHost.OnUi(main, () => main.ExportDatatableToHtml(explorer, true));
-                    Assert.All(labels, l => Assert.Contains(">" + l + "<", html));
+                    DataGridView subfolders = ProgramHost.Field<DataGridView>(main, "FoldersSubFoldersGrid");
+                    ProgramHost.OnUi(main, () => main.FileTypesTabControl.SelectedIndex = 9);
+                    DataTable folders = ProgramHost.WaitFor(() => ProgramHost.OnUi(main, () => subfolders.DataSource as DataTable));
+                    foreach (var (table, columns) in new[] { (explorer, new[] { "Size", "DisplaySizeOnDisk", "Files", "Folders" }), (folders, new[] { "FileDisplaySize", "AllocationDisplaySize", "FilesCount", "No.Folders" }) })
+                    {
+                        string[] total = ProgramHost.OnUi(main, () => main.ExportDataGridToCSV(table, true)).Trim().Split('\n').Last().Trim().Split(';');
+                        Assert.Equal(labels, columns.Select(c => total[table.Columns.IndexOf(c)]));
+                        html = ProgramHost.OnUi(main, () => main.ExportDatatableToHtml(table, true));
+                        Assert.All(labels, l => Assert.Contains(">" + l + "<", html));
+                    }
                 }
                 finally
                 {

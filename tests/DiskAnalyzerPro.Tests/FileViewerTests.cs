@@ -34,9 +34,15 @@ namespace DiskAnalyzerPro.Tests
                 Process.Start("chmod", "+x " + script).WaitForExit();
                 DAPForm main = FileActionHost.Start(tree.Root, out var ui);
                 SaveLoadTests.WaitForScanLock(main);
+                // The settings' file search columns (here Name, Size, Path and Last Modified) show
+                // and hide the columns that they name.
+                AppCode.RegistryTool.fSFVisibleColumns = "1 1 0 1 0 0 1 0 ";
                 FileViewerForm viewer = OpenAllFiles(main);
                 string[] all = { "docs/plan.pdf", "docs/report.txt", "pics/.hidden.txt", "pics/photo.jpg", "run.sh" };
                 Assert.Equal(all, FileListTests.Files(viewer, tree));
+                Assert.Equal(new[] { true, true, true, false, false, true, false }, ProgramHost.OnUi(viewer, () => new[] { "Name", "Size", "Path", "Last Accessed", "Created", "Last Modified", "Attributes" }
+                    .Select(c => viewer.FileViewerGrid.Columns[c].Visible).ToArray()));
+                AppCode.RegistryTool.fSFVisibleColumns = "1 1 0 1 0 0 1 1 ";
 
                 // Type, as the type picker hands it over.
                 ProgramHost.Click(viewer, "button1");

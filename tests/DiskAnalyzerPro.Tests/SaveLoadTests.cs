@@ -57,6 +57,16 @@ namespace DiskAnalyzerPro.Tests
                 // The loaded folders are nodes of the tree again, and the wait screen is gone.
                 Assert.Equal(new[] { "a", "b" }, ProgramHost.OnUi(main, () => new[] { view.Nodes[0].Nodes[0].Text, view.Nodes[0].Nodes[0].Nodes[0].Text }));
                 Assert.Null(Application.OpenForms.OfType<WaitScreen>().FirstOrDefault(f => f.Visible));
+
+                // A file that is not a saved analysis: its error shows on the main window's thread,
+                // then the load stops, the tree stays and the wait screen closes.
+                ProgramHost.OnUi(main, () => { DAPForm.LoadTree(view, Path.Combine(tree.Root, "top.dat")); return ""; });
+                Form box = ProgramHost.WaitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm"));
+                Assert.Equal(ui.ManagedThreadId, ProgramHost.OnUi(box, () => Thread.CurrentThread.ManagedThreadId));
+                FileActionHost.Answer("Ok");
+                WaitForScanLock(main);
+                ProgramHost.WaitFor(() => Application.OpenForms.OfType<WaitScreen>().Any(f => f.Visible) ? null : "");
+                Assert.Equal(1, ProgramHost.OnUi(main, () => view.Nodes.Count));
                 File.Delete(saved);
                 ProgramHost.Quit(ui);
             }

@@ -46,14 +46,19 @@ namespace DiskAnalyzerPro.Tests
                 // The tree shows the size of each folder (Home tab).
                 ProgramHost.Click(main, "PrefixFileSizeBtn");
 
-                // Units never saved read as the reset's defaults, so the dialog shows a unit in each list.
+                // Units and column flags never saved read as the reset's defaults, so the dialog shows
+                // a unit in each list, each beside the label that names it, and the default columns ticked.
                 using (RegistryKey key = Registry.CurrentUser.OpenSubKey(cGlobalSettings.VersionIndependentRegKeyNoHive, true))
                 {
-                    foreach (string unit in new[] { cRegistrySettings.REGSTR_DISK_REPORT_UNIT, cRegistrySettings.REGSTR_DISK_REPORT_SUMMARY_UNIT, "FolderTreeUnit" }) key.DeleteValue(unit, false);
+                    foreach (string unit in new[] { cRegistrySettings.REGSTR_DISK_REPORT_UNIT, cRegistrySettings.REGSTR_DISK_REPORT_SUMMARY_UNIT, "FolderTreeUnit",
+                        cRegistrySettings.REGSTR_FE_VISIBLE_COLUMNS, cRegistrySettings.REGSTR_FV_VISIBLE_COLUMNS, cRegistrySettings.REGSTR_FSF_VISIBLE_COLUMNS }) key.DeleteValue(unit, false);
                 }
                 frmSettings settings = OpenSettings(main);
                 Assert.Equal(new object[] { "MB", "MB", "GB" }, ProgramHost.OnUi(settings, () => new[] { "DisplayUnit1comboBox", "DisplayUnit2comboBox", "FolderTreeComboBox" }
                     .Select(name => ProgramHost.Field<ComboBox>(settings, name).SelectedItem).ToArray()));
+                Assert.Equal(new[] { "Report units:", "Summary unit:", "Folder tree:" }, ProgramHost.OnUi(settings, () => new[] { "label2", "label3", "label4" }
+                    .Select(name => ProgramHost.Field<Label>(settings, name).Text).ToArray()));
+                Assert.Equal(new[] { 0, 1, 5, 7 }, ProgramHost.OnUi(settings, () => ProgramHost.Field<CheckedListBox>(settings, "checkedListBox1").CheckedIndices.Cast<int>().ToArray()));
 
                 // Reset writes the defaults: the tree in GB.
                 ClickAndWait(main, settings, "resetBtn");
@@ -72,10 +77,27 @@ namespace DiskAnalyzerPro.Tests
                     // A custom filter (its tab is shown to registered copies) typed in, saved by Save.
                     ProgramHost.Field<TextBox>(settings, "FilterNameTextBox").Text = "Pictures";
                     ProgramHost.Field<TextBox>(settings, "FilterTypesTextBox").Text = "*.jpg";
+                    // File columns Size and Last Modified only, folder columns all but Files.
+                    CheckedListBox files = ProgramHost.Field<CheckedListBox>(settings, "checkedListBox1"), folders = ProgramHost.Field<CheckedListBox>(settings, "checkedListBox2");
+                    for (int i = 0; i < files.Items.Count; i++) files.SetItemChecked(i, i == 1 || i == 5);
+                    for (int i = 0; i < folders.Items.Count; i++) folders.SetItemChecked(i, i != 4);
                     return "";
                 });
                 ProgramHost.Click(settings, "ExcludeFileNameAddBtn");
-                ClickAndWait(main, settings, "SaveBtn");
+                // Save with Name unticked asks to show it again; Yes does and saves.
+                ProgramHost.Click(settings, "SaveBtn");
+                Assert.EndsWith("save the settings?", FileActionHost.Answer("Yes"));
+                ProgramHost.WaitFor(() => ProgramHost.OnUi(main, () => settings.Visible ? null : ""));
+                SaveLoadTests.WaitForScanLock(settings);
+                // Each ticked item shows the column that it names, each unticked one hides its column.
+                ProgramHost.OnUi(main, () => main.treeView1.SelectedNode = folder);
+                DataGridView explorer = FileActionHost.Explorer(main, 2), subfolders = ProgramHost.Field<DataGridView>(main, "FoldersSubFoldersGrid");
+                Assert.Equal(new[] { true, true, false, false, false, true }, ProgramHost.OnUi(main, () => new[] { "Name_FE", "Size_FE", "SizeOnDisk", "LastAccessed", "CreatedDate", "LastModified" }
+                    .Select(c => explorer.Columns[c].Visible).ToArray()));
+                ProgramHost.OnUi(main, () => main.FileTypesTabControl.SelectedIndex = 9);
+                ProgramHost.WaitFor(() => ProgramHost.OnUi(main, () => subfolders.DataSource));
+                Assert.Equal(new[] { true, true, false, true, true }, ProgramHost.OnUi(main, () => new[] { "Size_SL", "SizeOnDisk_SL", "Files_SL", "Folders_SL", "LastModified_SL" }
+                    .Select(c => subfolders.Columns[c].Visible).ToArray()));
                 // Saved and in force: the tree is relabelled in KB, the scan excludes *.tmp.
                 Assert.Contains(" KB", ProgramHost.OnUi(main, () => folder.Text));
                 Assert.Equal("*.tmp;", DiskDriveDetails.Exfiles);

@@ -7,7 +7,7 @@ namespace DiskAnalyzerPro.AppCode
     /// The user's settings, read from and written to the program's key under HKEY_CURRENT_USER on
     /// every access. A string setting that was never saved reads as null, a number as 0
     /// (showGettingStartedGuide as 1, so the guide shows on first start; the units as the
-    /// settings' reset gives them, so their lists show a unit).
+    /// settings' reset gives them, so their lists show a unit, and the column flags likewise).
     /// </summary>
     public static class RegistryTool
     {
@@ -66,19 +66,19 @@ namespace DiskAnalyzerPro.AppCode
 
         public static string fEVisibleColumns
         {
-            get { return GetString(cRegistrySettings.REGSTR_FE_VISIBLE_COLUMNS); }
+            get { return GetString(cRegistrySettings.REGSTR_FE_VISIBLE_COLUMNS, "1 1 0 0 0 1 0 1 0 0 0 "); }
             set { SetString(cRegistrySettings.REGSTR_FE_VISIBLE_COLUMNS, value); }
         }
 
         public static string fVVisibleColumns
         {
-            get { return GetString(cRegistrySettings.REGSTR_FV_VISIBLE_COLUMNS); }
+            get { return GetString(cRegistrySettings.REGSTR_FV_VISIBLE_COLUMNS, "1 0 1 0 1 1 1 1 1 "); }
             set { SetString(cRegistrySettings.REGSTR_FV_VISIBLE_COLUMNS, value); }
         }
 
         public static string fSFVisibleColumns
         {
-            get { return GetString(cRegistrySettings.REGSTR_FSF_VISIBLE_COLUMNS); }
+            get { return GetString(cRegistrySettings.REGSTR_FSF_VISIBLE_COLUMNS, "1 1 0 1 0 0 1 1 "); }
             set { SetString(cRegistrySettings.REGSTR_FSF_VISIBLE_COLUMNS, value); }
         }
 

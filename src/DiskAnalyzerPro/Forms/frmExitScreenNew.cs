@@ -241,10 +241,10 @@ namespace DiskAnalyzerPro.Forms
         {
             try
             {
-                // Global state is released before Application.Exit. Exit closes the open forms,
-                // which also raises FormClosed here.
-                Program.oMainReference.ReleaseGlobalVariables();
-                Application.Exit();
+                // The choice is recorded and this screen closed; the main window's btn_close_Click
+                // then releases global state and exits, outside this dialog's loop.
+                DialogResult = DialogResult.OK;
+                Program.oMainReference.Progress_Close(this);
             }
             catch (Exception ex)
             {

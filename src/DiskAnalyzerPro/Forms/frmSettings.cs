@@ -395,10 +395,10 @@ namespace DiskAnalyzerPro.Forms
                 resetBtn.Text = cResourceManager.LoadString("common_ResetBTN");
 
                 DisplayUntiHeaderLbl.Text = cResourceManager.LoadString("menuDisplayUnits");
-                label2.Text = cResourceManager.LoadString("menuFolderTree");
-                label3.Text = cResourceManager.LoadString("menuReportsUnits");
+                label2.Text = cResourceManager.LoadString("menuReportsUnits");
+                label3.Text = cResourceManager.LoadString("menuReportsSummaryUnit");
                 label5.Text = cResourceManager.LoadString("menuDecimalPlaces");
-                label4.Text = cResourceManager.LoadString("menuReportsSummaryUnit");
+                label4.Text = cResourceManager.LoadString("menuFolderTree");
 
                 // The three unit lists are filled with localized text in the order Bytes, KB, MB,
                 // GB, TB. Stored units are matched against this text.

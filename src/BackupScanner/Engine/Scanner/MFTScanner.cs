@@ -32,8 +32,7 @@ namespace BackupScanner.Engine.Scanner
             var alldirs = mp.Directories.OrderBy(entry => entry.Key).ToDictionary(pair => pair.Key, pair => pair.Value);
             DirFiles = new SerializableDictionary<string, List<cFileItem>>();
             // Strips "|", ":" and "\" from the drive, e.g. "C:" to "C", and later removes that
-            // text from every built path. This removes it anywhere in a path, not only at the
-            // start.
+            // text where it begins a built path.
             string replace = drive;
             replace = replace.Replace("|", "");
             replace = replace.Replace(":", "");
@@ -57,8 +56,8 @@ namespace BackupScanner.Engine.Scanner
                     }
                     if (nPath.Length <= 248)
                     {
-                        found = found.Replace(replace, "");
-                        nPath = nPath.Replace(replace, "");
+                        found = found.StartsWith(replace) ? found.Substring(replace.Length) : found;
+                        nPath = nPath.StartsWith(replace) ? nPath.Substring(replace.Length) : nPath;
                         
                         List<string> NTFSname = new List<string>();
 
@@ -106,8 +105,8 @@ namespace BackupScanner.Engine.Scanner
                     }
                     if (nPath.Length <= 248)
                     {
-                        found = found.Replace(replace, "");
-                        nPath = nPath.Replace(replace, "");
+                        found = found.StartsWith(replace) ? found.Substring(replace.Length) : found;
+                        nPath = nPath.StartsWith(replace) ? nPath.Substring(replace.Length) : nPath;
 
                         // Folders are keyed by their own full path with a null list, and only when
                         // no file has already created that key, so a folder holding files keeps
