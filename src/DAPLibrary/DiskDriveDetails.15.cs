@@ -30,7 +30,7 @@ namespace DAPLibrary
                 return returnFolder;
             }
             long clusterSize = this.CalculateClusterSize();
-            path = path + @"\";
+            if (!path.EndsWith(@"\") && !path.EndsWith("/")) path = path + @"\";
             DirectoryInfo di = new DirectoryInfo(path);
             if (!di.Exists)
             {

@@ -537,6 +537,7 @@ namespace DiskAnalyzerPro
                     treeView1.SelectedNode = selectNode;
 
                     treeView1.EndUpdate();
+                    treeView1.Sort();
 
                     Cursor.Current = Cursors.Default;
 
@@ -569,6 +570,7 @@ namespace DiskAnalyzerPro
                     treeView1.SelectedNode = selectNode;
 
                     treeView1.EndUpdate();
+                    treeView1.Sort();
 
                      Cursor.Current = Cursors.Default;
 

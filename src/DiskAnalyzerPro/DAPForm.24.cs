@@ -645,14 +645,15 @@ namespace DiskAnalyzerPro
                         form.treeView1.ImageList = DAPForm.TreeViewImageList;
                     else
                         form.treeView1.ImageList = DAPForm.TreeViewImageList_dpi2;
-                    // A node whose name equals the scanned path is removed, so a rescan does not
-                    // leave two roots for one path. With a custom search, existing nodes are kept.
+                    // A node of the scanned folder is removed (its name ends with a separator, the
+                    // path may not), so a rescan does not leave two roots for one path. With a
+                    // custom search, existing nodes are kept.
                     foreach (TreeNode oNode in form.treeView1.Nodes)
                     {
                         if (oNode == null)
                             break;
 
-                        if (!Program.customSearch && oNode.Name == path)
+                        if (!Program.customSearch && oNode.Name.TrimEnd('\\', '/') == path.TrimEnd('\\', '/'))
                         {
                             form.treeView1.Nodes.Remove(oNode);
                             // If the removal leaves nothing selected, the lists, totals and pie

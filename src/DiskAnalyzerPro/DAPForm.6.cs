@@ -251,8 +251,8 @@ namespace DiskAnalyzerPro
             try
             {
                 // One progress form is kept on the main reference and used again on later scans,
-                // not made each time.
-                if (Program.oMainReference.progressForm == null)
+                // not made each time; once closed (disposed), it is made anew.
+                if (Program.oMainReference.progressForm == null || Program.oMainReference.progressForm.IsDisposed)
                 {
                     Program.oMainReference.progressForm = new frmProgressBar();
                 }

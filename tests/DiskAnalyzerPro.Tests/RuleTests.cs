@@ -25,6 +25,9 @@ namespace DiskAnalyzerPro.Tests
                     Assert.Equal(5001, info.sizeInBytes);
                     Assert.Equal(2, info.noOfFiles);
                     Assert.Equal(new[] { "keep" }, info.foldersInfo.Select(f => f.displayName));
+                    // A drive root, which ends with its separator, scans too (here without its folders).
+                    DiskDriveDetails.ExPaths = string.Join(";", Directory.GetDirectories("/"));
+                    Assert.Equal("/", new DiskDriveDetails().getAllDetailsOfRootDirectory("/").name);
                 }
                 finally
                 {

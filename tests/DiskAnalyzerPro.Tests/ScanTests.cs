@@ -58,6 +58,11 @@ namespace DiskAnalyzerPro.Tests
                 // The top bar's button opens the drive picker; its "add folder" link the folder dialog.
                 FileActionHost.Click(main, "StartFileSearchBtn");
                 frmStartSearch picker = ProgramHost.WaitForForm<frmStartSearch>();
+                // Closed with its close button, the picker closes the first scan's progress form too.
+                ProgramHost.Click(picker, "btn_close");
+                ProgramHost.WaitFor(() => ProgramHost.OnUi(main, () => main.Enabled && !picker.Visible ? "" : null));
+                FileActionHost.Click(main, "StartFileSearchBtn");
+                picker = ProgramHost.WaitForForm<frmStartSearch>();
                 LinkLabel add = ProgramHost.Field<LinkLabel>(picker, "AddFolderLinkLbl");
                 Action addFolder = () => picker.BeginInvoke((MethodInvoker)(() => typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                     .Invoke(add, new object[] { new LinkLabelLinkClickedEventArgs(null) })));
@@ -72,6 +77,17 @@ namespace DiskAnalyzerPro.Tests
                 FileActionHost.PickFolder(second.Root);
                 TreeNode added = ProgramHost.WaitFor(() => ProgramHost.OnUi(main, () => main.treeView1.Nodes.Count == 2 ? main.treeView1.Nodes[1] : null));
                 Assert.Equal(100, ProgramHost.OnUi(main, () => ((FolderInfo)added.Tag).sizeInBytes));
+                // This scan made a progress form of its own, and the main window takes input again.
+                ProgramHost.WaitFor(() => ProgramHost.OnUi(main, () => main.Enabled ? "" : null), 20);
+                // Scanned again, a folder already in the tree gets a new report in place of the old.
+                first.File("new.txt", 7);
+                FileActionHost.Click(main, "StartFileSearchBtn");
+                picker = ProgramHost.WaitForForm<frmStartSearch>();
+                add = ProgramHost.Field<LinkLabel>(picker, "AddFolderLinkLbl");
+                addFolder();
+                FileActionHost.PickFolder(first.Root);
+                ProgramHost.WaitFor(() => ProgramHost.OnUi(main, () => main.treeView1.Nodes.Cast<TreeNode>().Any(n => ((FolderInfo)n.Tag).sizeInBytes == 7) ? "" : null));
+                Assert.Equal(2, ProgramHost.OnUi(main, () => main.treeView1.Nodes.Count));
                 ProgramHost.Quit(ui);
             }
         }
