@@ -58,9 +58,10 @@ namespace DiskAnalyzerPro.Tests
                 // The top bar's button opens the drive picker; its "add folder" link the folder dialog.
                 FileActionHost.Click(main, "StartFileSearchBtn");
                 frmStartSearch picker = ProgramHost.WaitForForm<frmStartSearch>();
-                // Closed with its close button, the picker closes the first scan's progress form too.
+                // Closed with its close button, the picker closes the first scan's progress form too;
+                // the scan thread that follows has no folder and only marks the scan complete.
                 ProgramHost.Click(picker, "btn_close");
-                ProgramHost.WaitFor(() => ProgramHost.OnUi(main, () => main.Enabled && !picker.Visible ? "" : null));
+                ProgramHost.WaitFor(() => ProgramHost.OnUi(main, () => main.Enabled && !picker.Visible && cGlobalSettings.bScanComplete ? "" : null));
                 FileActionHost.Click(main, "StartFileSearchBtn");
                 picker = ProgramHost.WaitForForm<frmStartSearch>();
                 LinkLabel add = ProgramHost.Field<LinkLabel>(picker, "AddFolderLinkLbl");
