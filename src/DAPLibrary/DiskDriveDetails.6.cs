@@ -608,8 +608,8 @@ namespace DAPLibrary {
                             dtLastWriteTime = DateTime.FromFileTimeUtc(((long)findData.ftLastWriteTime.dwHighDateTime << 32) | (uint)findData.ftLastWriteTime.dwLowDateTime);
                         }
 
-                        // The range includes its lower end and excludes its upper end. toSize is the lower bound and
-                        // fromSize is the upper bound, both in bytes.
+                        // The range includes its lower end and excludes its upper end. toSize is
+                        // the lower bound and fromSize is the upper bound, both in bytes.
                         if (fileSize >= toSize && fileSize < fromSize)
                         {
                             DataRow dr = dtFilesOfSize.NewRow();
