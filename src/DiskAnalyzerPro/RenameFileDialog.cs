@@ -373,9 +373,10 @@ namespace DiskAnalyzerPro
                     string NewFileName = Path.Combine(FullPath, FileName);
                     if (Type == cResourceManager.LoadString("Folder"))
                     {
-                        // Without shell dialogs a name already taken throws IOException, which
-                        // is answered below. (With UIOption.AllDialogs Mono shows no dialog and
-                        // replaces what is there unasked.)
+                        // Without shell dialogs a folder renamed to a folder's name is merged
+                        // into that folder, and stops part way with the IOException answered
+                        // below where a file name stands in both (nothing is overwritten). (With
+                        // UIOption.AllDialogs Mono shows no dialog and overwrites that file.)
                         Microsoft.VisualBasic.FileIO.FileSystem.MoveDirectory(OldFileName, NewFileName);
                         Program.oMainReference.newFileName = FileName;
 
