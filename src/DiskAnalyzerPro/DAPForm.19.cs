@@ -232,8 +232,8 @@ namespace DiskAnalyzerPro
                         Program.oMainReference.FireEventTrackingPixelInThread("UserManual", new object[] { cEnums.eUTM_BTN_TYPE.DAP_Manual.ToString(), string.Empty });
                         System.Diagnostics.Process proc = new System.Diagnostics.Process();
                         string agrument = System.IO.Path.Combine(Application.StartupPath, "DAP-V4_User_manual.pdf");
-                        proc.StartInfo.FileName = "DAP-V4_User_manual.pdf";
-                        proc.StartInfo.Arguments = "\"" + agrument;
+                        proc.StartInfo.FileName = agrument;
+                        proc.StartInfo.Arguments = "\"" + agrument + "\"";
                         proc.Start();
                         proc = null;
                         break;
@@ -331,11 +331,14 @@ namespace DiskAnalyzerPro
                             oFrm.Close();
                         });
                         // Closing a form changes Application.OpenForms while it is being
-                        // enumerated. So the loop stops after one close and recurses on a fresh
-                        // collection, closing one form per call until none match.
-                        oColl = Application.OpenForms;
-                        CloseIfOtherWindowsOpen(oColl);
-                        break;
+                        // enumerated. So once a form has actually closed, the loop stops and
+                        // recurses on a fresh collection, closing one form per call until none match.
+                        if (oFrm.IsDisposed || !oFrm.Visible)
+                        {
+                            oColl = Application.OpenForms;
+                            CloseIfOtherWindowsOpen(oColl);
+                            break;
+                        }
                     }
                 }
             }

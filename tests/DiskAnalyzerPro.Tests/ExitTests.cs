@@ -33,6 +33,27 @@ namespace DiskAnalyzerPro.Tests
         }
 
         [Fact]
+        public void TrayExitWhileADialogIsOpenClosesTheDialogAndTheWindow()
+        {
+            ProgramHost.Run(typeof(ExitTests), nameof(ExitOverDialogScenario));
+        }
+
+        private static void ExitOverDialogScenario()
+        {
+            using (TestTree tree = new TestTree())
+            {
+                tree.File("a.txt", 10);
+                DAPForm main = FileActionHost.Start(tree.Root, out var ui);
+                HelpTests.WaitIdle(main);
+                main.BeginInvoke((MethodInvoker)(() => main.ofrmHelp_oOpenForm_CloseMe_Event(cClientEnum.eOpenHelpMenuItem.AboutDialog)));
+                AboutDAP about = ProgramHost.WaitForForm<AboutDAP>();
+                FileActionHost.Click(main, "exitToolStripMenuItem");
+                // The dialog does not close at once, and the program must not crash trying again.
+                ProgramHost.WaitFor(() => main.IsDisposed && !about.Visible ? "" : null);
+            }
+        }
+
+        [Fact]
         public void MaximiseButtonTogglesTheWindowAndTheTrayIconShowsTheHiddenWindowAgainAndExits()
         {
             ProgramHost.Run(typeof(ExitTests), nameof(WindowScenario));
