@@ -321,7 +321,7 @@ namespace DiskAnalyzerPro
                 Process myProcess = new Process();
                 // The full path is built from the folder the executable started from.
                 string path = Path.Combine(Application.StartupPath, "UserManual.pdf");
-                myProcess.StartInfo.FileName = "UserManual.pdf";
+                myProcess.StartInfo.FileName = path;
 
                 myProcess.StartInfo.Arguments = @"" + path;
                 myProcess.Start();

@@ -297,7 +297,7 @@ namespace DiskAnalyzerPro.Forms
 
                 string tipsNTricksLoc = System.IO.Path.Combine(Application.StartupPath, "HelpUserManual.chm");
 
-                p.StartInfo.FileName = "HelpUserManual.chm";
+                p.StartInfo.FileName = tipsNTricksLoc;
                 p.StartInfo.Arguments = "/chm" + " " + tipsNTricksLoc;
                 p.Start();
 
