@@ -1,4 +1,4 @@
-// Stand-in for the hidden-string pools that FileViewerForm.2.Designer.cs reads. It decodes nothing:
+// Stand-in for the hidden-string pools that FileViewerForm.ContextMenu.cs reads. It decodes nothing:
 // each field holds a placeholder made from its own name.
 
 namespace DiskAnalyzerPro
