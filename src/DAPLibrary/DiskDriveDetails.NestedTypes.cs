@@ -30,19 +30,19 @@ namespace DAPLibrary
         }
 
         /// <summary>
-        /// State of one folder of the MFT scan (getDriveDetailsFromMFTScan); ke runs on the UI
-        /// thread and shows that folder in the progress window, if it is open.
+        /// State of one folder of the MFT scan (getDriveDetailsFromMFTScan); ShowInProgress runs on the
+        /// UI thread and shows that folder in the progress window, if it is open.
         /// </summary>
-        public sealed class k
+        public sealed class MftFolderState
         {
-            public DirectoryInfo di;
+            public DirectoryInfo directory;
 
-            public void ke()
+            public void ShowInProgress()
             {
                 frmProgressBar oProgress = Program.oMainReference.progressForm;
                 if (oProgress != null && !oProgress.IsDisposed)
                 {
-                    oProgress.lblFileName.Text = this.di.FullName;
+                    oProgress.lblFileName.Text = this.directory.FullName;
                 }
             }
         }

@@ -548,22 +548,22 @@ namespace DAPLibrary
 				while (enumerator.MoveNext())
 				{
 					KeyValuePair<string, List<BackupScanner.cFileItem>> current = enumerator.Current;
-					DiskDriveDetails.k dirState = new DiskDriveDetails.k();
+					DiskDriveDetails.MftFolderState dirState = new DiskDriveDetails.MftFolderState();
 					DiskAnalyzerPro.FolderInfo folderInfo = new DiskAnalyzerPro.FolderInfo();
-					dirState.di = new DirectoryInfo(current.Key);
+					dirState.directory = new DirectoryInfo(current.Key);
 					// Folders that no longer exist are skipped entirely.
-					if (dirState.di.Exists)
+					if (dirState.directory.Exists)
 					{
-						folderInfo.name = dirState.di.FullName;
-						folderInfo.displayName = dirState.di.Name;
-						folderInfo.createdDate = dirState.di.CreationTime;
-						folderInfo.lastModified = dirState.di.LastWriteTime;
-						folderInfo.lastAccessedDate = dirState.di.LastAccessTime;
-						folderInfo.attributes = dirState.di.Attributes.ToString();
+						folderInfo.name = dirState.directory.FullName;
+						folderInfo.displayName = dirState.directory.Name;
+						folderInfo.createdDate = dirState.directory.CreationTime;
+						folderInfo.lastModified = dirState.directory.LastWriteTime;
+						folderInfo.lastAccessedDate = dirState.directory.LastAccessTime;
+						folderInfo.attributes = dirState.directory.Attributes.ToString();
 						folderInfo.sidName = null;
-						if (dirState.di.Parent != null)
+						if (dirState.directory.Parent != null)
 						{
-							folderInfo.parent = dirState.di.Parent.FullName;
+							folderInfo.parent = dirState.directory.Parent.FullName;
 						}
 						this.labelCount++;
 						// The UI is refreshed through the main form only every 108 folders, to
@@ -571,7 +571,7 @@ namespace DAPLibrary
 						if (this.labelCount % 108 == 0)
 						{
 							DiskAnalyzerPro.DAPForm mainForm = DiskAnalyzerPro.Program.oMainReference;
-							mainForm.UIThread(new Action(dirState.ke));
+							mainForm.UIThread(new Action(dirState.ShowInProgress));
 						}
 						List<BackupScanner.cFileItem> value = current.Value;
 						// A folder with no file list is still added, with zero files and zero
@@ -587,7 +587,7 @@ namespace DAPLibrary
 								while (enumerator2.MoveNext())
 								{
 									BackupScanner.cFileItem current2 = enumerator2.Current;
-									System.IO.FileInfo fileInfo = new System.IO.FileInfo(Path.Combine(dirState.di.FullName, current2.FN));
+									System.IO.FileInfo fileInfo = new System.IO.FileInfo(Path.Combine(dirState.directory.FullName, current2.FN));
 									long num2 = 0L;
 									string text = string.Empty;
 									try

@@ -60,7 +60,7 @@ namespace DiskAnalyzerPro
         public ScanResults ScanResults;
         public FolderInfoSerializableList fInfoList_S;
         public bool IsTreeViewScan;
-        private ThreadStart nd;
+        private ThreadStart mapDriveThreadStart;
 
         // Column names of the size tables; only Name is read when switching the display unit.
         private DataGridViewColumn colOverviewSize = new DataGridViewTextBoxColumn() { Name = x2e4SAFyXo7xT4t2H1.x18ZyIKtY(18988) };

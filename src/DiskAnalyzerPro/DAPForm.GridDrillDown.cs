@@ -77,14 +77,14 @@ namespace DiskAnalyzerPro
                     oForm.startSearchPath_FV = this.selectedPath;
                     // The same cell value is read twice: once for the header label and once as the
                     // extension lookup key.
-                    string sdsd = FileTypeGrid.Rows[e.RowIndex].Cells["Extension"].Value.ToString();
+                    string sExtension = FileTypeGrid.Rows[e.RowIndex].Cells["Extension"].Value.ToString();
                     dt = diskDriveDetails.GetFilesOfExtension(FileTypeGrid.Rows[e.RowIndex].Cells["Extension"].Value.ToString());
                     if (dt.Rows.Count > 0)
                     {
                         oForm.fileViewerDt = dt;
                         oForm.FileViewerGrid.ColumnHeadersVisible = false;
                         oForm.FileViewerGrid.DataSource = dt;
-                        oForm.FVHeaderLabel.Text = cResourceManager.LoadString("fileTypeLbl") + " " + sdsd; ;
+                        oForm.FVHeaderLabel.Text = cResourceManager.LoadString("fileTypeLbl") + " " + sExtension; ;
                         oForm.FileViewerGrid.ColumnHeadersVisible = true;                        
                         oForm.ShowDialog();
                     }

@@ -191,10 +191,10 @@ namespace DiskAnalyzerPro
       // cancels.
       Program.oMainReference.FireEventTrackingPixelInThread(cGlobalSettings.GaUaFormat, cEnums.eUTM_BTN_TYPE.Menu_Tools.ToString(), "maphardisk");
 
-      // The delegate is built once and kept in nd. Each click then runs it on a new thread named
-      // "mapNwLink".
-      if (nd == null)
-        nd = new ThreadStart(delegate
+      // The delegate is built once and kept in mapDriveThreadStart. Each click then runs it on a new
+      // thread named "mapNwLink".
+      if (mapDriveThreadStart == null)
+        mapDriveThreadStart = new ThreadStart(delegate
         {
           System.Diagnostics.Process ps = new System.Diagnostics.Process();
           System.Diagnostics.ProcessStartInfo fn = new System.Diagnostics.ProcessStartInfo();
@@ -208,7 +208,7 @@ namespace DiskAnalyzerPro
           ps.StartInfo = fn;
           ps.Start();
         });
-      Thread thread = new Thread(nd);
+      Thread thread = new Thread(mapDriveThreadStart);
       thread.Name = "mapNwLink";
       thread.Start();
     }

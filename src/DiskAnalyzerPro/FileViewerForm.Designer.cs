@@ -1092,11 +1092,11 @@ namespace DiskAnalyzerPro
         private System.Windows.Forms.PictureBox rightBorderFooter;
 
         // Backing fields of the properties in FileViewerForm.Layout.cs.
-        private System.Data.DataTable ly;
-        private string lz;
-        private static string ma;
-        private static string mb;
-        private static string mc;
+        private System.Data.DataTable m_fileViewerDt;
+        private string m_startSearchPath_FV;
+        private static string m_FilePathTextBoxText;
+        private static string m_FilteredFileTypes;
+        private static string m_newFileName;
 
         private int dpiX;
         private bool bIsMaximized;

@@ -15,11 +15,11 @@ namespace DiskAnalyzerPro
     {
         #region Variable Declaration
         
-        public DataTable fileViewerDt { get { return ly; } set { ly = value; } }
-        public string startSearchPath_FV { get { return lz; } set { lz = value; } }
-        public static string FilePathTextBoxText { get { return ma; } set { ma = value; } }
-        public static string FilteredFileTypes { get { return mb; } set { mb = value; } }
-        public static string newFileName { get { return mc; } set { mc = value; } }
+        public DataTable fileViewerDt { get { return m_fileViewerDt; } set { m_fileViewerDt = value; } }
+        public string startSearchPath_FV { get { return m_startSearchPath_FV; } set { m_startSearchPath_FV = value; } }
+        public static string FilePathTextBoxText { get { return m_FilePathTextBoxText; } set { m_FilePathTextBoxText = value; } }
+        public static string FilteredFileTypes { get { return m_FilteredFileTypes; } set { m_FilteredFileTypes = value; } }
+        public static string newFileName { get { return m_newFileName; } set { m_newFileName = value; } }
 
         #endregion
         #region Form functions

@@ -242,18 +242,18 @@ namespace DiskAnalyzerPro
 
         public System.Windows.Forms.CheckedListBox fileTypeCheckedListBox;
 
-        private System.Collections.Generic.List<string> dv;
+        private System.Collections.Generic.List<string> m_fileTypes;
 
         public System.Collections.Generic.List<string> fileTypes
         {
 
             get
             {
-                return dv;
+                return m_fileTypes;
             }
             set
             {
-                dv = value;
+                m_fileTypes = value;
             }
         }
     }

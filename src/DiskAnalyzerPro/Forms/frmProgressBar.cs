@@ -12,7 +12,7 @@ namespace DiskAnalyzerPro.Forms
     public partial class frmProgressBar : Form
     {
         private DAPForm dapForm;
-        string kj;
+        string m_searchPath;
         public frmProgressBar()
         {
             InitializeComponent();            
@@ -200,8 +200,8 @@ namespace DiskAnalyzerPro.Forms
 
         public string searchPath
         {
-            get { return kj; }
-            set { kj = value; }
+            get { return m_searchPath; }
+            set { m_searchPath = value; }
         }
 
        
