@@ -20,7 +20,7 @@ namespace DAPLibrary
         [MethodImpl(MethodImplOptions.NoInlining)]
         public List<FileInfo> GetOldestFiles()
         {
-            //START - FILE AGE - DA-0214
+            //START - FILE AGE
 
             string cOlderThanTRDAttribute = DiskAnalyzerPro.cResourceManager.LoadString("cOlderThanTRDAttribute");
             // These are the defaults used when no filter text is set: the loaded older-than
@@ -46,7 +46,7 @@ namespace DAPLibrary
                 cArray_ = null;
             }
 
-            //END - FILE AGE - DA-0214
+            //END - FILE AGE
 
             List<FileInfo> ilist = new List<FileInfo>();
 
@@ -61,7 +61,7 @@ namespace DAPLibrary
             // An empty source list skips all filtering and returns an empty list, never null.
             if (AllFilesInfo.Count > 0)
             {
-                //START - FILE AGE - DA-0214
+                //START - FILE AGE
 
                 if (cOlderThanTRDAttribute == DiskAnalyzerPro.cResourceManager.LoadString("cLastModifiedTRDAttribute"))
                 {
@@ -275,7 +275,7 @@ namespace DAPLibrary
                     }
                 }
 
-                //END - FILE AGE - DA-0214
+                //END - FILE AGE
             }
 
             return ilist;
@@ -289,8 +289,6 @@ namespace DAPLibrary
         [MethodImpl(MethodImplOptions.NoInlining)]
         public List<FileInfo> GetBiggestFiles()
         {
-            //START - DA-0214B
-
             long cBigFileSizeFiltrerValue = 20000000;
             // With no size filter text, the 20000000-byte default applies. That is 20,000,000
             // bytes, about 19.07 MiB, not 20 MiB.
@@ -298,8 +296,6 @@ namespace DAPLibrary
             {
                 cBigFileSizeFiltrerValue = ToBytes(BigFileSizeFilterValue);
             }
-
-            //END - DA-0214B
 
             List<FileInfo> ilist = new List<FileInfo>();
 
@@ -424,8 +420,6 @@ namespace DAPLibrary
             {
                 List<string> compressedFileExtensionsList = new List<string>();
 
-                //START - DA-0207
-
                 RegistryKey cRegistryKey = Registry.CurrentUser.CreateSubKey(DiskAnalyzerPro.cGlobalSettings.VersionIndependentCommonRootRegKeyNoHive + "cOSTypeKeyNameMonitoringRegistryKey");
                 if (cRegistryKey != null)
                 {
@@ -436,8 +430,6 @@ namespace DAPLibrary
                     compressedFileExtensionsList = compressedFileExtensions.ToLower().Split(new string[] { ",*" }, StringSplitOptions.RemoveEmptyEntries).ToList();
                     compressedFileExtensions = null;
                 }
-
-                //END - DA-0207
 
                 foreach (FileInfo fileInfo in AllFilesInfo)
                 {
@@ -450,12 +442,8 @@ namespace DAPLibrary
                     }
                 }
 
-                //START - DA-0207
-
                 cRegistryKey = null;
                 compressedFileExtensionsList = null;
-
-                //END - DA-0207
             }
 
             return ilist;

@@ -133,9 +133,9 @@ namespace DiskAnalyzerPro
             newFileName = null;
             FileTypes = null;
             selectFiletypeFVform = null;
-            //[Start] CR-(29-10), Added GC.Collect() on closing the form
+            //[Start] Added GC.Collect() on closing the form
             System.GC.Collect();
-            //[End] CR-(29-10), Added GC.Collect() on closing the form
+            //[End] Added GC.Collect() on closing the form
             this.FindForm().Close();
             // Dispose runs after Close, so no member of this form may be used once the call
             // returns.
@@ -423,9 +423,9 @@ namespace DiskAnalyzerPro
             newFileName = null;
             FileTypes = null;
             selectFiletypeFVform = null;
-            //[Start] CR-(29-10), Added GC.Collect() on closing the form
+            //[Start] Added GC.Collect() on closing the form
             System.GC.Collect();
-            //[End] CR-(29-10), Added GC.Collect() on closing the form
+            //[End] Added GC.Collect() on closing the form
             this.Close();
             this.Dispose();
         }
@@ -479,7 +479,7 @@ namespace DiskAnalyzerPro
                 this.Width = 1217 * cGlobalSettings.dpiX;
                 FVMainBorder.btnMaximize.MiddleImage = Properties.Resources.max_btn_2;
             }
-            //1/10/2013 added to set mainfrom to normal state,Bug id:473
+            //set the form to normal state
             this.WindowState = FormWindowState.Normal;
             // The screen is read after WindowState is set back to Normal, so the centring below
             // uses the monitor the form now sits on, which may not be the primary one.
