@@ -12,7 +12,7 @@ namespace BackupScanner
 	{
 		public long nFileCount;
 
-		public BackupgroundThread bkThread;
+		public BackgroundThread bkThread;
 
 		public cScanData oScanData;
 
@@ -20,7 +20,7 @@ namespace BackupScanner
 		public DirectoryScanner()
 		{
 			this.oScanData = new cScanData();
-			this.bkThread = new BackupgroundThread();
+			this.bkThread = new BackgroundThread();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -112,7 +112,7 @@ namespace DAPLibrary
                 {
                     // Each excluded pattern is applied in turn to the remaining list, so the
                     // result reflects all patterns combined.
-                    list = this.FindFilesEmulator(str4, list);
+                    list = this.ExcludeFilesMatchingPattern(str4, list);
                 }
                 strArray = null;
             }
@@ -306,7 +306,7 @@ namespace DAPLibrary
                 strArray3 = Exfiles.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
                 foreach (string str2 in strArray3)
                 {
-                    list2 = this.FindFilesEmulator(str2, list2.ToArray()).ToList<FileInfo>();
+                    list2 = this.ExcludeFilesMatchingPattern(str2, list2.ToArray()).ToList<FileInfo>();
                 }
                 strArray3 = null;
             }
@@ -405,7 +405,7 @@ namespace DAPLibrary
                 strArray = Exfiles.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
                 foreach (string str2 in strArray)
                 {
-                    infoArray2 = this.FindFilesEmulator(str2, infoArray2);
+                    infoArray2 = this.ExcludeFilesMatchingPattern(str2, infoArray2);
                 }
                 strArray = null;
             }
@@ -725,7 +725,7 @@ namespace DAPLibrary
                 string[] strArray = Exfiles.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
                 foreach (string str2 in strArray)
                 {
-                    list2 = this.FindFilesEmulator(str2, list2.ToArray()).ToList<FileInfo>();
+                    list2 = this.ExcludeFilesMatchingPattern(str2, list2.ToArray()).ToList<FileInfo>();
                 }
             }
             returnFolder.noOfFiles += list2.Count;

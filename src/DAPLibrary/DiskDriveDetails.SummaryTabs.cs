@@ -29,7 +29,7 @@ namespace DAPLibrary
         /// <param name="fInfos"> </param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public FileInfo[] FindFilesEmulator(string pattern, FileInfo[] fInfos)
+        public FileInfo[] ExcludeFilesMatchingPattern(string pattern, FileInfo[] fInfos)
         {
             // Collects the entries whose names do NOT match the pattern, so the result is the
             // complement of a normal wildcard search.
@@ -50,7 +50,7 @@ namespace DAPLibrary
             }
             catch (Exception ex)
             {
-                cGlobalSettings.oLogger.WriteLogException("DTP-009: (FindFilesEmulator) ", ex);
+                cGlobalSettings.oLogger.WriteLogException("DTP-009: (ExcludeFilesMatchingPattern) ", ex);
             }
 
             return files.ToArray();

@@ -499,7 +499,7 @@ namespace DAPLibrary
 								string text = array2[j];
 								// Each file pattern runs over the output of the previous one, so
 								// the patterns narrow the list in turn.
-								list = this.FindFilesEmulator(text, list.ToArray()).ToList<System.IO.FileInfo>();
+								list = this.ExcludeFilesMatchingPattern(text, list.ToArray()).ToList<System.IO.FileInfo>();
 							}
 							array = null;
 						}

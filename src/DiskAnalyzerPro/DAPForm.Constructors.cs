@@ -172,8 +172,8 @@ namespace DiskAnalyzerPro
                 // Designer controls must exist before the pie chart control is added to its panel
                 // and before anything below touches a control.
                 InitializeComponent();
-                m_panelDrawing = new PieChartControl();
-                PieChartPanel.Controls.Add(m_panelDrawing);
+                m_pieChart = new PieChartControl();
+                PieChartPanel.Controls.Add(m_pieChart);
 
                 this.oBgCheckForUpdate.WorkerReportsProgress = true;
                 this.oBgCheckForUpdate.WorkerSupportsCancellation = true;

@@ -515,11 +515,11 @@ namespace DiskAnalyzerPro
                 // in the method.
                 this.picBoxTabLine.Location = new System.Drawing.Point(1 * dpiX, 0);
                 this.FileTypesTabControl.Location = new System.Drawing.Point(0, 5 * dpiX);
-                m_panelDrawing.Location = new System.Drawing.Point(62 * dpiX, 30 * dpiX);
+                m_pieChart.Location = new System.Drawing.Point(62 * dpiX, 30 * dpiX);
 
                 //newly added Images:
                 picBoxPanelLine.Size = new System.Drawing.Size(1207 * dpiX, 1);
-                this.m_panelDrawing.Size = new System.Drawing.Size(213 * dpiX, 133 * dpiX);
+                this.m_pieChart.Size = new System.Drawing.Size(213 * dpiX, 133 * dpiX);
                 // Hairline images keep a thickness of 1 pixel while their length is scaled. The
                 // borders stay single-pixel lines at any factor instead of thickening with the
                 // layout.

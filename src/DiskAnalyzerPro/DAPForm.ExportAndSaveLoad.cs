@@ -180,7 +180,7 @@ namespace DiskAnalyzerPro
                 // the wait screen are handled there and not on the calling thread.
                 Program.oMainReference.UIThread(delegate
                 {
-                    Program.oMainReference.GetLstUserMapDrive_SelectedIndexChanged(null, null);
+                    Program.oMainReference.RefreshDriveList(null, null);
                     // The modal wait screen is posted, so the loading thread below starts before
                     // it blocks; the thread closes it when the tree is filled.
                     SynchronizationContext.Current.Post(delegate { Program.oMainReference.showWaitScreenForLoadingTree(); }, null);

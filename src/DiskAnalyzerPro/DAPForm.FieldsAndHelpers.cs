@@ -140,7 +140,7 @@ namespace DiskAnalyzerPro
         /// Refreshes the drive list, so mapped drives added or removed since the last scan show.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void GetLstUserMapDrive_SelectedIndexChanged(object sender, EventArgs e)
+        public void RefreshDriveList(object sender, EventArgs e)
         {
             RefreshToolStripMenuItem_Click(sender, e);
         }
@@ -174,7 +174,7 @@ namespace DiskAnalyzerPro
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void setLaptopNameOnLabel()
+        private void setMachineNameOnLabel()
         {
             driveListLbl.Text = Environment.MachineName;
         }

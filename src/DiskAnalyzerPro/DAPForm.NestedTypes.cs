@@ -401,7 +401,7 @@ namespace DiskAnalyzerPro
         /// Restores the main window from the tray and closes the scan progress form if it is still open.
         /// </summary>
         
-        private static void funQuitAPP()
+        private static void RestoreFromTrayAndCloseProgress()
         {
             // The window is restored from the tray before the progress form is closed, so the
             // close has a visible owner to return to.

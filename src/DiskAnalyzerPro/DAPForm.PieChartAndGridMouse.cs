@@ -276,40 +276,40 @@ namespace DiskAnalyzerPro
             // Changes in Layout
             if (!Program.scaleToHighDPI)
             {
-                m_panelDrawing.Location = new System.Drawing.Point(62, 30);
-                m_panelDrawing.Size = new System.Drawing.Size(213, 133);
-                m_panelDrawing.LeftMargin = 10;
-                m_panelDrawing.RightMargin = 10;
-                m_panelDrawing.TopMargin = 10;
-                m_panelDrawing.BottomMargin = 10;
-                m_panelDrawing.FitChart = false;
-                m_panelDrawing.SliceRelativeHeight = 0.15f;
-                m_panelDrawing.InitialAngle = -30;
-                m_panelDrawing.EdgeLineWidth = 1;
+                m_pieChart.Location = new System.Drawing.Point(62, 30);
+                m_pieChart.Size = new System.Drawing.Size(213, 133);
+                m_pieChart.LeftMargin = 10;
+                m_pieChart.RightMargin = 10;
+                m_pieChart.TopMargin = 10;
+                m_pieChart.BottomMargin = 10;
+                m_pieChart.FitChart = false;
+                m_pieChart.SliceRelativeHeight = 0.15f;
+                m_pieChart.InitialAngle = -30;
+                m_pieChart.EdgeLineWidth = 1;
             }
             else
             {
 
-                m_panelDrawing.Location = new System.Drawing.Point(62 * this.dpiX, 30 * this.dpiX);
-                m_panelDrawing.Size = new System.Drawing.Size(213 * this.dpiX, 133 * this.dpiX);
-                m_panelDrawing.LeftMargin = 10 * this.dpiX;
-                m_panelDrawing.RightMargin = 10 * this.dpiX;
-                m_panelDrawing.TopMargin = 10 * this.dpiX;
-                m_panelDrawing.BottomMargin = 10 * this.dpiX;
-                m_panelDrawing.FitChart = false;
-                m_panelDrawing.SliceRelativeHeight = 0.15f;
-                m_panelDrawing.InitialAngle = -30;
-                m_panelDrawing.EdgeLineWidth = 1 * this.dpiX;
+                m_pieChart.Location = new System.Drawing.Point(62 * this.dpiX, 30 * this.dpiX);
+                m_pieChart.Size = new System.Drawing.Size(213 * this.dpiX, 133 * this.dpiX);
+                m_pieChart.LeftMargin = 10 * this.dpiX;
+                m_pieChart.RightMargin = 10 * this.dpiX;
+                m_pieChart.TopMargin = 10 * this.dpiX;
+                m_pieChart.BottomMargin = 10 * this.dpiX;
+                m_pieChart.FitChart = false;
+                m_pieChart.SliceRelativeHeight = 0.15f;
+                m_pieChart.InitialAngle = -30;
+                m_pieChart.EdgeLineWidth = 1 * this.dpiX;
             }
 
-            m_panelDrawing.EdgeColorType = System.Drawing.PieChart.EdgeColorType.LighterThanSurface;
+            m_pieChart.EdgeColorType = System.Drawing.PieChart.EdgeColorType.LighterThanSurface;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private bool checkIfZeroValues()
         {
             bool foundZero = false;
-            foreach (decimal v in m_panelDrawing.Values)
+            foreach (decimal v in m_pieChart.Values)
             {
                 if (v == 0)
                 {
@@ -337,30 +337,30 @@ namespace DiskAnalyzerPro
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SetValues()
         {
-            m_panelDrawing.Values = this.Values;
+            m_pieChart.Values = this.Values;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SetPieDisplacements()
         {
-            m_panelDrawing.SliceRelativeDisplacements = this.Displacements;
+            m_pieChart.SliceRelativeDisplacements = this.Displacements;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SetColors()
         {
-            m_panelDrawing.Colors = this.Colors;
+            m_pieChart.Colors = this.Colors;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SetTexts()
         {
-            m_panelDrawing.Texts = this.Texts;
+            m_pieChart.Texts = this.Texts;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SetToolTips()
         {
-            m_panelDrawing.ToolTips = this.ToolTips;
+            m_pieChart.ToolTips = this.ToolTips;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -201,7 +201,7 @@ namespace DiskAnalyzerPro
         {
             ControlExtensions.UIThread(this, delegate
             {
-                funQuitAPP();
+                RestoreFromTrayAndCloseProgress();
             });
         }
 

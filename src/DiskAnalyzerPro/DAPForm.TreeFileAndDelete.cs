@@ -434,7 +434,7 @@ namespace DiskAnalyzerPro
         {
             // The returned count is dropped, and filesLeft stays 0, so the refresh always disables
             // the button.
-            cFolderCheck2.GetRecycleBinFileCount();
+            cRecycleBinCounter.GetRecycleBinFileCount();
             int filesLeft = 0;
             this.UIThread(() => FilesLeftRefresh(filesLeft));
         }
@@ -457,7 +457,7 @@ namespace DiskAnalyzerPro
     /// <summary>
     /// DataGridView Extension.
     /// </summary>
-    public static class DataGridViewExtensioncs
+    public static class DataGridViewExtension
     {
         public static void DoubleBuffered(this DataGridView dgv, bool setting)
         {
@@ -469,7 +469,7 @@ namespace DiskAnalyzerPro
         }
     }
 
-    public static class ControlExtensioncs
+    public static class ControlExtension
     {
         public static void SetDoubleBuffered(this System.Windows.Forms.Control c)
         {

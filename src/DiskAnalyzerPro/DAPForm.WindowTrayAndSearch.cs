@@ -221,7 +221,7 @@ namespace DiskAnalyzerPro
                 {
                     // 2001 in iFormExit keeps bSetminimizedToTray unchanged; any other value marks
                     // that the app went to the tray.
-                    if (Program.oRegTool.iFormExit != 2001)
+                    if (Program.oExitScreenState.iFormExit != 2001)
                     {
                         bSetminimizedToTray = true;
                     }
@@ -239,7 +239,7 @@ namespace DiskAnalyzerPro
                     if (notifyMainApp != null && bShowNotifyIcon
                     && frmExitScreenNew.PreventPopupFlag == false
                     || frmExitScreenNew.PreventPopupFlag == true
-                    && Program.oRegTool.iFormExit != 2001)
+                    && Program.oExitScreenState.iFormExit != 2001)
                     {
                         notifyMainApp.Visible = true;
                     }

@@ -17,7 +17,7 @@ namespace DiskAnalyzerPro
         /// </summary>
         public const string VideoAlias = "myScanVideo";
         private static int columnHeaderClick;
-        public System.Drawing.PieChart.PieChartControl m_panelDrawing;
+        public System.Drawing.PieChart.PieChartControl m_pieChart;
         private WaitScreen waitScreen;
         public ASP.UserControls.ucUtilityKit oUtilityKit;
         private DiskAnalyzerPro.Forms.frmUtilitiesKit utilityKitForm;
@@ -492,7 +492,7 @@ namespace DiskAnalyzerPro
                     {
                         this.footerPanel.Controls.Clear();
                         this.footerPanel.Controls.Add(this.driveLblPanel);
-                        this.setLaptopNameOnLabel();
+                        this.setMachineNameOnLabel();
                     }
                 }
                 catch (Exception)

@@ -260,7 +260,7 @@ namespace DiskAnalyzerPro
                 FVHeaderLabel.Font = cGlobalSettings.AppFontBigBold;
                 splitContainer1.Font = cGlobalSettings.AppFontBigBold;
                 statusStrip1.Font = cGlobalSettings.AppFontBigBold;
-                DataGridViewExtensioncs.DoubleBuffered(FileViewerGrid, true);
+                DataGridViewExtension.DoubleBuffered(FileViewerGrid, true);
                 ApplyFilterBtn.NormalForeColor = Color.White;
                 RemoveFilterBtn.NormalForeColor = Color.White;
                 Program.oMainReference.setMultiResBtnFont(ApplyFilterBtn, cGlobalSettings.AppFontNormalBold);

@@ -26,7 +26,7 @@ namespace DiskAnalyzerPro
         public static bool IsUtilityKitRequired;
         public static long availableSize;
         public static bool bResetExtensionList;
-        public static RegTool oRegTool = new RegTool();
+        public static ExitScreenState oExitScreenState = new ExitScreenState();
 
         // Shared buffers of the shell calls (StrFormatByteSize, SHGetFileInfo).
         public static StringBuilder sbForSize = new StringBuilder(32);
@@ -52,7 +52,7 @@ namespace DiskAnalyzerPro
         /// Exit-screen state read when the window goes to the tray; 2001 in iFormExit keeps the
         /// tray flag as it is.
         /// </summary>
-        public class RegTool
+        public class ExitScreenState
         {
             public int iFormExit;
         }

@@ -405,8 +405,8 @@ namespace DiskAnalyzerPro
                     return false;
 
                 string sCurrentPhoneNo = string.Empty;                
-                string MachineSerilaNo = Convert.ToString(cGlobalSettings.GetCommonAppDataRootRegistryValue(cResourceManager.LoadString(92346), string.Empty));
-                if (string.IsNullOrEmpty(MachineSerilaNo))
+                string sStoredPhoneNo = Convert.ToString(cGlobalSettings.GetCommonAppDataRootRegistryValue(cResourceManager.LoadString(92346), string.Empty));
+                if (string.IsNullOrEmpty(sStoredPhoneNo))
                 {                    
                     sCurrentPhoneNo = m_PhoneDetails.DefaultPhoneNo;
                 }
@@ -415,14 +415,14 @@ namespace DiskAnalyzerPro
                     sCurrentPhoneNo = m_PhoneDetails.DefaultPhoneNo;
                     if (m_PhoneDetails.PhoneListForUpdate != null && m_PhoneDetails.PhoneListForUpdate.Count > 0)
                     {
-                        if (m_PhoneDetails.PhoneListForUpdate.ContainsKey(MachineSerilaNo))
-                            sCurrentPhoneNo = m_PhoneDetails.PhoneListForUpdate[MachineSerilaNo];
+                        if (m_PhoneDetails.PhoneListForUpdate.ContainsKey(sStoredPhoneNo))
+                            sCurrentPhoneNo = m_PhoneDetails.PhoneListForUpdate[sStoredPhoneNo];
                     }
                 }
 
                 if (!string.IsNullOrEmpty(sCurrentPhoneNo))
                 {
-                    if (MachineSerilaNo != sCurrentPhoneNo)
+                    if (sStoredPhoneNo != sCurrentPhoneNo)
                     {
                         boRetVal = true;
                         cGlobalSettings.SetCommonAppDataRootRegistryValue(cResourceManager.LoadString(92346), sCurrentPhoneNo, Microsoft.Win32.RegistryValueKind.String);
@@ -733,7 +733,7 @@ namespace DiskAnalyzerPro
             try
             {
                 if (File.Exists(oCurrentUpdateFile.LocalDownloadPath) &&
-                    oUtils.getSha128(oCurrentUpdateFile.LocalDownloadPath).ToLower() == oCurrentUpdateFile.UpdateSha1.ToLower())
+                    oUtils.getSha1(oCurrentUpdateFile.LocalDownloadPath).ToLower() == oCurrentUpdateFile.UpdateSha1.ToLower())
                 {
                     boRetVal = true;
                 }

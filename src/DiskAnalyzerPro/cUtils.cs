@@ -59,16 +59,16 @@ namespace DiskAnalyzerPro
 			return appDataAppPath;			 
 		}					
 
-		public string getSha128(string sFilepath)
+		public string getSha1(string sFilepath)
 		{
 			try
 			{
 				// FileShare.ReadWrite lets the hash be taken while another process still has the
 				// file open for writing.
 				FileStream objFileStream = new FileStream(sFilepath, FileMode.Open, FileAccess.Read,FileShare.ReadWrite);			
-				using (var sha128 = new SHA1CryptoServiceProvider())
+				using (var sha1 = new SHA1CryptoServiceProvider())
 				{
-					byte[] arrBytes = sha128.ComputeHash(objFileStream);
+					byte[] arrBytes = sha1.ComputeHash(objFileStream);
 					objFileStream.Close();
 
 					StringBuilder sb = new StringBuilder(33);
@@ -83,7 +83,7 @@ namespace DiskAnalyzerPro
 			}
 			catch (Exception ex)
 			{
-				cGlobalSettings.oLogger.WriteLogException("getSha128",ex,false);
+				cGlobalSettings.oLogger.WriteLogException("getSha1",ex,false);
 				return ex.ToString();
 			}
 		}		

@@ -11,7 +11,7 @@ namespace BackupScanner
     /// each other. The thread starts with the first item and, being a background thread, does not
     /// keep the process alive.
     /// </summary>
-    public class BackupgroundThread
+    public class BackgroundThread
     {
         private readonly BlockingCollection<Action> m_oQueue = new BlockingCollection<Action>();
         private Thread m_oThread;
@@ -23,7 +23,7 @@ namespace BackupScanner
                 if (m_oThread == null)
                 {
                     m_oThread = new Thread(Run);
-                    m_oThread.Name = "BackupgroundThread";
+                    m_oThread.Name = "BackgroundThread";
                     m_oThread.IsBackground = true;
                     m_oThread.Start();
                 }

@@ -3,7 +3,7 @@ using System.IO;
 
 namespace DiskAnalyzerPro
 {
-    public static class cFolderCheck2
+    public static class cRecycleBinCounter
     {
         private const string RECYCLE_BIN_FOLDER = "$Recycle.Bin";
         private const string DELETED_ITEM_PATTERN = "$I*";
@@ -43,7 +43,7 @@ namespace DiskAnalyzerPro
                 }
                 catch (Exception ex)
                 {
-                    cGlobalSettings.oLogger.WriteLogException("cFolderCheck2.GetRecycleBinFileCount", ex, false);
+                    cGlobalSettings.oLogger.WriteLogException("cRecycleBinCounter.GetRecycleBinFileCount", ex, false);
                 }
             }
             return nCount;
