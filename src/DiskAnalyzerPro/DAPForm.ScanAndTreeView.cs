@@ -293,7 +293,7 @@ namespace DiskAnalyzerPro
                     // The overlay takes this form's size and ownership, so it covers the main
                     // window and moves with it.
                     oShowProgressTrans.Size = Size;
-                    oShowProgressTrans.Owner = (Form)this;
+                    oShowProgressTrans.Owner = this;
                     oShowProgressTrans.Show(this, ref frm, ShowAsDialog);
                 }
                 if (ShowAsDialog)
