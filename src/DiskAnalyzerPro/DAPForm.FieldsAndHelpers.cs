@@ -179,12 +179,12 @@ namespace DiskAnalyzerPro
             driveListLbl.Text = Environment.MachineName;
         }
 
-        #region "Nested ConfigureTree class"
-            private sealed class ConfigureTree
+        #region "Nested FilesLeftState class"
+            private sealed class FilesLeftState
             {
                 public DAPForm mainForm;
                 public int filesLeft;
-                public void ConfigureTree1()
+                public void RefreshFilesLeft()
                 {
                     mainForm.FilesLeftRefresh(filesLeft);
                 }

@@ -592,10 +592,10 @@ namespace DiskAnalyzerPro
         /// </summary>
         private void treeView1_AfterSelect()
         {
-            DAPForm.ConfigureTree oConfig = new ConfigureTree();
-            oConfig.mainForm = this;
-            oConfig.filesLeft = GetCount();
-            ControlExtensions.UIThread(this, oConfig.ConfigureTree1);
+            DAPForm.FilesLeftState oFilesLeft = new FilesLeftState();
+            oFilesLeft.mainForm = this;
+            oFilesLeft.filesLeft = GetCount();
+            ControlExtensions.UIThread(this, oFilesLeft.RefreshFilesLeft);
         }
 
         private static void ShowNetworkConnectionDialog()
@@ -749,8 +749,8 @@ namespace DiskAnalyzerPro
             }
         #endregion
 
-        #region "Nested DoThreadSearchDlgBox class"
-            private sealed class DoThreadSearchDlgBox
+        #region "Nested FormHandleReader class"
+            private sealed class FormHandleReader
             {
                 public IntPtr oHandle;
                 public DAPForm form;
@@ -761,11 +761,11 @@ namespace DiskAnalyzerPro
             }
         #endregion
 
-        #region "Nested ApplyUpdate class"
-            private sealed class ApplyUpdate
+        #region "Nested PhoneNoUpdate class"
+            private sealed class PhoneNoUpdate
             {
                 public cUpdator oUpdater;
-                public void ApplyUpdate1()
+                public void Apply()
                 {
                     // The phone label text is refreshed only when the stored number was actually
                     // updated.
@@ -775,21 +775,21 @@ namespace DiskAnalyzerPro
             }
         #endregion
 
-        #region "Nested UpToDateCheck class"
-            private sealed class UpToDateCheck
+        #region "Nested NewUpdatePrompt class"
+            private sealed class NewUpdatePrompt
             {
-                public ApplyUpdate applyUpdate;
+                public PhoneNoUpdate phoneNoUpdate;
                 public DialogResult odlgRes;
                 public DAPForm form;
-                public void UpToDateCheck1()
+                public void Ask()
                 {
                     this.odlgRes = System.Windows.Forms.MessageBox.Show(form, cResourceManager.LoadString("Msg_NewUpdateAvail"), cGlobalSettings.GetProductNameFromDesc(), MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
                 }
             }
         #endregion
 
-        #region "Nested CarveCDOnSeparateThread class"
-            private sealed class CarveCDOnSeparateThread
+        #region "Nested TreeFileState class"
+            private sealed class TreeFileState
             {
                 public TreeView tree;
                 public string filename;
@@ -797,10 +797,10 @@ namespace DiskAnalyzerPro
 
          #endregion
 
-        #region "Nested CarveFileAndSaveAsXML class"
-            private sealed partial class CarveFileAndSaveAsXML
+        #region "Nested TreeListState class"
+            private sealed partial class TreeListState
             {
-                public CarveCDOnSeparateThread carveState;
+                public TreeFileState treeFileState;
                 public DiskAnalyzerPro.engine.FolderInfoSerializableList fInfoList_S;
                 private static Action cachedAction;
             }
