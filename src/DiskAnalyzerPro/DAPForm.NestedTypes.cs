@@ -470,9 +470,9 @@ namespace DiskAnalyzerPro
         }
 
         /// <summary>
-        /// This function LaunchProgressform is used to clear the selected folder and close the search browser dialog.
+        /// This function CloseStartSearchDialog is used to clear the selected folder and close the search browser dialog.
         /// </summary>
-        private static void LaunchProgressform()
+        private static void CloseStartSearchDialog()
         {
             if (Program.startSearchBrowserDlg != null)
             {
@@ -499,7 +499,7 @@ namespace DiskAnalyzerPro
         }
 
         
-        private void ShowMessageBox_Sth()
+        private void ShowUpdaterScreen()
         {
             
             DiskAnalyzerPro.frmUpdator oUpdatorScreen = new DiskAnalyzerPro.frmUpdator();
@@ -507,13 +507,13 @@ namespace DiskAnalyzerPro
             Progress_Close(oUpdatorScreen);
             
         }
-        private void ShowMessageBox_Sth1()
+        private void RestoreAndRefresh()
         {
 
             LaunchAndRefresh();
 
         }
-        private static void UpdateUsageThreadParam()
+        private static void ConnectNetworkDrive()
         {
             try
             {
@@ -524,25 +524,25 @@ namespace DiskAnalyzerPro
             }
             catch (Exception ex)
             {
-                cGlobalSettings.oLogger.WriteLogException("Exception in UpdateUsageThreadParam()", ex);
+                cGlobalSettings.oLogger.WriteLogException("Exception in ConnectNetworkDrive()", ex);
             }
         }
        
         
         
         
-        private static void updaterParam()
+        private static void PostTreeLoadingWaitScreen()
         {
-            System.Threading.SendOrPostCallback callback_strObject;
-            callback_strObject = new System.Threading.SendOrPostCallback(callback_UpdaterParam);
+            System.Threading.SendOrPostCallback callback_waitScreen;
+            callback_waitScreen = new System.Threading.SendOrPostCallback(callback_TreeLoadingWaitScreen);
             // SynchronizationContext.Current is null on a thread without one, and Post would then
             // throw. This must be called from the UI thread so the wait screen is posted there.
             SynchronizationContext newContext = System.Threading.SynchronizationContext.Current;
-            newContext.Post(callback_strObject, null);
+            newContext.Post(callback_waitScreen, null);
         }
 
         
-        private static void callback_UpdaterParam(object state)
+        private static void callback_TreeLoadingWaitScreen(object state)
         {
             Program.oMainReference.showWaitScreenForLoadingTree();
         }

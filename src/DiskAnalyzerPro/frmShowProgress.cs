@@ -133,10 +133,10 @@ namespace DiskAnalyzerPro
         #region "Public Methods"
 
         /// <summary>
-        /// ShowFixingAvi only decides whether pending messages are pumped before showing.
+        /// ShowAnimation only decides whether pending messages are pumped before showing.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void Show(IWin32Window owner, string sMessage, bool ShowFixingAvi, string sAviName, bool ShowCloseButton)
+        public void Show(IWin32Window owner, string sMessage, bool ShowAnimation, string sAviName, bool ShowCloseButton)
         {
 			this.CenterToParent();
 
@@ -144,7 +144,7 @@ namespace DiskAnalyzerPro
             this.lblStatus.Text = sMessage;
             // Replaces the designer title with the localized string.
             this.Text = cResourceManager.LoadString("Search");
-            if (ShowFixingAvi)
+            if (ShowAnimation)
             {
                 base.Show(owner);
                 return;

@@ -59,7 +59,7 @@ namespace DiskAnalyzerPro
             m_Stop = bAborted;
         }
         
-        public void Show(System.Windows.Forms.IWin32Window owner, string sMessage, bool ShowFixerAvi, string sAviName, bool ShowCloseButton)
+        public void Show(System.Windows.Forms.IWin32Window owner, string sMessage, bool ShowAnimation, string sAviName, bool ShowCloseButton)
         {
             // Clears any abort left from a previous run; only the popup's abort event sets it
             // again.
@@ -70,7 +70,7 @@ namespace DiskAnalyzerPro
             // above the dimmed layer.
             base.Show(owner);
             oDialog.Owner = this;
-            oDialog.Show(this, sMessage, ShowFixerAvi, sAviName, ShowCloseButton);
+            oDialog.Show(this, sMessage, ShowAnimation, sAviName, ShowCloseButton);
             // Pumps pending messages so both windows paint before the caller resumes work on this
             // thread.
             Application.DoEvents(); 
