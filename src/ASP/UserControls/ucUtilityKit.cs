@@ -103,7 +103,7 @@ namespace ASP.UserControls
                     // The button shows the install text only when the product is reported as not
                     // installed. Every other state shows the run text.
                     entry.Value.ButtonText = (enumProductInstalled == cEnums.PBInstalledState.NotInstalled) ? StrBtnInstall : StrBtnRun;
-                    entry.Value.IsInstalled = (enumProductInstalled == cEnums.PBInstalledState.NotInstalled) ? true : false;
+                    entry.Value.IsInstalled = (enumProductInstalled == cEnums.PBInstalledState.NotInstalled) ? false : true;
                     entry.Value.CompletePath = CompletePathExe;
                 }
             }
