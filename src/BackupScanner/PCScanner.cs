@@ -211,6 +211,13 @@ namespace BackupScanner
 			{
 				lFiles = this.l_ScanDrive(drive);
 			});
+			Interlocked.Add(ref this.lTotalFiles, (long)lFiles.Count);
+			PCScanner.DriveCompleteProgress driveComplete = this.OnDriverScanComplete;
+			if (driveComplete != null)
+			{
+				DateTime end = DateTime.Now;
+				driveComplete(drive, (long)lFiles.Count, now.ToString(), end.ToString(), (end - now).ToString());
+			}
 			return lFiles;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
