@@ -94,9 +94,9 @@ namespace DAPLibrary
                                 {
                                     DataRow dataRow = dataTable.NewRow();
                                     dataRow[0] = fileInfo.Name;
-                                    // Cuts the path at the first occurrence of the file name,
+                                    // Cuts the path at the last occurrence of the file name,
                                     // leaving the containing folder with its trailing separator.
-                                    fullPath = fullPath.Remove(fullPath.IndexOf(fileInfo.Name));
+                                    fullPath = fullPath.Remove(fullPath.LastIndexOf(fileInfo.Name));
                                     dataRow[1] = fullPath;
                                     // The type label is the extension in upper case without its
                                     // dot, plus "-File". For example, ".txt" gives "TXT-File", and
