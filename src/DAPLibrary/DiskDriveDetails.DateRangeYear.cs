@@ -41,16 +41,10 @@ namespace DAPLibrary
                 // catch then logs it and returns an empty table.
                 long clusterSize = CalculateClusterSize();
                 DateTime filecreationtime, filelastaccesstime, filelastwritetime;
-                int month;
-                // Sets the lowest month number a file's date may have. It is the current month
-                // minus six, but never below zero. In October (10) it is 4, so April to December
-                // of this year pass. From January to May it is 0, so every date in the current
-                // year passes. The year check below still limits matches to the current calendar
-                // year.
-                if (DateTime.Now.Month < 6)
-                    month = 0;
-                else
-                    month = DateTime.Now.Month - 6;
+                // The window starts on the first day of the month six months back and may reach
+                // into the previous year. In October it starts on April 1; in February on
+                // August 1 of last year.
+                DateTime cutoff = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1).AddMonths(-6);
                 // Selects which of the file's three timestamps is tested. Any value other than
                 // "Created", "Last Accessed" or "Last Modified" matches no case, and the table is
                 // returned with columns but no rows.
@@ -107,12 +101,12 @@ namespace DAPLibrary
                                 filelastaccesstime = DateTime.FromFileTimeUtc(((long)findData.ftLastAccessTime.dwHighDateTime << 32) | (uint)findData.ftLastAccessTime.dwLowDateTime);
                                 filelastwritetime = DateTime.FromFileTimeUtc(((long)findData.ftLastWriteTime.dwHighDateTime << 32) | (uint)findData.ftLastWriteTime.dwLowDateTime);
                             }
-                            // The month test comes first and the year test second. Both must hold,
-                            // so a file from the same month of last year is rejected by the year
-                            // test.
-                            if (filecreationtime.Month >= month)
+                            // The cutoff test comes first and the year test second. Both must
+                            // hold, so a file dated in a later year than the current one is
+                            // rejected by the year test.
+                            if (filecreationtime >= cutoff)
                             {
-                                if ((filecreationtime.Year == DateTime.Now.Year))
+                                if ((filecreationtime.Year <= DateTime.Now.Year))
                                 {
                                     DataRow drNew = dtLargestSizeFiles.NewRow();
                                     drNew[0] = file.Name;
@@ -176,9 +170,9 @@ namespace DAPLibrary
                             }
                             // The same two tests as in the "Created" case, applied to the last
                             // access time.
-                            if (filelastaccesstime.Month >= month)
+                            if (filelastaccesstime >= cutoff)
                             {
-                                if ((filelastaccesstime.Year == DateTime.Now.Year))
+                                if ((filelastaccesstime.Year <= DateTime.Now.Year))
                                 {
                                     DataRow drNew = dtLargestSizeFiles.NewRow();
                                     drNew[0] = file.Name;
@@ -224,9 +218,9 @@ namespace DAPLibrary
                                 filelastwritetime = DateTime.FromFileTimeUtc(((long)findData.ftLastWriteTime.dwHighDateTime << 32) | (uint)findData.ftLastWriteTime.dwLowDateTime);
                             }
                             // The same two tests applied to the last write time.
-                            if (filelastwritetime.Month >= month)
+                            if (filelastwritetime >= cutoff)
                             {
-                                if ((filelastwritetime.Year == DateTime.Now.Year))
+                                if ((filelastwritetime.Year <= DateTime.Now.Year))
                                 {
                                     DataRow drNew = dtLargestSizeFiles.NewRow();
                                     drNew[0] = file.Name;
