@@ -449,9 +449,9 @@ namespace DAPLibrary
 					// The flag is set before the work runs, so this filtering happens at most once
 					// per process, even if it throws.
 					DiskDriveDetails.ExPathsFunctionExecuted = true;
-					// Both the folder and the file exclusion strings must be non-empty, or
+					// If both the folder and the file exclusion strings are empty,
 					// AllFilesInfo is left unchanged.
-					if (!string.IsNullOrEmpty(DiskDriveDetails.ExPaths) && !string.IsNullOrEmpty(DiskDriveDetails.Exfiles))
+					if (!string.IsNullOrEmpty(DiskDriveDetails.ExPaths) || !string.IsNullOrEmpty(DiskDriveDetails.Exfiles))
 					{
 						List<System.IO.FileInfo> list = new List<System.IO.FileInfo>();
 						if (!string.IsNullOrEmpty(DiskDriveDetails.ExPaths))
@@ -486,6 +486,10 @@ namespace DAPLibrary
 									}
 								}
 							}
+						}
+						else
+						{
+							list = this.AllFilesInfo.ToList<System.IO.FileInfo>();
 						}
 						if (!string.IsNullOrEmpty(DiskDriveDetails.Exfiles))
 						{
