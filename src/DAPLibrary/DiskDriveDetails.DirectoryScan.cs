@@ -10,6 +10,7 @@ namespace DAPLibrary
     using System.Linq;
     using System.Reflection;
     using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
     using System.Windows.Forms;
 
     public partial class DiskDriveDetails
@@ -250,7 +251,18 @@ namespace DAPLibrary
             returnFolder.foldersInfo = list;
             try
             {
-                foreach (FileInfo fi in di.GetFiles())
+                FileInfo[] files = di.GetFiles();
+                // Excluded file patterns are applied before the sizes are summed, so excluded
+                // files add neither to noOfFiles and filesInfo nor to the size totals.
+                if (!string.IsNullOrEmpty(Exfiles))
+                {
+                    strArray3 = Exfiles.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+                    foreach (string str3 in strArray3)
+                    {
+                        files = this.ExcludeFilesMatchingPattern(str3, files);
+                    }
+                }
+                foreach (FileInfo fi in files)
                 {
                     try
                     {
@@ -297,18 +309,6 @@ namespace DAPLibrary
             catch (Exception exception)
             {
                 cGlobalSettings.oLogger.WriteLogException("DiskDriveDetails :: getDirectoryInfo()", exception, false);
-            }
-            // Excluded file patterns are applied after the sizes have been summed. Excluded files
-            // therefore drop out of noOfFiles and filesInfo, but their bytes remain in the size
-            // totals.
-            if (!string.IsNullOrEmpty(Exfiles))
-            {
-                strArray3 = Exfiles.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
-                foreach (string str2 in strArray3)
-                {
-                    list2 = this.ExcludeFilesMatchingPattern(str2, list2.ToArray()).ToList<FileInfo>();
-                }
-                strArray3 = null;
             }
             // noOfFiles is increased by the files remaining after exclusion. Subfolder files were
             // already added during recursion.
@@ -623,6 +623,12 @@ namespace DAPLibrary
             {
                 returnFolder.parent = di.Parent.FullName;
             }
+            // Reparse points such as junctions are reported with their metadata but are not
+            // descended into.
+            if ((di.Attributes & FileAttributes.ReparsePoint) == FileAttributes.ReparsePoint)
+            {
+                return returnFolder;
+            }
             try
             {
                 string[] strArray3;
@@ -666,7 +672,18 @@ namespace DAPLibrary
                 cGlobalSettings.oLogger.WriteLogException("DiskDriveDetails :: getCustomDirectoryInfo()", exception, false);
             }
             returnFolder.foldersInfo = list;
-            foreach (FileInfo fi in di.GetFiles())
+            FileInfo[] files = di.GetFiles();
+            // As in the full scan, excluded file patterns are applied before the sizes are
+            // added, so excluded files stay out of the totals as well as the list.
+            if (!string.IsNullOrEmpty(Exfiles))
+            {
+                string[] strArray = Exfiles.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+                foreach (string str2 in strArray)
+                {
+                    files = this.ExcludeFilesMatchingPattern(str2, files);
+                }
+            }
+            foreach (FileInfo fi in files)
             {
                 try
                 {
@@ -717,17 +734,6 @@ namespace DAPLibrary
                     cGlobalSettings.oLogger.WriteLogException("DiskDriveDetails :: getCustomDirectoryInfo()", exception2, false);
                 }
             }
-            // In the custom scan, sizes are added only for files that match the criteria. As in
-            // the full scan, the pattern exclusion afterwards removes files from the list but not
-            // from the totals.
-            if (!string.IsNullOrEmpty(Exfiles))
-            {
-                string[] strArray = Exfiles.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
-                foreach (string str2 in strArray)
-                {
-                    list2 = this.ExcludeFilesMatchingPattern(str2, list2.ToArray()).ToList<FileInfo>();
-                }
-            }
             returnFolder.noOfFiles += list2.Count;
             returnFolder.filesInfo = list2;
             list2 = null;
@@ -735,6 +741,9 @@ namespace DAPLibrary
             attribute = null;
             return returnFolder;
         }
+
+        [DllImport("kernel32.dll")]
+        private static extern bool FindClose(IntPtr hFindFile);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private long getFileSize(string fileName, out WIN32_FIND_DATA findData)
@@ -752,6 +761,7 @@ namespace DAPLibrary
                 ptr = FindFirstFile(@"\\?\" + fileName, out findData);
                 if (ptr != ptr2)
                 {
+                    FindClose(ptr);
                     if ((findData.dwFileAttributes & FileAttributes.Directory) == 0)
                     {
                         // The 64-bit size is split into two 32-bit halves. Example: high 1 and low

@@ -393,7 +393,7 @@ static FILETIME filetime(struct timespec t)
     return (FILETIME){ (uint32_t)v, (uint32_t)(v >> 32) };
 }
 
-/* The data of one named file or folder (no wildcards); the handle needs no FindClose. */
+/* The data of one named file or folder (no wildcards); FindClose has nothing to release. */
 intptr_t FindFirstFileW(const wchar16 *name, WIN32_FIND_DATAW *fd)
 {
     struct stat st, lst;
@@ -418,6 +418,8 @@ intptr_t FindFirstFileW(const wchar16 *name, WIN32_FIND_DATAW *fd)
     free(w.p); free(path);
     return 1;
 }
+
+int32_t FindClose(intptr_t handle) { return 1; }
 
 /* ---- shell ---- */
 

@@ -14,6 +14,7 @@ namespace DiskAnalyzerPro.Tests
             using (TestTree tree = new TestTree())
             {
                 tree.File("keep/a.bin", 5000);
+                tree.File("keep/e.tmp", 300);
                 tree.File("skip/b.bin", 700);
                 tree.File("c.tmp", 100);
                 tree.File("d.txt", 1);
