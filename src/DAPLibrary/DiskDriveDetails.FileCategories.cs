@@ -86,11 +86,11 @@ namespace DAPLibrary
                                 else
                                 {
                                     // When the file no longer reports as existing, its timestamps
-                                    // are read a second way. The private "_data" field of
-                                    // FileSystemInfo is read by reflection and its string form is
-                                    // passed to getFileSize as the name to look up. The write time
+                                    // are read a second way. The non-public "FullPath" field of
+                                    // FileSystemInfo is read by reflection and passed to
+                                    // getFileSize as the name to look up. The write time
                                     // then comes from the WIN32_FIND_DATA it fills.
-                                    FieldInfo cFieldInfo = typeof(FileSystemInfo).GetField("_data", BindingFlags.Instance | BindingFlags.NonPublic);
+                                    FieldInfo cFieldInfo = typeof(FileSystemInfo).GetField("FullPath", BindingFlags.Instance | BindingFlags.NonPublic);
                                     string fullName = cFieldInfo.GetValue(fileInfo).ToString();
                                     WIN32_FIND_DATA cWIN32_FIND_DATA;
                                     getFileSize(fullName, out cWIN32_FIND_DATA);
@@ -128,7 +128,7 @@ namespace DAPLibrary
                                 }
                                 else
                                 {
-                                    FieldInfo cFieldInfo = typeof(FileSystemInfo).GetField("_data", BindingFlags.Instance | BindingFlags.NonPublic);
+                                    FieldInfo cFieldInfo = typeof(FileSystemInfo).GetField("FullPath", BindingFlags.Instance | BindingFlags.NonPublic);
                                     string fullName = cFieldInfo.GetValue(fileInfo).ToString();
                                     WIN32_FIND_DATA cWIN32_FIND_DATA;
                                     getFileSize(fullName, out cWIN32_FIND_DATA);
@@ -160,7 +160,7 @@ namespace DAPLibrary
                                 }
                                 else
                                 {
-                                    FieldInfo cFieldInfo = typeof(FileSystemInfo).GetField("_data", BindingFlags.Instance | BindingFlags.NonPublic);
+                                    FieldInfo cFieldInfo = typeof(FileSystemInfo).GetField("FullPath", BindingFlags.Instance | BindingFlags.NonPublic);
                                     string fullName = cFieldInfo.GetValue(fileInfo).ToString();
                                     WIN32_FIND_DATA cWIN32_FIND_DATA;
                                     getFileSize(fullName, out cWIN32_FIND_DATA);
@@ -197,7 +197,7 @@ namespace DAPLibrary
                                 }
                                 else
                                 {
-                                    FieldInfo cFieldInfo = typeof(FileSystemInfo).GetField("_data", BindingFlags.Instance | BindingFlags.NonPublic);
+                                    FieldInfo cFieldInfo = typeof(FileSystemInfo).GetField("FullPath", BindingFlags.Instance | BindingFlags.NonPublic);
                                     string fullName = cFieldInfo.GetValue(fileInfo).ToString();
                                     WIN32_FIND_DATA cWIN32_FIND_DATA;
                                     getFileSize(fullName, out cWIN32_FIND_DATA);
@@ -229,7 +229,7 @@ namespace DAPLibrary
                                 }
                                 else
                                 {
-                                    FieldInfo cFieldInfo = typeof(FileSystemInfo).GetField("_data", BindingFlags.Instance | BindingFlags.NonPublic);
+                                    FieldInfo cFieldInfo = typeof(FileSystemInfo).GetField("FullPath", BindingFlags.Instance | BindingFlags.NonPublic);
                                     string fullName = cFieldInfo.GetValue(fileInfo).ToString();
                                     WIN32_FIND_DATA cWIN32_FIND_DATA;
                                     getFileSize(fullName, out cWIN32_FIND_DATA);
@@ -258,7 +258,7 @@ namespace DAPLibrary
                                 }
                                 else
                                 {
-                                    FieldInfo cFieldInfo = typeof(FileSystemInfo).GetField("_data", BindingFlags.Instance | BindingFlags.NonPublic);
+                                    FieldInfo cFieldInfo = typeof(FileSystemInfo).GetField("FullPath", BindingFlags.Instance | BindingFlags.NonPublic);
                                     string fullName = cFieldInfo.GetValue(fileInfo).ToString();
                                     WIN32_FIND_DATA cWIN32_FIND_DATA;
                                     getFileSize(fullName, out cWIN32_FIND_DATA);
@@ -319,10 +319,10 @@ namespace DAPLibrary
                         else
                         {
                             // A file that does not report as existing has its size taken from
-                            // getFileSize's return value. The path comes from the private "_data"
+                            // getFileSize's return value. The path comes from the non-public "FullPath"
                             // field, read by reflection. The filled WIN32_FIND_DATA is not used
                             // here.
-                            FieldInfo cFieldInfo = typeof(FileSystemInfo).GetField("_data", BindingFlags.Instance | BindingFlags.NonPublic);
+                            FieldInfo cFieldInfo = typeof(FileSystemInfo).GetField("FullPath", BindingFlags.Instance | BindingFlags.NonPublic);
                             string fullName = cFieldInfo.GetValue(fileInfo).ToString();
                             WIN32_FIND_DATA cWIN32_FIND_DATA;
                             length = getFileSize(fullName, out cWIN32_FIND_DATA);
