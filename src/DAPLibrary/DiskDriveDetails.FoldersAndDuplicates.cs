@@ -432,9 +432,9 @@ namespace DAPLibrary
                         grpName = null;
                         break;
                     case cConstants.REPORT_DUPLICATE_GRP_NAME_SIZE:
-                        // The group key is name plus Length as read at grouping time. The size
+                        // The group key is name plus size as read at grouping time. The size
                         // shown in a row may come from a fresh lookup and can differ from it.
-                        var grpSize = AllFilesInfo.Where(item => item != null).GroupBy(info => new { info.Name, info.Length }).Where(grp => grp.Count() > 1);
+                        var grpSize = AllFilesInfo.Where(item => item != null).GroupBy(info => new { info.Name, Length = GetKnownFileSize(info) }).Where(grp => grp.Count() > 1);
                         foreach (var grp in grpSize)
                         {
                             //set the count from each grp
@@ -548,6 +548,17 @@ namespace DAPLibrary
         }
 
         #region Private Value Methods
+        private long GetKnownFileSize(System.IO.FileInfo fInfo)
+        {
+            if (fInfo.Exists)
+            {
+                return fInfo.Length;
+            }
+            var pathNameField = typeof(FileSystemInfo).GetField("FullPath", BindingFlags.Instance | BindingFlags.NonPublic);
+            WIN32_FIND_DATA wfd;
+            return getFileSize(pathNameField.GetValue(fInfo).ToString(), out wfd);
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         private long GetTotalSize(string path, List<System.IO.FileInfo> fInfos)
         {
