@@ -115,7 +115,7 @@ namespace DAPLibrary {
                                     {
                                         uint DefaultClusterSize = CalculateClusterSize();
                                         FileInfo fi = new FileInfo(d.FullName);
-                                        if(fi.Length < (long)DefaultClusterSize)
+                                        if(fi.Exists && fi.Length < (long)DefaultClusterSize)
                                             continue;
                                     }
                                     stack.Push(d);
@@ -667,10 +667,10 @@ namespace DAPLibrary {
                             FieldInfo fi = typeof(FileSystemInfo).GetField("FullPath", BindingFlags.Instance | BindingFlags.NonPublic); //Retriving the full path of files
                             FullPath = fi.GetValue(f).ToString();
                             fi = null;
-                            // This is a substring test, not a prefix test. A file matches when
-                            // path appears anywhere in its full path, including inside a sibling
-                            // folder with a longer name.
-                            if (FullPath.Contains(path))
+                            // This is a prefix test on whole folder names. A file matches when
+                            // its full path lies under path, not inside a sibling folder with a
+                            // longer name.
+                            if (FullPath.StartsWith(path.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase))
                             {
                                 long fileSize = 0;
                                 string fileAttribute;

@@ -1,3 +1,4 @@
+using System.Data;
 using System.IO;
 using System.Linq;
 using DAPLibrary;
@@ -34,6 +35,20 @@ namespace DiskAnalyzerPro.Tests
                 {
                     DiskDriveDetails.ExPaths = DiskDriveDetails.Exfiles = "";
                 }
+            }
+        }
+
+        [Fact]
+        public void FolderListsHoldOnlyTheFolderAndShowEachFileUnderItsOwnFolder()
+        {
+            using (TestTree tree = new TestTree())
+            {
+                string own = tree.File("a/x.txt", 1), sibling = tree.File("ab/y.txt", 1), named = tree.File("x.txt.old/x.txt", 1);
+                DiskDriveDetails details = new DiskDriveDetails { AllFilesInfo = new[] { own, sibling, named }.Select(f => new FileInfo(f)).ToList() };
+                // A sibling whose name starts with the folder's name is no part of the folder.
+                Assert.Equal(new[] { own }, details.GetAllFilesRecursively(Path.Combine(tree.Root, "a")).Rows.Cast<DataRow>().Select(r => (string)r[1] + r[0]));
+                // A file whose name also begins its folder's name is shown under that whole folder.
+                Assert.Contains(Path.GetDirectoryName(named) + Path.DirectorySeparatorChar, details.GetFilesOfDate("This Month", "Created").Rows.Cast<DataRow>().Select(r => (string)r[1]));
             }
         }
 
