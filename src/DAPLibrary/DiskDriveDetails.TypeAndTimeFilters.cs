@@ -315,7 +315,7 @@ namespace DAPLibrary
                 List<FileInfo> filteredFInfos = AllFilesInfo;
 
                 // Order and take (top) only for number of specified rows
-                filteredFInfos = AllFilesInfo.Where(obj => obj != null).OrderByDescending(obj => obj.Length).ToList();
+                filteredFInfos = AllFilesInfo.Where(obj => obj != null).OrderByDescending(obj => obj.Exists ? obj.Length : 0).ToList();
 
                 // Now take first 100  or so
                 filteredFInfos = filteredFInfos.Take(count).ToList();
@@ -360,7 +360,7 @@ namespace DAPLibrary
                         else
                         {
                             // For a file FileInfo reports as missing, the length comes from
-                            // getFileSize, but the order above used FileInfo.Length.
+                            // getFileSize, but the order above counted it as 0.
                             fSize = getFileSize(path, out FD);
                         }
 
@@ -489,8 +489,7 @@ namespace DAPLibrary
                 {
                     foreach (FileInfo item in this.AllFilesInfo)
                     {
-                        // Only this branch skips null entries; the other two branches would throw
-                        // on one and end early through the catch below.
+                        // Null entries are skipped, as in the other two branches.
                         if (item == null)
                             continue;
 
@@ -547,6 +546,9 @@ namespace DAPLibrary
                 {
                     foreach (FileInfo item in this.AllFilesInfo)
                     {
+                        if (item == null)
+                            continue;
+
                         FieldInfo pathInfo = typeof(FileSystemInfo).GetField("FullPath",
                                                         BindingFlags.Instance | BindingFlags.NonPublic);
                         string path = pathInfo.GetValue(item).ToString();
@@ -598,6 +600,9 @@ namespace DAPLibrary
                 {
                     foreach (FileInfo item in this.AllFilesInfo)
                     {
+                        if (item == null)
+                            continue;
+
                         FieldInfo pathInfo = typeof(FileSystemInfo).GetField("FullPath",
                                                         BindingFlags.Instance | BindingFlags.NonPublic);
                         string path = pathInfo.GetValue(item).ToString();
