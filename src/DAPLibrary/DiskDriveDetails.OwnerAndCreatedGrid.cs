@@ -308,8 +308,6 @@ namespace DAPLibrary
                 }
 
                 // last 7 and 15 days
-                int day = DateTime.Now.Day;
-
                 int day2 = 7;
                 DateTime? creation;
                 do
@@ -317,10 +315,7 @@ namespace DAPLibrary
                     int count = 0;
                     long size1 = 0;
                     long size2 = 0;
-                    if ((day - day2) >= 0)
-                        creation = (DateTime.Now.AddDays(-day2));
-                    else
-                        creation = (DateTime.Now.AddDays(-(day)));
+                    creation = (DateTime.Now.AddDays(-day2));
 
                     foreach (var fileInfo in sortedList)
                     {
@@ -406,18 +401,11 @@ namespace DAPLibrary
                                 }
                             case 3:
                                 {
-                                    int minusMonth;
-                                    // The start month is limited to the current year, and both
-                                    // rows stop at January. In August the 3-month row counts from
-                                    // May, month 5; in February it counts the whole year so far.
-                                    if (DateTime.Now.Month < 3)
-                                        minusMonth = 0;
-                                    else
-                                        minusMonth = DateTime.Now.Month - 3;
-
-                                    // The test is Month >= minusMonth, so the month it starts from
-                                    // is counted as well: a run in August covers May to August.
-                                    if (creationTime.Month >= minusMonth && creationTime.Year == DateTime.Now.Year)
+                                    // The window starts on the first day of the month three
+                                    // months back and may reach into the previous year, so the
+                                    // month it starts from is counted as well: a run in August
+                                    // covers May to August, a run in February November to February.
+                                    if (creationTime.Date >= new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1).AddMonths(-3))
                                     {
                                         count += 1;
                                         size1 += (size);
@@ -428,13 +416,7 @@ namespace DAPLibrary
                                 }
                             case 6:
                                 {
-                                    int minusMonth;
-                                    if (DateTime.Now.Month < 6)
-                                        minusMonth = 0;
-                                    else
-                                        minusMonth = DateTime.Now.Month - 6;
-
-                                    if (creationTime.Month >= minusMonth && creationTime.Year == DateTime.Now.Year)
+                                    if (creationTime.Date >= new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1).AddMonths(-6))
                                     {
                                         count += 1;
                                         size1 += (size);
