@@ -241,43 +241,21 @@ namespace DAPLibrary
                                 }
                                 break;
                             case 3: // 3 months
-                                int tempLessMonths;
-                                if (System.DateTime.Now.Month < 3)
+                                // From the first day of the month three months back, which may
+                                // lie in the previous year.
+                                if ((modified.Date >= new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1).AddMonths(-3)))
                                 {
-                                    tempLessMonths = 0;
-                                }
-                                else
-                                {
-                                    tempLessMonths = System.DateTime.Now.Month - 3;
-
-                                }
-                                if ((modified.Month >= tempLessMonths))
-                                {
-                                    if ((modified.Year == DateTime.Now.Year))
-                                    {
-                                        filesCount = filesCount + 1;
-                                        filesize = filesize + filelength;
-                                        clusterAllocated = clusterAllocated + (clusterSize * ((filelength + clusterSize - 1) / clusterSize));
-                                    }
+                                    filesCount = filesCount + 1;
+                                    filesize = filesize + filelength;
+                                    clusterAllocated = clusterAllocated + (clusterSize * ((filelength + clusterSize - 1) / clusterSize));
                                 }
                                 break;
                             case 6: // 6 months
-                                if (System.DateTime.Now.Month < 6)
+                                if ((modified.Date >= new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1).AddMonths(-6)))
                                 {
-                                    tempLessMonths = 0;
-                                }
-                                else
-                                {
-                                    tempLessMonths = System.DateTime.Now.Month - 6;
-                                }
-                                if ((modified.Month >= tempLessMonths))
-                                {
-                                    if ((modified.Year == DateTime.Now.Year))
-                                    {
-                                        filesCount = filesCount + 1;
-                                        filesize = filesize + filelength;
-                                        clusterAllocated = clusterAllocated + (clusterSize * ((filelength + clusterSize - 1) / clusterSize));
-                                    }
+                                    filesCount = filesCount + 1;
+                                    filesize = filesize + filelength;
+                                    clusterAllocated = clusterAllocated + (clusterSize * ((filelength + clusterSize - 1) / clusterSize));
                                 }
                                 break;
                         }
