@@ -138,18 +138,18 @@ namespace DiskAnalyzerPro
         }
         
         /// <summary>
-        /// The result array is cast to DBFileNameAttribute[], so T must be DBFileNameAttribute or
-        /// the cast throws whenever the member carries a T attribute.
+        /// Same lookup for any attribute type T that exposes a string Value property, falling back
+        /// to the member name.
         /// </summary>
         public static string TValueOf<T>(System.Enum value)
         {
             System.Reflection.FieldInfo fi = value.GetType().GetField(value.ToString());
-            DBFileNameAttribute[] attributes =
-                (DBFileNameAttribute[])fi.GetCustomAttributes(typeof(T), false);
+            object[] attributes =
+                fi.GetCustomAttributes(typeof(T), false);
 
             if (attributes.Length > 0)
             {
-                return attributes[0].Value;
+                return (string)attributes[0].GetType().GetProperty("Value").GetValue(attributes[0], null);
             }
             else
             {
