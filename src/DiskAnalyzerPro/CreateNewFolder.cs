@@ -169,6 +169,7 @@ namespace DiskAnalyzerPro
             }
             catch (System.Exception ex)
             {
+                MessageBox.Show(ex.Message, cGlobalSettings.GetProductNameFromDesc(), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 cGlobalSettings.oLogger.WriteLogException(
                     "Class CreateNewFolder, method OkBtn_Click",ex, false);
             }
