@@ -141,22 +141,31 @@ namespace DiskAnalyzerPro
                             // resources are the same in every branch.
                             if (GetCount() > 0)
                             {
-                                RecycleBinDetails.setImageAndLabels(Resources.recycle_empty, "recyclecolorConnection", Resources.recycle_bin_new);
-                                RecycleBinDetails.InitControl();
-                                RecycleBinDetails.BringToFront();
+                                this.BeginInvoke((Action)delegate
+                                {
+                                    RecycleBinDetails.setImageAndLabels(Resources.recycle_empty, "recyclecolorConnection", Resources.recycle_bin_new);
+                                    RecycleBinDetails.InitControl();
+                                    RecycleBinDetails.BringToFront();
+                                });
                             }
                             else
                             {
-                                RecycleBinDetails.setImageAndLabels(Resources.recycle_empty, "binnotabhere", Resources.recycle_bin_new);
-                                RecycleBinDetails.InitControl();
-                                RecycleBinDetails.BringToFront();
+                                this.BeginInvoke((Action)delegate
+                                {
+                                    RecycleBinDetails.setImageAndLabels(Resources.recycle_empty, "binnotabhere", Resources.recycle_bin_new);
+                                    RecycleBinDetails.InitControl();
+                                    RecycleBinDetails.BringToFront();
+                                });
                             }
                         }
                         else
                         {
-                            RecycleBinDetails.setImageAndLabels(Resources.recycle_empty, "binnotabhere", Resources.recycle_bin_new);
-                            RecycleBinDetails.InitControl();
-                            RecycleBinDetails.BringToFront();
+                            this.BeginInvoke((Action)delegate
+                            {
+                                RecycleBinDetails.setImageAndLabels(Resources.recycle_empty, "binnotabhere", Resources.recycle_bin_new);
+                                RecycleBinDetails.InitControl();
+                                RecycleBinDetails.BringToFront();
+                            });
                         }
                     }
                     catch (Exception) { }
