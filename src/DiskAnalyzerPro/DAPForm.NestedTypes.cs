@@ -120,7 +120,7 @@ namespace DiskAnalyzerPro
                             , Convert.ToInt32(dblFillPercent * width) - 2
                             , height - 2);
 
-                        g.DrawString(sValueAsString.ToString() + "UIPercent"
+                        g.DrawString(sValueAsString.ToString() + cResourceManager.LoadString("UIPercent")
                             , f
                             , foreBrush
                             , x + 6
@@ -134,7 +134,7 @@ namespace DiskAnalyzerPro
                         // filled bar always uses the normal fore color.
                         if (this.DataGridView.CurrentRow != null && this.DataGridView.CurrentRow.Index == rowIndex)
                         {
-                            g.DrawString(sValueAsString.ToString() + "UIPercent"
+                            g.DrawString(sValueAsString.ToString() + cResourceManager.LoadString("UIPercent")
                                 , f
                                 , new SolidBrush(cellStyle.SelectionForeColor)
                                 , x + 6
@@ -142,7 +142,7 @@ namespace DiskAnalyzerPro
                         }
                         else
                         {
-                            g.DrawString(sValueAsString.ToString() + "UIPercent"
+                            g.DrawString(sValueAsString.ToString() + cResourceManager.LoadString("UIPercent")
                                 , f
                                 , foreBrush
                                 , x + 6
@@ -245,7 +245,7 @@ namespace DiskAnalyzerPro
 
                     // The label is drawn even at zero percent, so an empty drive bar still shows
                     // its number.
-                    g.DrawString(sValueAsString.ToString() + "UIPercent"
+                    g.DrawString(sValueAsString.ToString() + cResourceManager.LoadString("UIPercent")
                         , f
                         , foreBrush
                         , x + 6
