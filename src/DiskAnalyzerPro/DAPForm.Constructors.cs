@@ -94,10 +94,10 @@ namespace DiskAnalyzerPro
                 // dpiX 2 with a 600-wide form that is 600 - 5*2*2 = 580, and the header is 35*2 =
                 // 70 high.
                 mainborder.pnl_header.Size = new Size(activeForm.Size.Width - oPadding * 2 * dpiX, 35 * dpiX);
-                // The main panel height subtracts (header height + 5) multiplied by dpiX, so the
-                // header height is scaled a second time; at dpiX 2 with a 70-high header and a
-                // 400-high form the result is 400 - 75*2 = 250.
-                mainborder.pnl_main.Size = new Size(activeForm.Size.Width - oPadding * 2 * dpiX, (activeForm.Size.Height - (mainborder.pnl_header.Size.Height + 5) * dpiX));
+                // The main panel height subtracts the header height plus 5 multiplied by dpiX;
+                // at dpiX 2 with a 70-high header and a 400-high form the result is
+                // 400 - (70 + 10) = 320.
+                mainborder.pnl_main.Size = new Size(activeForm.Size.Width - oPadding * 2 * dpiX, (activeForm.Size.Height - (mainborder.pnl_header.Size.Height + 5 * dpiX)));
 
                 mainborder.pnl_main.Location = new System.Drawing.Point(5 * dpiX, 34 * dpiX);
 
