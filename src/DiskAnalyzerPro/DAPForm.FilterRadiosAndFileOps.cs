@@ -729,9 +729,11 @@ namespace DiskAnalyzerPro
                                     if (fileType == cResourceManager.LoadString("string_8"))
                                     {
                                         // With UICancelOption.DoNothing, a cancel in the shell
-                                        // dialog does not throw, so the tree and cache updates
-                                        // still run.
+                                        // dialog does not throw, so the source is checked before
+                                        // the tree and cache updates run.
                                         Microsoft.VisualBasic.FileIO.FileSystem.MoveDirectory(oldPath, newPath, Microsoft.VisualBasic.FileIO.UIOption.AllDialogs, Microsoft.VisualBasic.FileIO.UICancelOption.DoNothing);
+                                        if (System.IO.Directory.Exists(oldPath))
+                                            continue;
                                         deleteTreeViewNode(oldPath);
                                         // As with delete, a moved folder invalidates the selected
                                         // node's cache, and a moved file invalidates its own
@@ -741,6 +743,8 @@ namespace DiskAnalyzerPro
                                     else
                                     {
                                         Microsoft.VisualBasic.FileIO.FileSystem.MoveFile(oldPath, newPath, Microsoft.VisualBasic.FileIO.UIOption.AllDialogs, Microsoft.VisualBasic.FileIO.UICancelOption.DoNothing);
+                                        if (System.IO.File.Exists(oldPath))
+                                            continue;
                                         updateTreeViewNode(treeView1.SelectedNode, oldPath);
                                         updateBuffers(System.IO.Path.GetDirectoryName(oldPath));
                                     }
