@@ -354,52 +354,52 @@ public partial class DAPForm:Form
                         
                         if(FileTypesTabControl.SelectedIndex==0)
                         {
-                            ds.Tables.Add((DataTable)OverviewFilesGrid.DataSource);
+                            ds.Tables.Add(((DataTable)OverviewFilesGrid.DataSource).Copy());
                             ds.WriteXml(oSaveDialog.FileName);
                         }
                         if(FileTypesTabControl.SelectedIndex==1)
                         {
-                            ds.Tables.Add((DataTable)FileExplorerGrid.DataSource);
+                            ds.Tables.Add(((DataTable)FileExplorerGrid.DataSource).Copy());
                             ds.WriteXml(oSaveDialog.FileName);
                         }
                         else if (FileTypesTabControl.SelectedIndex == 2)
                         {
-                           ds.Tables.Add((DataTable)FileTypeGrid.DataSource);
+                           ds.Tables.Add(((DataTable)FileTypeGrid.DataSource).Copy());
                            ds.WriteXml(oSaveDialog.FileName);
                         }
                         else if (FileTypesTabControl.SelectedIndex == 3)
                         {
-                            ds.Tables.Add((DataTable)attributesGrid.DataSource);
+                            ds.Tables.Add(((DataTable)attributesGrid.DataSource).Copy());
                             ds.WriteXml(oSaveDialog.FileName);
                         }
                         else if (FileTypesTabControl.SelectedIndex == 4)
                         {
-                            ds.Tables.Add((DataTable)FileSizeGrid.DataSource);
+                            ds.Tables.Add(((DataTable)FileSizeGrid.DataSource).Copy());
                             ds.WriteXml(oSaveDialog.FileName);
                         }
                         else if (FileTypesTabControl.SelectedIndex == 5)
                         {
-                            ds.Tables.Add((DataTable)FileDateGrid.DataSource);
+                            ds.Tables.Add(((DataTable)FileDateGrid.DataSource).Copy());
                             ds.WriteXml(oSaveDialog.FileName);
                         }
                         else if (FileTypesTabControl.SelectedIndex == 6)
                         {
-                            ds.Tables.Add((DataTable)FileTimeGrid.DataSource);
+                            ds.Tables.Add(((DataTable)FileTimeGrid.DataSource).Copy());
                             ds.WriteXml(oSaveDialog.FileName);
                         }
                         else if (FileTypesTabControl.SelectedIndex == 7)
                         {
-                            ds.Tables.Add((DataTable)FileOwnershipGrid.DataSource);
+                            ds.Tables.Add(((DataTable)FileOwnershipGrid.DataSource).Copy());
                             ds.WriteXml(oSaveDialog.FileName);
                         }
                         else if (FileTypesTabControl.SelectedIndex == 8)
                         {
-                            ds.Tables.Add((DataTable)CustomTypesSummaryGrid.DataSource);
+                            ds.Tables.Add(((DataTable)CustomTypesSummaryGrid.DataSource).Copy());
                             ds.WriteXml(oSaveDialog.FileName);
                         }
                         else if (FileTypesTabControl.SelectedIndex == 9)
                         {
-                            ds.Tables.Add((DataTable)FoldersSubFoldersGrid.DataSource);
+                            ds.Tables.Add(((DataTable)FoldersSubFoldersGrid.DataSource).Copy());
                             ds.WriteXml(oSaveDialog.FileName);
                         }
                         
