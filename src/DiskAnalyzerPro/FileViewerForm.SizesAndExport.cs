@@ -372,9 +372,8 @@ namespace DiskAnalyzerPro
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static TreeNode getTreeViewNode(TreeNode selectedNode, string path)
         {
-            // Starting from a new empty node means a failed search returns a node with no Tag
-            // instead of null, so a caller's null check does not catch it.
-            TreeNode node = new TreeNode();
+            // A failed search returns null, so a caller's null check catches it.
+            TreeNode node = null;
             try
             {
                 string tempSelectedPath = selectedNode.Name.TrimEnd(System.IO.Path.DirectorySeparatorChar);
@@ -387,8 +386,8 @@ namespace DiskAnalyzerPro
                 foreach (TreeNode node1 in (selectedNode.Nodes))
                 {
                     // Going down only into children whose name is part of the path keeps the
-                    // search on branches that can hold the folder; the result of the last such
-                    // child examined is the one kept.
+                    // search on branches that can hold the folder; the first match found is the
+                    // one returned.
                     if (path.Contains( node1.Name ))
                     {
                         if (path == node1.Name)
@@ -396,7 +395,11 @@ namespace DiskAnalyzerPro
                             return node1;
                         }
 
-                        node = getTreeViewNode(node1, path);
+                        TreeNode found = getTreeViewNode(node1, path);
+                        if (found != null)
+                        {
+                            return found;
+                        }
                     }
                 }
             }
@@ -603,10 +606,13 @@ namespace DiskAnalyzerPro
                     }
                 }
                 strHTMLBuilder.Append(EncryptStrings.DecryptString("WDURqmkkbidjsNio6V4vpw=="));
-                // Every row is written, deleted ones too; a row marked deleted throws when its
-                // fields are read, and the export then returns an empty string.
+                // Rows marked deleted are skipped, since their fields cannot be read.
                 foreach (DataRow dr in dt.Rows)
                 {
+                    if (dr.RowState == DataRowState.Deleted)
+                    {
+                        continue;
+                    }
                     strHTMLBuilder.Append(EncryptStrings.DecryptString("e1bOLmQLAX/D5f1FvjDpSQ=="));
                     foreach (DataColumn dc in dt.Columns)
                     {
@@ -702,6 +708,10 @@ namespace DiskAnalyzerPro
                 sbStringBuilder.AppendLine(String.Join(EncryptStrings.DecryptString("qbTR9vRnPG5xr2YPadBwyw=="), columnHeaders));
                 foreach (DataRow row in dt.Rows)
                 {
+                    if (row.RowState == DataRowState.Deleted)
+                    {
+                        continue;
+                    }
                     string[] fields = new string[dt.Columns.Count];
                     for (int i = 0; i < dt.Columns.Count; i++)
                     {
