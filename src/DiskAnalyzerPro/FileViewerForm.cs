@@ -168,10 +168,11 @@ namespace DiskAnalyzerPro
                 System.Diagnostics.ProcessStartInfo psi = new System.Diagnostics.ProcessStartInfo();
                 try
                 {
-                    // Explorer gets the file's folder only as its working directory and no
-                    // arguments. A null Path cell throws on ToString and the error is only logged.
+                    // Explorer gets the file's folder as its argument and working directory.
+                    // A null Path cell throws on ToString and the error is only logged.
                     string sDirectory = dgvr.Cells["Path"].Value.ToString();
                     psi.WorkingDirectory = sDirectory;
+                    psi.Arguments = "\"" + sDirectory + "\"";
                     psi.FileName = System.IO.Path.Combine(Environment.SystemDirectory, "explorer.exe");
                     Process.Start(psi);
                 }
@@ -231,13 +232,11 @@ namespace DiskAnalyzerPro
                     string sFilename = dgvr.Cells["Name"].Value.ToString();
                     string sDirectory = dgvr.Cells["Path"].Value.ToString();
                     string sFilenameWithPath = System.IO.Path.Combine(sDirectory, sFilename);
-                    System.Diagnostics.ProcessStartInfo procInfo = new System.Diagnostics.ProcessStartInfo();
                     // The "properties" shell verb shows the Windows properties dialog for the
-                    // file. A failure is reported to the user and not just logged.
-                    procInfo.Verb = "properties";
-                    procInfo.FileName = sFilenameWithPath;
-                    procInfo.WorkingDirectory = sDirectory;
-                    Process.Start(procInfo);
+                    // file; the main window's call passes the flag that verb needs. A failure is
+                    // reported to the user and not just logged.
+                    if (!DAPForm.ShowFileProperties(sFilenameWithPath))
+                        throw new System.ComponentModel.Win32Exception();
                 }
             }
             catch (System.Exception Ex)
