@@ -613,13 +613,13 @@ namespace DiskAnalyzerPro.Forms
                     if (balRows > 2)
                         balRows = 2;
                     int sizeIncrement = balRows * 66;// 1 pixel added from design
-                    this.Size = new System.Drawing.Size(789 * dpiX, (this.Size.Height + sizeIncrement) * dpiX);//789 x 458
-                    drivesPanel.Size = new System.Drawing.Size(779 * dpiX, (drivesPanel.Size.Height + sizeIncrement) * dpiX);//779 x 260
-                    picBoxBottomLine.Location = new System.Drawing.Point(0, (picBoxBottomLine.Location.Y + sizeIncrement) * dpiX);//0, 348
-                    startSearchBtn.Location = new System.Drawing.Point(629 * dpiX, (startSearchBtn.Location.Y + sizeIncrement) * dpiX);//629, 368
-                    startSerachMainPanel.Size = new System.Drawing.Size(779 * dpiX, (startSerachMainPanel.Size.Height + sizeIncrement) * dpiX);//779 x 419
-                    AddFolderLinkLbl.Location = new System.Drawing.Point(17 * dpiX, (AddFolderLinkLbl.Location.Y + sizeIncrement) * dpiX);//17, 370
-                    drivesListPanel.Size = new System.Drawing.Size(779 * dpiX, (drivesListPanel.Size.Height + sizeIncrement) * dpiX);//779 x 288
+                    this.Size = new System.Drawing.Size(789 * dpiX, this.Size.Height + sizeIncrement * dpiX);//789 x 458
+                    drivesPanel.Size = new System.Drawing.Size(779 * dpiX, drivesPanel.Size.Height + sizeIncrement * dpiX);//779 x 260
+                    picBoxBottomLine.Location = new System.Drawing.Point(0, picBoxBottomLine.Location.Y + sizeIncrement * dpiX);//0, 348
+                    startSearchBtn.Location = new System.Drawing.Point(629 * dpiX, startSearchBtn.Location.Y + sizeIncrement * dpiX);//629, 368
+                    startSerachMainPanel.Size = new System.Drawing.Size(779 * dpiX, startSerachMainPanel.Size.Height + sizeIncrement * dpiX);//779 x 419
+                    AddFolderLinkLbl.Location = new System.Drawing.Point(17 * dpiX, AddFolderLinkLbl.Location.Y + sizeIncrement * dpiX);//17, 370
+                    drivesListPanel.Size = new System.Drawing.Size(779 * dpiX, drivesListPanel.Size.Height + sizeIncrement * dpiX);//779 x 288
                 }
                 for (int i = 0; i < driveDataTable.Rows.Count; i++)
                 {
