@@ -406,6 +406,7 @@ namespace DiskAnalyzerPro
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, cGlobalSettings.GetProductNameFromDesc(), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 cGlobalSettings.oLogger.WriteLogException("error in function OkBtn_Click", ex,false);
             }
         }
