@@ -53,10 +53,11 @@ namespace DiskAnalyzerPro
             string[] sections = oIniReaderTemp.GetSectionNames();
             foreach (string section in sections)
             {
-                // Sections are merged in order. A key repeated in a later section with a different
-                // value makes ToDictionary throw, and nothing here catches it.
+                // Sections are merged in order. A key repeated in a later section keeps the value
+                // it was first given.
                 UniqueStrings = UniqueStrings
                                 .Union(oIniReaderTemp.GetSectionValuesAsList(section).GroupBy(x => x.Key).Select(y => y.First()))
+                                .GroupBy(x => x.Key).Select(y => y.First())
                                 .ToDictionary(item => item.Key, item => item.Value);
 
             }
@@ -70,19 +71,24 @@ namespace DiskAnalyzerPro
                 // read this language's file instead of the one their constructor opened.
                 oIniReader = new cIniFile(PathEx.Combine(Application.StartupPath, oLanguageSettings.IniName));
                 string[] sections = oIniReader.GetSectionNames();
+                Dictionary<string, string> dLoaded = new Dictionary<string, string>();
                 foreach (string section in sections)
                 {
                     try
                     {
-                        // Union compares whole key/value pairs, so a key already loaded with a
-                        // different value survives Union, and ToDictionary then throws. The catch
-                        // below drops that entire section. Keys differing only in case within one
-                        // section also collide after ToUpper.
-                        cGlobalSettings.dResStrings = cGlobalSettings.dResStrings
+                        // Keys are upper-cased first. Within this file the first value of a key is
+                        // kept, and these values replace any loaded earlier for the same key.
+                        dLoaded = dLoaded
                                       .Union(oIniReader.GetSectionValuesAsList(section)
+                                      .Select(x => new KeyValuePair<string, string>(x.Key.ToUpper(), x.Value)))
                                       .GroupBy(x => x.Key)
-                                      .Select(y => y.First()))
-                                      .ToDictionary(item => item.Key.ToUpper(), item => item.Value);
+                                      .Select(y => y.First())
+                                      .ToDictionary(item => item.Key, item => item.Value);
+                        cGlobalSettings.dResStrings = dLoaded
+                                      .Union(cGlobalSettings.dResStrings)
+                                      .GroupBy(x => x.Key)
+                                      .Select(y => y.First())
+                                      .ToDictionary(item => item.Key, item => item.Value);
                     }
                     catch (Exception)
                     { 
@@ -147,8 +153,10 @@ namespace DiskAnalyzerPro
             {
                 string sOtherLanguageCode = Path.GetFileNameWithoutExtension(file);
 
-                // Expects names like "DE_BASE.ini", which give "DE". A file without "_BASE" makes
-                // IndexOf return -1, and Substring then throws, ending the whole run.
+                // Expects names like "DE_BASE.ini", which give "DE". A file without "_BASE" is
+                // skipped.
+                if (sOtherLanguageCode.IndexOf("_BASE") < 0)
+                    continue;
                 sOtherLanguageCode = sOtherLanguageCode.Substring(0, sOtherLanguageCode.IndexOf("_BASE"));
 
                 // Prefix match, so "DE*" can also match other files starting with DE. The first
@@ -169,6 +177,7 @@ namespace DiskAnalyzerPro
                                         .Union(oOtherLanguageIni.GetSectionValuesAsList(cSection)
                                                .GroupBy(x => x.Key)
                                                .Select(y => y.First()))
+                                        .GroupBy(x => x.Key).Select(y => y.First())
                                         .ToDictionary(item => item.Key, item => item.Value);
                 }
 
@@ -235,7 +244,9 @@ namespace DiskAnalyzerPro
                 string sOtherLanguageCode = Path.GetFileNameWithoutExtension(file);
 
                 // Same "_BASE" naming rule as the report variant. Any other .ini name in this
-                // folder throws.
+                // folder is skipped.
+                if (sOtherLanguageCode.IndexOf("_BASE") < 0)
+                    continue;
                 sOtherLanguageCode = sOtherLanguageCode.Substring(0, sOtherLanguageCode.IndexOf("_BASE"));
 
                 string sOtherLanguageFilePath = Directory.GetFiles(PathEx.Combine(Application.StartupPath, "BaseDLL"),
@@ -312,6 +323,8 @@ namespace DiskAnalyzerPro
             {
                 string sOtherLanguageCode = Path.GetFileNameWithoutExtension(file);
 
+                if (sOtherLanguageCode.IndexOf("_BASE") < 0)
+                    continue;
                 sOtherLanguageCode = sOtherLanguageCode.Substring(0, sOtherLanguageCode.IndexOf("_BASE"));
 
                 string sOtherLanguageFilePath = Directory.GetFiles(PathEx.Combine(Application.StartupPath, "BaseDLL"),
