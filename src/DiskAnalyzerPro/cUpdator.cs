@@ -699,7 +699,7 @@ namespace DiskAnalyzerPro
                                 else
                                 {
                                     boRetVal = cEnums.eDownloadStatus.PartialDownload;
-                                    break;
+                                    return boRetVal;
                                 }
                             }
                             else
@@ -919,6 +919,11 @@ namespace DiskAnalyzerPro
                 if (oPreviousFileSize > 0)
                     oHttpWebRequest.AddRange((int)oPreviousFileSize);
                 response = (HttpWebResponse)oHttpWebRequest.GetResponse();
+                if (oPreviousFileSize > 0 && response.StatusCode != HttpStatusCode.PartialContent)
+                {
+                    output.Close();
+                    output = new System.IO.FileStream(localFileName, System.IO.FileMode.Create, System.IO.FileAccess.Write, System.IO.FileShare.None);
+                }
                 input = response.GetResponseStream(); 
                 long totalBytes = response.ContentLength;
                 
@@ -1197,7 +1202,7 @@ namespace DiskAnalyzerPro
                 oUpdateProgressClass.MaxCount = TotalCount;
                 oUpdateProgressClass.Progress = CurrentProgress;
                 oUpdateProgressClass.StartTime = System.DateTime.Now;
-                oShowUpdateTotalProgress(oUpdateProgressClass);
+                oShowUpdateTotalInitializedEvent(oUpdateProgressClass, PrintOnNewLine);
             }
         }
 
