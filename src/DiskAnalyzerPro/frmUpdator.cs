@@ -123,14 +123,14 @@ namespace DiskAnalyzerPro
             break;
           case cEnums.eUpdateStatus.UptoDate:
             // The up-to-date, connection-error and browser cases all show the same status text.
-            this.lblDetails.Text = cResourceManager.LoadString("frmUpdator_Status2");
+            this.lblDetails.UIThread((Action) (() => this.lblDetails.Text = cResourceManager.LoadString("frmUpdator_Status2")));
             break;
           case cEnums.eUpdateStatus.ConnectionError:
-            this.lblDetails.Text = cResourceManager.LoadString("frmUpdator_Status2");
+            this.lblDetails.UIThread((Action) (() => this.lblDetails.Text = cResourceManager.LoadString("frmUpdator_Status2")));
             break;
           case cEnums.eUpdateStatus.NewAppUpDateOpenBrowser:
           case cEnums.eUpdateStatus.NewAppUpDateOpenBrowserMandatory:
-            this.lblDetails.Text = cResourceManager.LoadString("frmUpdator_Status2");
+            this.lblDetails.UIThread((Action) (() => this.lblDetails.Text = cResourceManager.LoadString("frmUpdator_Status2")));
             break;
         }
       }
