@@ -179,7 +179,7 @@ public class cIniFile
         try
         {
 
-            IntPtr buffer = Marshal.AllocCoTaskMem(MaxSectionSize);
+            IntPtr buffer = Marshal.AllocCoTaskMem(MaxSectionSize * sizeof(char));
             try
             {
                 // With a null key the API returns every key name in the section as a
@@ -240,7 +240,7 @@ public class cIniFile
         string[] KeyNames = new string[0];
         int valLength;
 
-        IntPtr buffer = Marshal.AllocCoTaskMem(MaxSectionSize);
+        IntPtr buffer = Marshal.AllocCoTaskMem(MaxSectionSize * sizeof(char));
 
         try
         {
@@ -283,7 +283,7 @@ public class cIniFile
                 throw new ArgumentNullException("sectionName is a null reference");
             }
 
-            IntPtr buffer = Marshal.AllocCoTaskMem(MaxSectionSize);
+            IntPtr buffer = Marshal.AllocCoTaskMem(MaxSectionSize * sizeof(char));
 
             try
             {
