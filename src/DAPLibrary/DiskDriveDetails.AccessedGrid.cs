@@ -113,7 +113,6 @@ namespace DAPLibrary
                         }
                     }
 
-                    int currentDay = DateTime.Now.Day;
 
                     // The loop runs twice, with i as 7 and then 15.
                     for (int i = 7; i <= 15; i = i + 8)
@@ -123,17 +122,9 @@ namespace DAPLibrary
                         long filesondisksize = 0;
 
                         DateTime tillDate;
-                        // The look-back stops at the turn of the month. On the 20th, i = 7 reaches
-                        // back to the 13th. On the 5th, the window instead starts at the last day
-                        // of the previous month, because AddDays(-5) lands there.
-                        if ((currentDay - i) >= 0)
-                        {
-                            tillDate = DateTime.Now.AddDays(-i);
-                        }
-                        else
-                        {
-                            tillDate = DateTime.Now.AddDays(-(currentDay));
-                        }
+                        // The look-back reaches back the full i days. On the 20th, i = 7 reaches
+                        // back to the 13th; on the 5th, into the previous month.
+                        tillDate = DateTime.Now.AddDays(-i);
 
                         foreach (FileInfo fi in localFiles)
                         {
@@ -218,44 +209,25 @@ namespace DAPLibrary
                             }
                             else if (i == 3)
                             {
-                                int last3MonthIndex = 0;
-                                // Before March the lower bound stays 0, so every month of the
-                                // current year qualifies. In May the bound is 2, so February to
-                                // May count. Only the current year is ever included here.
-                                if (DateTime.Now.Month >= 3)
+                                // From the first day of the month three months back, which may lie
+                                // in the previous year. In May, February to May count; in
+                                // February, November to February.
+                                if (FileLastAccessTime.Date >= new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1).AddMonths(-3))
                                 {
-                                    last3MonthIndex = DateTime.Now.Month - 3;
-                                }
-
-
-                                if (FileLastAccessTime.Month >= last3MonthIndex)
-                                {
-                                    if (FileLastAccessTime.Year == DateTime.Now.Year)
-                                    {
-                                        filecount = filecount + 1;
-                                        filesize = filesize + filelength;
-                                        filesondisksize = filesondisksize + (cluster_Size * (((long)(filelength + cluster_Size - 1) / cluster_Size)));
-                                    }
+                                    filecount = filecount + 1;
+                                    filesize = filesize + filelength;
+                                    filesondisksize = filesondisksize + (cluster_Size * (((long)(filelength + cluster_Size - 1) / cluster_Size)));
                                 }
                             }
                             else if (i == 6)
                             {
-                                int last6MonthIndex = 0;
-                                // This follows the same rule with 6 months. In September the bound
-                                // is 3, and before June every month of this year counts.
-                                if (DateTime.Now.Month >= 6)
+                                // The same rule with 6 months. In September, March to September
+                                // count.
+                                if (FileLastAccessTime.Date >= new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1).AddMonths(-6))
                                 {
-                                    last6MonthIndex = DateTime.Now.Month - 6;
-                                }
-
-                                if (FileLastAccessTime.Month >= last6MonthIndex)
-                                {
-                                    if (FileLastAccessTime.Year == DateTime.Now.Year)
-                                    {
-                                        filecount = filecount + 1;
-                                        filesize = filesize + filelength;
-                                        filesondisksize = filesondisksize + (cluster_Size * (((long)(filelength + cluster_Size - 1) / cluster_Size)));
-                                    }
+                                    filecount = filecount + 1;
+                                    filesize = filesize + filelength;
+                                    filesondisksize = filesondisksize + (cluster_Size * (((long)(filelength + cluster_Size - 1) / cluster_Size)));
                                 }
                             }
                         }

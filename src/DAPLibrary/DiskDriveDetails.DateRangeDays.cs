@@ -263,16 +263,9 @@ namespace DAPLibrary
                 DateTime lastAccessDate, createdDate, lastWriteTime;
                 // Computed once before any filtering, and shared by every row.
                 var clusterSize = CalculateClusterSize();
-                // This is the day of the month (1 to 31), not a count of days since any fixed
-                // point.
-                var date = DateTime.Now.Day;
-                // When the day of the month is 7 or more, the limit is exactly 7 days back.
-                // Otherwise it goes back by the day number, landing on the last day of the
-                // previous month. For example, on the 20th the limit is the 13th. On the 7th, 7 -
-                // 7 = 0 passes the test and the limit is the last day of the previous month. On
-                // the 3rd, AddDays(-3) also gives the last day of the previous month. The range
-                // therefore never starts earlier than the previous month's last day.
-                DateTime DateLimit = ((date - 7) >= 0) ? DateTime.Now.AddDays(-7) : DateTime.Now.AddDays(-date);
+                // The limit is exactly 7 days back, in the previous month where it must be. For
+                // example, on the 20th the limit is the 13th.
+                DateTime DateLimit = DateTime.Now.AddDays(-7);
                 if (property == PRyNfW6mjuaTGj2S0j.x2e4SAFyXo7xT4t2H1.x18ZyIKtY(20998))
                 {
                     foreach (var item in AllFilesInfo)
@@ -453,13 +446,9 @@ namespace DAPLibrary
                 String attrib;
                 DateTime lastAccessDate, createdDate, lastWriteTime;
                 var clusterSize = CalculateClusterSize();
-                // This is the day of the month, as in the 7-day method.
-                var date = DateTime.Now.Day;
-                // When the day of the month is 15 or more, the limit is exactly 15 days back.
-                // Otherwise it is the last day of the previous month. For example, on the 28th the
-                // limit is the 13th. On the 15th, 15 - 15 = 0 and the limit falls on the previous
-                // month's last day. On the 9th, going back 9 days also reaches that last day.
-                DateTime DateLimit = ((date - 15) >= 0) ? DateTime.Now.AddDays(-15) : DateTime.Now.AddDays(-date);
+                // The limit is exactly 15 days back. For example, on the 28th the limit is the
+                // 13th.
+                DateTime DateLimit = DateTime.Now.AddDays(-15);
                 if (property == PRyNfW6mjuaTGj2S0j.x2e4SAFyXo7xT4t2H1.x18ZyIKtY(20998))
                 {
                     foreach (var item in AllFilesInfo)

@@ -126,24 +126,15 @@ namespace DAPLibrary
 
                 DateTime filter;
 
-                int tempDaysrange = DateTime.Now.Day;
                 int days = 7;
                 do
                 {
                     filesCount = 0;
                     filesize = 0;
                     clusterAllocated = 0;
-                    // The window is capped so it does not reach back past the day count of the
-                    // current month. On the 5th with days = 7, 5 - 7 is below zero, so the filter
-                    // is Now minus 5 days.
-                    if (((tempDaysrange - days) >= 0))
-                    {
-                        filter = DateTime.Now.AddDays(-days);
-                    }
-                    else
-                    {
-                        filter = DateTime.Now.AddDays(-tempDaysrange);
-                    }
+                    // The window reaches back the full day count, into the previous month
+                    // where it must.
+                    filter = DateTime.Now.AddDays(-days);
                     foreach (FileInfo fi in lstFileInfo)
                     {
                         long filelength = 0;
