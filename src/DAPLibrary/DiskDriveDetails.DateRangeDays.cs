@@ -105,7 +105,7 @@ namespace DAPLibrary
                             // earlier in the path, the cut happens there instead. If the name is
                             // not found, IndexOf gives -1 and Remove throws, which ends the table
                             // through the catch.
-                            directoryName = directoryName.Remove(directoryName.IndexOf(item.Name));
+                            directoryName = directoryName.Remove(directoryName.LastIndexOf(item.Name));
                             dr[1] = directoryName;
                             // In the creation-date branches, the extension is shown without its
                             // leading dot, in upper case, with a fixed suffix appended. The other
@@ -163,7 +163,7 @@ namespace DAPLibrary
                         {
                             System.Data.DataRow dr = dt.NewRow();
                             dr[0] = item.Name;
-                            directoryName = directoryName.Remove(directoryName.IndexOf(item.Name));
+                            directoryName = directoryName.Remove(directoryName.LastIndexOf(item.Name));
                             dr[1] = directoryName;
                             // Here the extension keeps its dot and has no suffix, unlike the
                             // creation-date branch.
@@ -212,7 +212,7 @@ namespace DAPLibrary
                         {
                             System.Data.DataRow dr = dt.NewRow();
                             dr[0] = item.Name;
-                            directoryName = directoryName.Remove(directoryName.IndexOf(item.Name));
+                            directoryName = directoryName.Remove(directoryName.LastIndexOf(item.Name));
                             dr[1] = directoryName;
                             dr[2] = item.Extension.ToUpper();
                             dr[3] = ToFileSize(fileSize);
@@ -301,7 +301,7 @@ namespace DAPLibrary
                             dr[0] = item.Name;
                             // The same first-occurrence cut as in the yesterday method. A name
                             // that is not found in the path throws and ends the table.
-                            directoryName = directoryName.Remove(directoryName.IndexOf(item.Name));
+                            directoryName = directoryName.Remove(directoryName.LastIndexOf(item.Name));
                             dr[1] = directoryName;
                             // In the 7-day method, only the creation branch strips the dot and
                             // adds the suffix. The access and write branches keep the raw
@@ -351,7 +351,7 @@ namespace DAPLibrary
                         {
                             System.Data.DataRow dr = dt.NewRow();
                             dr[0] = item.Name;
-                            directoryName = directoryName.Remove(directoryName.IndexOf(item.Name));
+                            directoryName = directoryName.Remove(directoryName.LastIndexOf(item.Name));
                             dr[1] = directoryName;
                             dr[2] = item.Extension.ToUpper();
                             dr[3] = ToFileSize(fileSize);
@@ -398,7 +398,7 @@ namespace DAPLibrary
                         {
                             System.Data.DataRow dr = dt.NewRow();
                             dr[0] = item.Name;
-                            directoryName = directoryName.Remove(directoryName.IndexOf(item.Name));
+                            directoryName = directoryName.Remove(directoryName.LastIndexOf(item.Name));
                             dr[1] = directoryName;
                             dr[2] = item.Extension.ToUpper();
                             dr[3] = ToFileSize(fileSize);
@@ -482,7 +482,7 @@ namespace DAPLibrary
                         {
                             System.Data.DataRow dr = dt.NewRow();
                             dr[0] = item.Name;
-                            directoryName = directoryName.Remove(directoryName.IndexOf(item.Name));
+                            directoryName = directoryName.Remove(directoryName.LastIndexOf(item.Name));
                             dr[1] = directoryName;
                             dr[2] = item.Extension.ToUpper().TrimStart(new char[] { '.' }) + PRyNfW6mjuaTGj2S0j.x2e4SAFyXo7xT4t2H1.x18ZyIKtY(19622);
                             dr[3] = ToFileSize(fileSize);
@@ -530,7 +530,7 @@ namespace DAPLibrary
                         {
                             System.Data.DataRow dr = dt.NewRow();
                             dr[0] = item.Name;
-                            directoryName = directoryName.Remove(directoryName.IndexOf(item.Name));
+                            directoryName = directoryName.Remove(directoryName.LastIndexOf(item.Name));
                             dr[1] = directoryName;
                             // Unlike the 7-day access branch, this one strips the dot and appends
                             // the suffix.
@@ -579,7 +579,7 @@ namespace DAPLibrary
                         {
                             System.Data.DataRow dr = dt.NewRow();
                             dr[0] = item.Name;
-                            directoryName = directoryName.Remove(directoryName.IndexOf(item.Name));
+                            directoryName = directoryName.Remove(directoryName.LastIndexOf(item.Name));
                             dr[1] = directoryName;
                             dr[2] = item.Extension.ToUpper().TrimStart(new char[] { '.' }) + PRyNfW6mjuaTGj2S0j.x2e4SAFyXo7xT4t2H1.x18ZyIKtY(19622);
                             dr[3] = ToFileSize(fileSize);

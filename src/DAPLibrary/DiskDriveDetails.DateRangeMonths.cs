@@ -154,7 +154,7 @@ namespace DAPLibrary
                                 {
                                     DataRow dataRow = dataTable.NewRow();
                                     dataRow[0] = fileInfo.Name;
-                                    fullPath = fullPath.Remove(fullPath.IndexOf(fileInfo.Name));
+                                    fullPath = fullPath.Remove(fullPath.LastIndexOf(fileInfo.Name));
                                     dataRow[1] = fullPath;
                                     dataRow[2] = fileInfo.Extension.ToUpper().TrimStart('.') + "-File";
                                     dataRow[3] = ToFileSize(fileSize);
@@ -202,7 +202,7 @@ namespace DAPLibrary
                                 {
                                     DataRow dataRow = dataTable.NewRow();
                                     dataRow[0] = fileInfo.Name;
-                                    fullPath = fullPath.Remove(fullPath.IndexOf(fileInfo.Name));
+                                    fullPath = fullPath.Remove(fullPath.LastIndexOf(fileInfo.Name));
                                     dataRow[1] = fullPath;
                                     dataRow[2] = fileInfo.Extension.ToUpper().TrimStart('.') + "-File";
                                     dataRow[3] = ToFileSize(fileSize);
@@ -302,9 +302,9 @@ namespace DAPLibrary
                                 {
                                     DataRow dataRow = dataTable.NewRow();
                                     dataRow[0] = fileInfo.Name;
-                                    // Removes everything from the first occurrence of the file
+                                    // Removes everything from the last occurrence of the file
                                     // name onward, leaving the folder path.
-                                    fullPath = fullPath.Remove(fullPath.IndexOf(fileInfo.Name));
+                                    fullPath = fullPath.Remove(fullPath.LastIndexOf(fileInfo.Name));
                                     dataRow[1] = fullPath;
                                     dataRow[2] = fileInfo.Extension.ToUpper().TrimStart('.') + "-File";
                                     dataRow[3] = ToFileSize(fileSize);
@@ -352,7 +352,7 @@ namespace DAPLibrary
                                 {
                                     DataRow dataRow = dataTable.NewRow();
                                     dataRow[0] = fileInfo.Name;
-                                    fullPath = fullPath.Remove(fullPath.IndexOf(fileInfo.Name));
+                                    fullPath = fullPath.Remove(fullPath.LastIndexOf(fileInfo.Name));
                                     dataRow[1] = fullPath;
                                     dataRow[2] = fileInfo.Extension.ToUpper().TrimStart('.') + "-File";
                                     dataRow[3] = ToFileSize(fileSize);
@@ -398,7 +398,7 @@ namespace DAPLibrary
                                 {
                                     DataRow dataRow = dataTable.NewRow();
                                     dataRow[0] = fileInfo.Name;
-                                    fullPath = fullPath.Remove(fullPath.IndexOf(fileInfo.Name));
+                                    fullPath = fullPath.Remove(fullPath.LastIndexOf(fileInfo.Name));
                                     dataRow[1] = fullPath;
                                     dataRow[2] = fileInfo.Extension.ToUpper().TrimStart('.') + "-File";
                                     dataRow[3] = ToFileSize(fileSize);

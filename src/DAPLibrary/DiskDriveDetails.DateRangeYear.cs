@@ -116,7 +116,7 @@ namespace DAPLibrary
                                     // name also appears earlier in the path, the cut happens
                                     // there. If it is not found, IndexOf returns -1, Remove
                                     // throws, and the scan stops through the catch.
-                                    filelocation = filelocation.Remove(filelocation.IndexOf(file.Name));
+                                    filelocation = filelocation.Remove(filelocation.LastIndexOf(file.Name));
                                     drNew[1] = filelocation;
                                     // Builds the type label from the extension. For example,
                                     // ".pdf" gives "PDF File". A file with no extension gets "
@@ -176,7 +176,7 @@ namespace DAPLibrary
                                 {
                                     DataRow drNew = dtLargestSizeFiles.NewRow();
                                     drNew[0] = file.Name;
-                                    filelocation = filelocation.Remove(filelocation.IndexOf(file.Name));
+                                    filelocation = filelocation.Remove(filelocation.LastIndexOf(file.Name));
                                     drNew[1] = filelocation;
                                     drNew[2] = file.Extension.ToUpper().TrimStart('.') + " " + "File";
                                     drNew[3] = ToFileSize(calculatedSizeInBytes);
@@ -224,7 +224,7 @@ namespace DAPLibrary
                                 {
                                     DataRow drNew = dtLargestSizeFiles.NewRow();
                                     drNew[0] = file.Name;
-                                    filelocation = filelocation.Remove(filelocation.IndexOf(file.Name));
+                                    filelocation = filelocation.Remove(filelocation.LastIndexOf(file.Name));
                                     drNew[1] = filelocation;
                                     drNew[2] = file.Extension.ToUpper().TrimStart('.') + " " + "File";
                                     drNew[3] = ToFileSize(calculatedSizeInBytes);
@@ -317,7 +317,7 @@ namespace DAPLibrary
                             {
                                 DataRow drNew = dtLargestSizeFiles.NewRow();
                                 drNew[0] = file.Name;
-                                filelocation = filelocation.Remove(filelocation.IndexOf(file.Name));
+                                filelocation = filelocation.Remove(filelocation.LastIndexOf(file.Name));
                                 drNew[1] = filelocation;
                                 drNew[2] = file.Extension.ToUpper().TrimStart('.') + " " + "File";
                                 drNew[3] = ToFileSize(calculatedSizeInBytes);
@@ -362,7 +362,7 @@ namespace DAPLibrary
                             {
                                 DataRow drNew = dtLargestSizeFiles.NewRow();
                                 drNew[0] = file.Name;
-                                filelocation = filelocation.Remove(filelocation.IndexOf(file.Name));
+                                filelocation = filelocation.Remove(filelocation.LastIndexOf(file.Name));
                                 drNew[1] = filelocation;
                                 drNew[2] = file.Extension.ToUpper().TrimStart('.') + " " + "File";
                                 drNew[3] = ToFileSize(calculatedSizeInBytes);
@@ -407,7 +407,7 @@ namespace DAPLibrary
                             {
                                 DataRow drNew = dtLargestSizeFiles.NewRow();
                                 drNew[0] = file.Name;
-                                filelocation = filelocation.Remove(filelocation.IndexOf(file.Name));
+                                filelocation = filelocation.Remove(filelocation.LastIndexOf(file.Name));
                                 drNew[1] = filelocation;
                                 drNew[2] = file.Extension.ToUpper().TrimStart('.') + " " + "File";
                                 drNew[3] = ToFileSize(calculatedSizeInBytes);
@@ -495,7 +495,7 @@ namespace DAPLibrary
                             {
                                 DataRow drNew = dtLargestSizeFiles.NewRow();
                                 drNew[0] = file.Name;
-                                filelocation = filelocation.Remove(filelocation.IndexOf(file.Name));
+                                filelocation = filelocation.Remove(filelocation.LastIndexOf(file.Name));
                                 drNew[1] = filelocation;
                                 drNew[2] = file.Extension.ToUpper().TrimStart('.') + " " + "File";
                                 drNew[3] = ToFileSize(calculatedSizeInBytes);
@@ -540,7 +540,7 @@ namespace DAPLibrary
                             {
                                 DataRow drNew = dtLargestSizeFiles.NewRow();
                                 drNew[0] = file.Name;
-                                filelocation = filelocation.Remove(filelocation.IndexOf(file.Name));
+                                filelocation = filelocation.Remove(filelocation.LastIndexOf(file.Name));
                                 drNew[1] = filelocation;
                                 drNew[2] = file.Extension.ToUpper().TrimStart('.') + " " + "File";
                                 drNew[3] = ToFileSize(calculatedSizeInBytes);
@@ -585,7 +585,7 @@ namespace DAPLibrary
                             {
                                 DataRow drNew = dtLargestSizeFiles.NewRow();
                                 drNew[0] = file.Name;
-                                filelocation = filelocation.Remove(filelocation.IndexOf(file.Name));
+                                filelocation = filelocation.Remove(filelocation.LastIndexOf(file.Name));
                                 drNew[1] = filelocation;
                                 drNew[2] = file.Extension.ToUpper().TrimStart('.') + " " + "File";
                                 drNew[3] = ToFileSize(calculatedSizeInBytes);

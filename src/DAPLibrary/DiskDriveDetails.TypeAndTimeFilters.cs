@@ -217,7 +217,7 @@ namespace DAPLibrary
                     // The location is the full path cut at the first place the file name occurs,
                     // so if the name also appears in a folder name earlier in the path, the cut
                     // happens there.
-                    path = path.Remove(path.IndexOf(item.Name));
+                    path = path.Remove(path.LastIndexOf(item.Name));
                     row[1] = path;
                     // Keeps the leading dot, for example ".TXT", whereas the Created time filter
                     // shows "TXT File".
@@ -382,7 +382,7 @@ namespace DAPLibrary
                             row["Icon"] = DiskAnalyzerPro.Properties.Resources.file_icon_16x16;
                         }                       
 
-                        path = path.Remove(path.IndexOf(item.Name));
+                        path = path.Remove(path.LastIndexOf(item.Name));
                         string name = item.Name;
                         
                         row["File Name"] = name;
@@ -524,7 +524,7 @@ namespace DAPLibrary
                             DataRow row = tbl.NewRow();
 
                             row[0] = item.Name;
-                            path = path.Remove(path.IndexOf(item.Name));
+                            path = path.Remove(path.LastIndexOf(item.Name));
                             row[1] = path;
                             // This branch shows the type as "EXT File" without the dot; a file
                             // with no extension shows " File".
@@ -580,7 +580,7 @@ namespace DAPLibrary
                             DataRow row = tbl.NewRow();
 
                             row[0] = item.Name;
-                            path = path.Remove(path.IndexOf(item.Name));
+                            path = path.Remove(path.LastIndexOf(item.Name));
                             row[1] = path;
                             row[2] = item.Extension.ToUpper();
                             row[3] = ToFileSize(fSize);
@@ -634,7 +634,7 @@ namespace DAPLibrary
                             DataRow row = tbl.NewRow();
 
                             row[0] = item.Name;
-                            path = path.Remove(path.IndexOf(item.Name));
+                            path = path.Remove(path.LastIndexOf(item.Name));
                             row[1] = path;
                             row[2] = item.Extension.ToUpper();
                             row[3] = ToFileSize(fSize);
