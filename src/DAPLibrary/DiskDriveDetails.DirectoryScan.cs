@@ -18,11 +18,11 @@ namespace DAPLibrary
         [MethodImpl(MethodImplOptions.NoInlining)]
         public FolderInfo getAllDetailsOfRootDirectory(string path)
         {
-            FieldInfo fieldInfo;
-            String str;
-            WIN32_FIND_DATA win_find_data;
+            FieldInfo fullPathField;
+            String fullPath;
+            WIN32_FIND_DATA findData;
             long length;
-            string[] strArray;
+            string[] excludedPatterns;
             FolderInfo returnFolder = new FolderInfo();
             // Once abortNow is set, an empty FolderInfo is returned, not null. Null means only
             // that the path does not exist.
@@ -50,27 +50,27 @@ namespace DAPLibrary
             }
             try
             {
-                string[] strArray3;
-                int num2;
-                FolderInfo info;
-                foreach (DirectoryInfo di2 in di.GetDirectories())
+                string[] excludedFolders;
+                int i;
+                FolderInfo subFolderInfo;
+                foreach (DirectoryInfo subDirectory in di.GetDirectories())
                 {
-                    bool flag = false;
+                    bool excluded = false;
                     if (!string.IsNullOrEmpty(ExPaths))
                     {
                         // Excluded folders must match FullName exactly, including case and without
                         // a trailing separator. The list is split again for every subfolder.
-                        strArray3 = ExPaths.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
-                        for (num2 = 0; num2 < strArray3.Count<string>(); num2++)
+                        excludedFolders = ExPaths.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+                        for (i = 0; i < excludedFolders.Count<string>(); i++)
                         {
-                            if (di2.FullName == strArray3[num2])
+                            if (subDirectory.FullName == excludedFolders[i])
                             {
-                                flag = true;
+                                excluded = true;
                                 break;
                             }
                         }
-                        strArray3 = null;
-                        if (flag)
+                        excludedFolders = null;
+                        if (excluded)
                         {
                             continue;
                         }
@@ -78,18 +78,18 @@ namespace DAPLibrary
                     // The folder is counted before the recursive call. Its subfolders' counts are
                     // then added on top.
                     returnFolder.noOfFolders += 1;
-                    info = this.getDirectoryInfo(di2, clusterSize);
+                    subFolderInfo = this.getDirectoryInfo(subDirectory, clusterSize);
                     // A null result comes only from a null DirectoryInfo. Those folders stay in
                     // the count but add no sizes.
-                    if (info != null)
+                    if (subFolderInfo != null)
                     {
-                        returnFolder.foldersInfo.Add(info);
-                        returnFolder.sizeInBytes += info.sizeInBytes;
-                        returnFolder.sizeOnDiskInBytes += info.sizeOnDiskInBytes;
-                        returnFolder.noOfFiles += info.noOfFiles;
-                        returnFolder.noOfFolders += info.noOfFolders;
+                        returnFolder.foldersInfo.Add(subFolderInfo);
+                        returnFolder.sizeInBytes += subFolderInfo.sizeInBytes;
+                        returnFolder.sizeOnDiskInBytes += subFolderInfo.sizeOnDiskInBytes;
+                        returnFolder.noOfFiles += subFolderInfo.noOfFiles;
+                        returnFolder.noOfFolders += subFolderInfo.noOfFolders;
                     }
-                    info = null;
+                    subFolderInfo = null;
                 }
             }
             catch (UnauthorizedAccessException)
@@ -105,26 +105,26 @@ namespace DAPLibrary
             }
             // GetFiles here sits outside any try block, so an access error when listing the root's
             // files is passed to the caller.
-            FileInfo[] list = di.GetFiles();
+            FileInfo[] files = di.GetFiles();
             if (!string.IsNullOrEmpty(Exfiles))
             {
-                strArray = Exfiles.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
-                foreach (string str4 in strArray)
+                excludedPatterns = Exfiles.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+                foreach (string pattern in excludedPatterns)
                 {
                     // Each excluded pattern is applied in turn to the remaining list, so the
                     // result reflects all patterns combined.
-                    list = this.ExcludeFilesMatchingPattern(str4, list);
+                    files = this.ExcludeFilesMatchingPattern(pattern, files);
                 }
-                strArray = null;
+                excludedPatterns = null;
             }
-            foreach (FileInfo info4 in list)
+            foreach (FileInfo file in files)
             {
                 length = 0L;
                 try
                 {
-                    if (info4.Exists)
+                    if (file.Exists)
                     {
-                        length = info4.Length;
+                        length = file.Length;
                     }
                     else
                     {
@@ -133,10 +133,10 @@ namespace DAPLibrary
                         // field is read through reflection and the size is fetched by the native
                         // lookup. If that field is not found, GetValue throws, and the catch below
                         // skips the file.
-                        fieldInfo = typeof(FileSystemInfo).GetField("FullPath", BindingFlags.NonPublic | BindingFlags.Instance);
-                        str = fieldInfo.GetValue(info4).ToString();
-                        length = this.getFileSize(str, out win_find_data);
-                        fieldInfo = null;
+                        fullPathField = typeof(FileSystemInfo).GetField("FullPath", BindingFlags.NonPublic | BindingFlags.Instance);
+                        fullPath = fullPathField.GetValue(file).ToString();
+                        length = this.getFileSize(fullPath, out findData);
+                        fullPathField = null;
                     }
                 }
                 catch (Exception exception2)
@@ -147,21 +147,21 @@ namespace DAPLibrary
                 // Rounds the size up to whole clusters. Example: with 4096-byte clusters a
                 // 5000-byte file takes (5000+4095)/4096 = 2 clusters, so 8192 bytes on disk. A
                 // zero-length file gives 0, so it adds nothing to the on-disk total.
-                long num4 = clusterSize * (((length + clusterSize) - 1L) / clusterSize);
+                long sizeOnDisk = clusterSize * (((length + clusterSize) - 1L) / clusterSize);
                 returnFolder.noOfFiles += 1;
-                returnFolder.filesInfo.Add(info4);
+                returnFolder.filesInfo.Add(file);
                 returnFolder.sizeInBytes += length;
-                returnFolder.sizeOnDiskInBytes += num4;
+                returnFolder.sizeOnDiskInBytes += sizeOnDisk;
                 returnFolder.sizeOfFiles += length;
             }
-            list = null;
+            files = null;
             return returnFolder;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public FolderInfo getDirectoryInfo(DirectoryInfo di, long clusterSize)
         {
-            string[] strArray3;
+            string[] excludedPatterns;
             FolderInfo returnFolder = new FolderInfo();
             if (di == null)
             {
@@ -174,12 +174,12 @@ namespace DAPLibrary
                 string path = di.FullName + @"\";
                 di = new DirectoryInfo(path);
             }
-            List<FolderInfo> list = new List<FolderInfo>();
+            List<FolderInfo> subFolders = new List<FolderInfo>();
             if (AppSettings.abortNow)
             {
                 return returnFolder;
             }
-            List<FileInfo> list2 = new List<FileInfo>();
+            List<FileInfo> fileList = new List<FileInfo>();
             returnFolder.name = di.FullName;
             returnFolder.displayName = di.Name;
             returnFolder.createdDate = di.CreationTime;
@@ -199,45 +199,45 @@ namespace DAPLibrary
             }
             try
             {
-                string[] strArray5;
-                int num5;
-                FolderInfo info3;
-                foreach (DirectoryInfo info in di.GetDirectories())
+                string[] excludedFolders;
+                int i;
+                FolderInfo subFolderInfo;
+                foreach (DirectoryInfo subDirectory in di.GetDirectories())
                 {
-                    bool flag = false;
+                    bool excluded = false;
                     // Skips a reparse child that has the same name as its parent, which is a
                     // self-referencing junction.
-                    if (((info.Attributes & FileAttributes.ReparsePoint) == FileAttributes.ReparsePoint) && (info.Name == di.Name))
+                    if (((subDirectory.Attributes & FileAttributes.ReparsePoint) == FileAttributes.ReparsePoint) && (subDirectory.Name == di.Name))
                     {
                         continue;
                     }
                     if (!string.IsNullOrEmpty(ExPaths))
                     {
-                        strArray5 = ExPaths.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
-                        for (num5 = 0; num5 < strArray5.Count<string>(); num5++)
+                        excludedFolders = ExPaths.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+                        for (i = 0; i < excludedFolders.Count<string>(); i++)
                         {
-                            if (info.FullName == strArray5[num5])
+                            if (subDirectory.FullName == excludedFolders[i])
                             {
-                                flag = true;
+                                excluded = true;
                                 break;
                             }
                         }
-                        strArray5 = null;
-                        if (flag)
+                        excludedFolders = null;
+                        if (excluded)
                         {
                             continue;
                         }
                     }
                     returnFolder.noOfFolders += 1;
-                    info3 = this.getDirectoryInfo(info, clusterSize);
+                    subFolderInfo = this.getDirectoryInfo(subDirectory, clusterSize);
                     // No null check is needed here, because the recursion returns null only for a
                     // null argument.
-                    returnFolder.sizeInBytes += info3.sizeInBytes;
-                    returnFolder.sizeOnDiskInBytes += info3.sizeOnDiskInBytes;
-                    returnFolder.noOfFiles += info3.noOfFiles;
-                    returnFolder.noOfFolders += info3.noOfFolders;
-                    list.Add(info3);
-                    info3 = null;
+                    returnFolder.sizeInBytes += subFolderInfo.sizeInBytes;
+                    returnFolder.sizeOnDiskInBytes += subFolderInfo.sizeOnDiskInBytes;
+                    returnFolder.noOfFiles += subFolderInfo.noOfFiles;
+                    returnFolder.noOfFolders += subFolderInfo.noOfFolders;
+                    subFolders.Add(subFolderInfo);
+                    subFolderInfo = null;
                 }
             }
             catch (UnauthorizedAccessException)
@@ -248,7 +248,7 @@ namespace DAPLibrary
             {
                 cGlobalSettings.oLogger.WriteLogException("DiskDriveDetails :: getDirectoryInfo()", exception, false);
             }
-            returnFolder.foldersInfo = list;
+            returnFolder.foldersInfo = subFolders;
             try
             {
                 FileInfo[] files = di.GetFiles();
@@ -256,10 +256,10 @@ namespace DAPLibrary
                 // files add neither to noOfFiles and filesInfo nor to the size totals.
                 if (!string.IsNullOrEmpty(Exfiles))
                 {
-                    strArray3 = Exfiles.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
-                    foreach (string str3 in strArray3)
+                    excludedPatterns = Exfiles.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+                    foreach (string pattern in excludedPatterns)
                     {
-                        files = this.ExcludeFilesMatchingPattern(str3, files);
+                        files = this.ExcludeFilesMatchingPattern(pattern, files);
                     }
                 }
                 foreach (FileInfo fi in files)
@@ -271,24 +271,24 @@ namespace DAPLibrary
                         // The file is added before its size is read. If the size lookup fails, the
                         // file stays in the list and counts toward noOfFiles, but its bytes are
                         // not added.
-                        list2.Add(fi);
+                        fileList.Add(fi);
                         long length = 0L;
-                        FieldInfo info4 = null;
+                        FieldInfo fullPathField = null;
                         string fullPath = string.Empty;
                         if (!fi.Exists)
                         {
-                            info4 = typeof(FileSystemInfo).GetField("FullPath", BindingFlags.NonPublic | BindingFlags.Instance);
-                            fullPath = info4.GetValue(fi).ToString();
-                            info4 = null;
+                            fullPathField = typeof(FileSystemInfo).GetField("FullPath", BindingFlags.NonPublic | BindingFlags.Instance);
+                            fullPath = fullPathField.GetValue(fi).ToString();
+                            fullPathField = null;
                             length = this.getFileSize(fullPath, out findData);
                         }
                         else
                         {
                             length = fi.Length;
                         }
-                        long num8 = clusterSize * (((length + clusterSize) - 1L) / clusterSize);
+                        long sizeOnDisk = clusterSize * (((length + clusterSize) - 1L) / clusterSize);
                         returnFolder.sizeInBytes += length;
-                        returnFolder.sizeOnDiskInBytes += num8;
+                        returnFolder.sizeOnDiskInBytes += sizeOnDisk;
                         returnFolder.sizeOfFiles += length;
                         this.labelCount++;
                         // The main window is refreshed only on every 108th file across the whole
@@ -312,20 +312,20 @@ namespace DAPLibrary
             }
             // noOfFiles is increased by the files remaining after exclusion. Subfolder files were
             // already added during recursion.
-            returnFolder.noOfFiles += list2.Count;
-            returnFolder.filesInfo = list2;
-            list2 = null;
-            list = null;
+            returnFolder.noOfFiles += fileList.Count;
+            returnFolder.filesInfo = fileList;
+            fileList = null;
+            subFolders = null;
             return returnFolder;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public FolderInfo getCustomDetailsOfRootDirectory(string path)
         {
-            FieldInfo fieldInfo;
-            String str;
-            WIN32_FIND_DATA win_find_data;
-            string[] strArray;
+            FieldInfo fullPathField;
+            String fullPath;
+            WIN32_FIND_DATA findData;
+            string[] excludedPatterns;
             FolderInfo returnFolder = new FolderInfo();
             if (AppSettings.abortNow)
             {
@@ -356,38 +356,38 @@ namespace DAPLibrary
             }
             try
             {
-                string[] strArray3;
-                int num2;
-                FolderInfo info;
-                foreach (DirectoryInfo di2 in di.GetDirectories())
+                string[] excludedFolders;
+                int i;
+                FolderInfo subFolderInfo;
+                foreach (DirectoryInfo subDirectory in di.GetDirectories())
                 {
-                    bool flag = false;
+                    bool excluded = false;
                     if (!string.IsNullOrEmpty(ExPaths))
                     {
-                        strArray3 = ExPaths.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
-                        for (num2 = 0; num2 < strArray3.Count<string>(); num2++)
+                        excludedFolders = ExPaths.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+                        for (i = 0; i < excludedFolders.Count<string>(); i++)
                         {
-                            if (di2.FullName == strArray3[num2])
+                            if (subDirectory.FullName == excludedFolders[i])
                             {
-                                flag = true;
+                                excluded = true;
                                 break;
                             }
                         }
-                        strArray3 = null;
-                        if (flag)
+                        excludedFolders = null;
+                        if (excluded)
                         {
                             continue;
                         }
                     }
                     returnFolder.noOfFolders += 1;
-                    info = this.getCustomDirectoryInfo(di2, clusterSize);
-                    if (info != null)
+                    subFolderInfo = this.getCustomDirectoryInfo(subDirectory, clusterSize);
+                    if (subFolderInfo != null)
                     {
-                        returnFolder.foldersInfo.Add(info);
-                        returnFolder.sizeInBytes += info.sizeInBytes;
-                        returnFolder.sizeOnDiskInBytes += info.sizeOnDiskInBytes;
-                        returnFolder.noOfFiles += info.noOfFiles;
-                        returnFolder.noOfFolders += info.noOfFolders;
+                        returnFolder.foldersInfo.Add(subFolderInfo);
+                        returnFolder.sizeInBytes += subFolderInfo.sizeInBytes;
+                        returnFolder.sizeOnDiskInBytes += subFolderInfo.sizeOnDiskInBytes;
+                        returnFolder.noOfFiles += subFolderInfo.noOfFiles;
+                        returnFolder.noOfFolders += subFolderInfo.noOfFolders;
                     }
                 }
             }
@@ -399,42 +399,42 @@ namespace DAPLibrary
             {
                 cGlobalSettings.oLogger.WriteLogException("DiskDriveDetails :: getAllDetailsOfRootDirectory()", exception, false);
             }
-            FileInfo[] infoArray2 = di.GetFiles();
+            FileInfo[] files = di.GetFiles();
             if (!string.IsNullOrEmpty(Exfiles))
             {
-                strArray = Exfiles.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
-                foreach (string str2 in strArray)
+                excludedPatterns = Exfiles.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+                foreach (string pattern in excludedPatterns)
                 {
-                    infoArray2 = this.ExcludeFilesMatchingPattern(str2, infoArray2);
+                    files = this.ExcludeFilesMatchingPattern(pattern, files);
                 }
-                strArray = null;
+                excludedPatterns = null;
             }
-            foreach (FileInfo info5 in infoArray2)
+            foreach (FileInfo file in files)
             {
                 long fileSize = 0L;
                 try
                 {
-                    if (info5.Exists)
+                    if (file.Exists)
                     {
-                        fileSize = info5.Length;
-                        attribute = info5.Attributes.ToString();
-                        creationTime = info5.CreationTime;
-                        lastAccessTime = info5.LastAccessTime;
-                        lastWriteTime = info5.LastWriteTime;
+                        fileSize = file.Length;
+                        attribute = file.Attributes.ToString();
+                        creationTime = file.CreationTime;
+                        lastAccessTime = file.LastAccessTime;
+                        lastWriteTime = file.LastWriteTime;
                     }
                     else
                     {
-                        fieldInfo = typeof(FileSystemInfo).GetField("FullPath", BindingFlags.NonPublic | BindingFlags.Instance);
-                        str = fieldInfo.GetValue(info5).ToString();
-                        fieldInfo = null;
-                        fileSize = this.getFileSize(str, out win_find_data);
-                        attribute = win_find_data.dwFileAttributes.ToString();
+                        fullPathField = typeof(FileSystemInfo).GetField("FullPath", BindingFlags.NonPublic | BindingFlags.Instance);
+                        fullPath = fullPathField.GetValue(file).ToString();
+                        fullPathField = null;
+                        fileSize = this.getFileSize(fullPath, out findData);
+                        attribute = findData.dwFileAttributes.ToString();
                         // The FILETIME halves are joined into one 64-bit value. The low half is
                         // cast to uint so a set top bit is not sign-extended. These times are UTC,
                         // while FileInfo's times in the other branch are local.
-                        creationTime = DateTime.FromFileTimeUtc((((long) win_find_data.ftCreationTime.dwHighDateTime) << 0x20) | ((uint) win_find_data.ftCreationTime.dwLowDateTime));
-                        lastAccessTime = DateTime.FromFileTimeUtc((((long) win_find_data.ftLastAccessTime.dwHighDateTime) << 0x20) | ((uint) win_find_data.ftLastAccessTime.dwLowDateTime));
-                        lastWriteTime = DateTime.FromFileTimeUtc((((long) win_find_data.ftLastWriteTime.dwHighDateTime) << 0x20) | ((uint) win_find_data.ftLastWriteTime.dwLowDateTime));
+                        creationTime = DateTime.FromFileTimeUtc((((long) findData.ftCreationTime.dwHighDateTime) << 0x20) | ((uint) findData.ftCreationTime.dwLowDateTime));
+                        lastAccessTime = DateTime.FromFileTimeUtc((((long) findData.ftLastAccessTime.dwHighDateTime) << 0x20) | ((uint) findData.ftLastAccessTime.dwLowDateTime));
+                        lastWriteTime = DateTime.FromFileTimeUtc((((long) findData.ftLastWriteTime.dwHighDateTime) << 0x20) | ((uint) findData.ftLastWriteTime.dwLowDateTime));
                     }
                 }
                 catch (Exception exception2)
@@ -444,32 +444,32 @@ namespace DAPLibrary
                 }
                 // Files are filtered by exclusion patterns first and then by the custom criteria.
                 // Only files that pass both add to the counts and sizes.
-                if (!this.checkIfFileMeetsCustomSearchCriteria(info5, fileSize, creationTime, lastAccessTime, lastWriteTime, attribute, clusterSize))
+                if (!this.checkIfFileMeetsCustomSearchCriteria(file, fileSize, creationTime, lastAccessTime, lastWriteTime, attribute, clusterSize))
                 {
                     continue;
                 }
-                long num4 = clusterSize * (((fileSize + clusterSize) - 1L) / clusterSize);
+                long sizeOnDisk = clusterSize * (((fileSize + clusterSize) - 1L) / clusterSize);
                 returnFolder.noOfFiles += 1;
-                returnFolder.filesInfo.Add(info5);
+                returnFolder.filesInfo.Add(file);
                 returnFolder.sizeInBytes += fileSize;
-                returnFolder.sizeOnDiskInBytes += num4;
+                returnFolder.sizeOnDiskInBytes += sizeOnDisk;
                 returnFolder.sizeOfFiles += fileSize;
             }
             attribute = null;
-            infoArray2 = null;
+            files = null;
             return returnFolder;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool checkIfFileMeetsCustomSearchCriteria(FileInfo fi, long fileSize, DateTime CreationTime, DateTime LastAccessTime, DateTime LastWriteTime, string attribute, long clusterSize)
         {
-            List<string> list;
-            string str;
-            List<string> list2;
-            long num;
-            // flag becomes true only when some criterion actually ran and passed. If no criterion
+            List<string> extensions;
+            string extensionList;
+            List<string> fileAttributes;
+            long sizeLimit;
+            // matched becomes true only when some criterion actually ran and passed. If no criterion
             // is set, or an exception is caught, the result is false and the file is left out.
-            bool flag = false;
+            bool matched = false;
             try
             {
                 // The size criterion compares cluster-rounded sizes on both sides. "=" therefore
@@ -478,68 +478,68 @@ namespace DAPLibrary
                 fileSize = clusterSize * (((fileSize + clusterSize) - 1L) / clusterSize);
                 if (!string.IsNullOrEmpty(CustomFileSearch.filteredExtensions) && (CustomFileSearch.filteredExtensions != "*.*"))
                 {
-                    list = new List<string>();
+                    extensions = new List<string>();
                     // Removes the leading '*' only from the first entry. The list is split on ", "
                     // and compared lowercased against FileInfo.Extension, which includes the dot,
                     // such as ".txt".
-                    str = CustomFileSearch.filteredExtensions.TrimStart(new char[] { '*' });
-                    list = str.ToLower().Split(new string[] { ", " }, StringSplitOptions.RemoveEmptyEntries).ToList<string>();
-                    if (list.Contains(fi.Extension.ToLower()))
+                    extensionList = CustomFileSearch.filteredExtensions.TrimStart(new char[] { '*' });
+                    extensions = extensionList.ToLower().Split(new string[] { ", " }, StringSplitOptions.RemoveEmptyEntries).ToList<string>();
+                    if (extensions.Contains(fi.Extension.ToLower()))
                     {
-                        flag = true;
+                        matched = true;
                     }
                     else
                     {
                         return false;
                     }
-                    str = null;
-                    list = null;
+                    extensionList = null;
+                    extensions = null;
                 }
                 if (!string.IsNullOrEmpty(CustomFileSearch.sizeOpr) && !string.IsNullOrEmpty(CustomFileSearch.size))
                 {
-                    num = this.ToBytes(CustomFileSearch.size);
+                    sizeLimit = this.ToBytes(CustomFileSearch.size);
                     // The user's size is rounded the same way as the file size, so the two sides
                     // of the comparison use the same units.
-                    num = clusterSize * (((num + clusterSize) - 1L) / clusterSize);
+                    sizeLimit = clusterSize * (((sizeLimit + clusterSize) - 1L) / clusterSize);
                     if (CustomFileSearch.sizeOpr == "=")
                     {
-                        if (fileSize != num)
+                        if (fileSize != sizeLimit)
                         {
                             return false;
                         }
-                        flag = true;
+                        matched = true;
                     }
                     else if (CustomFileSearch.sizeOpr == ">")
                     {
-                        if (fileSize <= num)
+                        if (fileSize <= sizeLimit)
                         {
                             return false;
                         }
-                        flag = true;
+                        matched = true;
                     }
                     else if (CustomFileSearch.sizeOpr == "<")
                     {
-                        if (fileSize >= num)
+                        if (fileSize >= sizeLimit)
                         {
                             return false;
                         }
-                        flag = true;
+                        matched = true;
                     }
                     else if (CustomFileSearch.sizeOpr == ">=")
                     {
-                        if (fileSize < num)
+                        if (fileSize < sizeLimit)
                         {
                             return false;
                         }
-                        flag = true;
+                        matched = true;
                     }
                     else if (CustomFileSearch.sizeOpr == "<=")
                     {
-                        if (fileSize > num)
+                        if (fileSize > sizeLimit)
                         {
                             return false;
                         }
-                        flag = true;
+                        matched = true;
                     }
                 }
                 if (!string.IsNullOrEmpty(CustomFileSearch.dateOpr))
@@ -552,7 +552,7 @@ namespace DAPLibrary
                         {
                             return false;
                         }
-                        flag = true;
+                        matched = true;
                     }
                     else if (CustomFileSearch.dateOpr == "Created")
                     {
@@ -560,7 +560,7 @@ namespace DAPLibrary
                         {
                             return false;
                         }
-                        flag = true;
+                        matched = true;
                     }
                     else if (CustomFileSearch.dateOpr == "Modified")
                     {
@@ -568,7 +568,7 @@ namespace DAPLibrary
                         {
                             return false;
                         }
-                        flag = true;
+                        matched = true;
                     }
                 }
                 if (CustomFileSearch.attributesList != null)
@@ -576,22 +576,22 @@ namespace DAPLibrary
                     // The attribute string is the comma-separated enum text from the file, or the
                     // raw number when it came from the native lookup. A file passes only if every
                     // selected attribute is in this list.
-                    list2 = attribute.Split(new string[] { ", " }, StringSplitOptions.RemoveEmptyEntries).ToList<string>();
-                    // With an empty attributesList the check always passes. It also leaves flag
+                    fileAttributes = attribute.Split(new string[] { ", " }, StringSplitOptions.RemoveEmptyEntries).ToList<string>();
+                    // With an empty attributesList the check always passes. It also leaves matched
                     // true, so the file is accepted even when no other criterion applies.
-                    if (CustomFileSearch.attributesList.Intersect<string>(list2).Count<string>() != CustomFileSearch.attributesList.Count<string>())
+                    if (CustomFileSearch.attributesList.Intersect<string>(fileAttributes).Count<string>() != CustomFileSearch.attributesList.Count<string>())
                     {
                         return false;
                     }
-                    flag = true;
-                    list2 = null;
+                    matched = true;
+                    fileAttributes = null;
                 }
             }
             catch (Exception exception)
             {
                 cGlobalSettings.oLogger.WriteLogException("DiskDriveDetails :: checkIfFileMeetsCustomSearchCriteria()", exception, false);
             }
-            return flag;
+            return matched;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -606,8 +606,8 @@ namespace DAPLibrary
             DateTime creationTime = default(DateTime);
             DateTime lastAccessTime = default(DateTime);
             DateTime lastWriteTime = default(DateTime);
-            List<FileInfo> list2 = new List<FileInfo>();
-            List<FolderInfo> list = new List<FolderInfo>();
+            List<FileInfo> fileList = new List<FileInfo>();
+            List<FolderInfo> subFolders = new List<FolderInfo>();
             if (AppSettings.abortNow)
             {
                 return returnFolder;
@@ -631,36 +631,36 @@ namespace DAPLibrary
             }
             try
             {
-                string[] strArray3;
-                int num2;
-                FolderInfo info2;
-                foreach (DirectoryInfo info in di.GetDirectories())
+                string[] excludedFolders;
+                int i;
+                FolderInfo subFolderInfo;
+                foreach (DirectoryInfo subDirectory in di.GetDirectories())
                 {
-                    bool flag = false;
+                    bool excluded = false;
                     if (!string.IsNullOrEmpty(ExPaths))
                     {
-                        strArray3 = ExPaths.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
-                        for (num2 = 0; num2 < strArray3.Count<string>(); num2++)
+                        excludedFolders = ExPaths.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+                        for (i = 0; i < excludedFolders.Count<string>(); i++)
                         {
-                            if (info.FullName == strArray3[num2])
+                            if (subDirectory.FullName == excludedFolders[i])
                             {
-                                flag = true;
+                                excluded = true;
                                 break;
                             }
                         }
-                        strArray3 = null;
-                        if (flag)
+                        excludedFolders = null;
+                        if (excluded)
                         {
                             continue;
                         }
                     }
                     returnFolder.noOfFolders += 1;
-                    info2 = this.getCustomDirectoryInfo(info, clusterSize);
-                    returnFolder.sizeInBytes += info2.sizeInBytes;
-                    returnFolder.sizeOnDiskInBytes += info2.sizeOnDiskInBytes;
-                    returnFolder.noOfFiles += info2.noOfFiles;
-                    returnFolder.noOfFolders += info2.noOfFolders;
-                    list.Add(info2);
+                    subFolderInfo = this.getCustomDirectoryInfo(subDirectory, clusterSize);
+                    returnFolder.sizeInBytes += subFolderInfo.sizeInBytes;
+                    returnFolder.sizeOnDiskInBytes += subFolderInfo.sizeOnDiskInBytes;
+                    returnFolder.noOfFiles += subFolderInfo.noOfFiles;
+                    returnFolder.noOfFolders += subFolderInfo.noOfFolders;
+                    subFolders.Add(subFolderInfo);
                 }
             }
             catch (UnauthorizedAccessException)
@@ -671,16 +671,16 @@ namespace DAPLibrary
             {
                 cGlobalSettings.oLogger.WriteLogException("DiskDriveDetails :: getCustomDirectoryInfo()", exception, false);
             }
-            returnFolder.foldersInfo = list;
+            returnFolder.foldersInfo = subFolders;
             FileInfo[] files = di.GetFiles();
             // As in the full scan, excluded file patterns are applied before the sizes are
             // added, so excluded files stay out of the totals as well as the list.
             if (!string.IsNullOrEmpty(Exfiles))
             {
-                string[] strArray = Exfiles.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
-                foreach (string str2 in strArray)
+                string[] excludedPatterns = Exfiles.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+                foreach (string pattern in excludedPatterns)
                 {
-                    files = this.ExcludeFilesMatchingPattern(str2, files);
+                    files = this.ExcludeFilesMatchingPattern(pattern, files);
                 }
             }
             foreach (FileInfo fi in files)
@@ -693,9 +693,9 @@ namespace DAPLibrary
                     string fullPath = string.Empty;
                     if (!fi.Exists)
                     {
-                        FieldInfo info5 = typeof(FileSystemInfo).GetField("FullPath", BindingFlags.NonPublic | BindingFlags.Instance);
-                        string filePath = info5.GetValue(fi).ToString();
-                        info5 = null;
+                        FieldInfo fullPathField = typeof(FileSystemInfo).GetField("FullPath", BindingFlags.NonPublic | BindingFlags.Instance);
+                        string filePath = fullPathField.GetValue(fi).ToString();
+                        fullPathField = null;
                         length = this.getFileSize(filePath, out findData);
                         attribute = findData.dwFileAttributes.ToString();
                         // Same high/low join as in the root scan. The resulting times are UTC,
@@ -722,10 +722,10 @@ namespace DAPLibrary
                     // this file's branch does not set them, but both branches do set them.
                     if (this.checkIfFileMeetsCustomSearchCriteria(fi, length, creationTime, lastAccessTime, lastWriteTime, attribute, clusterSize))
                     {
-                        list2.Add(fi);
-                        long num6 = clusterSize * (((length + clusterSize) - 1L) / clusterSize);
+                        fileList.Add(fi);
+                        long sizeOnDisk = clusterSize * (((length + clusterSize) - 1L) / clusterSize);
                         returnFolder.sizeInBytes += length;
-                        returnFolder.sizeOnDiskInBytes += num6;
+                        returnFolder.sizeOnDiskInBytes += sizeOnDisk;
                         returnFolder.sizeOfFiles += length;
                     }
                 }
@@ -734,10 +734,10 @@ namespace DAPLibrary
                     cGlobalSettings.oLogger.WriteLogException("DiskDriveDetails :: getCustomDirectoryInfo()", exception2, false);
                 }
             }
-            returnFolder.noOfFiles += list2.Count;
-            returnFolder.filesInfo = list2;
-            list2 = null;
-            list = null;
+            returnFolder.noOfFiles += fileList.Count;
+            returnFolder.filesInfo = fileList;
+            fileList = null;
+            subFolders = null;
             attribute = null;
             return returnFolder;
         }
