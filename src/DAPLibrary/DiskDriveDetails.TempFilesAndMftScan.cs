@@ -405,27 +405,27 @@ namespace DAPLibrary
 			long result;
 			try
 			{
-				string[] array = new string[]
+				string[] separators = new string[]
 				{
 					" "
 				};
-				string[] array2 = fileSize.Split(array, StringSplitOptions.RemoveEmptyEntries);
-				string text = array2[1];
-				if (text == "KB")
+				string[] parts = fileSize.Split(separators, StringSplitOptions.RemoveEmptyEntries);
+				string unit = parts[1];
+				if (unit == "KB")
 				{
-					result = (long)(Convert.ToDouble(array2[0]) * 1024.0);
+					result = (long)(Convert.ToDouble(parts[0]) * 1024.0);
 				}
-				else if (text == "MB")
+				else if (unit == "MB")
 				{
-					result = (long)(Convert.ToDouble(array2[0]) * 1024.0 * 1024.0);
+					result = (long)(Convert.ToDouble(parts[0]) * 1024.0 * 1024.0);
 				}
-				else if (text == "GB")
+				else if (unit == "GB")
 				{
-					result = (long)(Convert.ToDouble(array2[0]) * 1024.0 * 1024.0 * 1024.0);
+					result = (long)(Convert.ToDouble(parts[0]) * 1024.0 * 1024.0 * 1024.0);
 				}
 				else
 				{
-					result = (long)Convert.ToDouble(array2[0]);
+					result = (long)Convert.ToDouble(parts[0]);
 				}
 			}
 			catch (Exception ex)
@@ -453,62 +453,61 @@ namespace DAPLibrary
 					// AllFilesInfo is left unchanged.
 					if (!string.IsNullOrEmpty(DiskDriveDetails.ExPaths) || !string.IsNullOrEmpty(DiskDriveDetails.Exfiles))
 					{
-						List<System.IO.FileInfo> list = new List<System.IO.FileInfo>();
+						List<System.IO.FileInfo> files = new List<System.IO.FileInfo>();
 						if (!string.IsNullOrEmpty(DiskDriveDetails.ExPaths))
 						{
-							foreach (System.IO.FileInfo current in this.AllFilesInfo)
+							foreach (System.IO.FileInfo file in this.AllFilesInfo)
 							{
-								bool flag = false;
+								bool excluded = false;
 								// Files whose path contains the recycle-bin name are always
 								// dropped from the result.
-								if (!current.FullName.Contains(DiskAnalyzerPro.cResourceManager.LoadString("strRecycleBin")))
+								if (!file.FullName.Contains(DiskAnalyzerPro.cResourceManager.LoadString("strRecycleBin")))
 								{
-									string directoryName = current.DirectoryName;
-									string[] array = DiskDriveDetails.ExPaths.Split(new char[]
+									string directoryName = file.DirectoryName;
+									string[] excludedFolders = DiskDriveDetails.ExPaths.Split(new char[]
 									{
 										';'
 									}, StringSplitOptions.RemoveEmptyEntries);
-									for (int i = 0; i < array.Count<string>(); i++)
+									for (int i = 0; i < excludedFolders.Count<string>(); i++)
 									{
 										// A prefix match on the folder path excludes that folder
 										// and everything beneath it.
-										if (directoryName.StartsWith(array[i]))
+										if (directoryName.StartsWith(excludedFolders[i]))
 										{
-											flag = true;
+											excluded = true;
 											break;
 										}
 									}
 									directoryName = null;
-									array = null;
-									if (!flag)
+									excludedFolders = null;
+									if (!excluded)
 									{
-										list.Add(current);
+										files.Add(file);
 									}
 								}
 							}
 						}
 						else
 						{
-							list = this.AllFilesInfo.ToList<System.IO.FileInfo>();
+							files = this.AllFilesInfo.ToList<System.IO.FileInfo>();
 						}
 						if (!string.IsNullOrEmpty(DiskDriveDetails.Exfiles))
 						{
-							string[] array = DiskDriveDetails.Exfiles.Split(new char[]
+							string[] excludedPatterns = DiskDriveDetails.Exfiles.Split(new char[]
 							{
 								';'
 							}, StringSplitOptions.RemoveEmptyEntries);
-							string[] array2 = array;
-							for (int j = 0; j < array2.Length; j++)
+							for (int j = 0; j < excludedPatterns.Length; j++)
 							{
-								string text = array2[j];
+								string pattern = excludedPatterns[j];
 								// Each file pattern runs over the output of the previous one, so
 								// the patterns narrow the list in turn.
-								list = this.ExcludeFilesMatchingPattern(text, list.ToArray()).ToList<System.IO.FileInfo>();
+								files = this.ExcludeFilesMatchingPattern(pattern, files.ToArray()).ToList<System.IO.FileInfo>();
 							}
-							array = null;
+							excludedPatterns = null;
 						}
-						this.AllFilesInfo = list;
-						list = null;
+						this.AllFilesInfo = files;
+						files = null;
 					}
 				}
 			}
