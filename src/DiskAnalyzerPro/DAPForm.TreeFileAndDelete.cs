@@ -432,10 +432,7 @@ namespace DiskAnalyzerPro
 
         public void FilesLeft()
         {
-            // The returned count is dropped, and filesLeft stays 0, so the refresh always disables
-            // the button.
-            cRecycleBinCounter.GetRecycleBinFileCount();
-            int filesLeft = 0;
+            int filesLeft = cRecycleBinCounter.GetRecycleBinFileCount();
             this.UIThread(() => FilesLeftRefresh(filesLeft));
         }
 

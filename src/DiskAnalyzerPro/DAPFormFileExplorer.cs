@@ -708,8 +708,9 @@ namespace DiskAnalyzerPro
                         {
                             dt = diskDriveDetails.GetFilesOfCustomType("Specific Items_Internet Cache Files");
                         }
-                        // When the shown folder is outside the cache, dt is still the empty table
-                        // created above, and the no-files message is shown.
+                        // The whole cache is listed when the shown folder holds it (a drive, a
+                        // profile folder or the cache itself). Otherwise dt is still the empty
+                        // table created above, and the no-files message is shown.
                         if (dt.Rows.Count > 0)
                         {
                             //Bind DataTable to FileViewerGrid

@@ -425,7 +425,7 @@ namespace DiskAnalyzerPro
                         {
                             // DataSet.Tables.Add throws ArgumentException if the table already
                             // belongs to another DataSet. That exception ends in the catch below,
-                            // which logs it without telling the user.
+                            // which logs it and tells the user.
                             publicDataSet.Tables.Add((DataTable)OverviewFilesGrid.DataSource);
                             publicDataSet.WriteXml(saveFileDialog1.FileName);
                         }
@@ -482,8 +482,9 @@ namespace DiskAnalyzerPro
             }
             catch (Exception ex)
             {
-                // Export errors are only logged. Unlike load and save, no message box is shown.
+                // As with load and save, the error is logged and shown.
                 cGlobalSettings.oLogger.WriteLogException(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(126978), ex, false);
+                System.Windows.Forms.MessageBox.Show(ex.Message, cGlobalSettings.GetProductNameFromDesc(), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 return;
             }
             finally

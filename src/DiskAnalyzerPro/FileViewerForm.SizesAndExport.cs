@@ -562,6 +562,7 @@ namespace DiskAnalyzerPro
             catch (Exception ex)
             {
                 cGlobalSettings.oLogger.WriteLogException(EncryptStrings.DecryptString("KD2ptH/JMXQCcVThFVkjoRCnLLyq9Sr0GupiIA6qNsnY8cuSeLadKODUHZSUdu8s"), ex, false);
+                MessageBox.Show(ex.Message, cGlobalSettings.GetProductNameFromDesc(), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {

@@ -48,7 +48,7 @@ namespace DiskAnalyzerPro.Tests
 
                 // Units and column flags never saved read as the reset's defaults, so the dialog shows
                 // a unit in each list, each beside the label that names it, and the default columns ticked.
-                using (RegistryKey key = Registry.CurrentUser.OpenSubKey(cGlobalSettings.VersionIndependentRegKeyNoHive, true))
+                using (RegistryKey key = Registry.CurrentUser.CreateSubKey(cGlobalSettings.VersionIndependentRegKeyNoHive))
                 {
                     foreach (string unit in new[] { cRegistrySettings.REGSTR_DISK_REPORT_UNIT, cRegistrySettings.REGSTR_DISK_REPORT_SUMMARY_UNIT, "FolderTreeUnit",
                         cRegistrySettings.REGSTR_FE_VISIBLE_COLUMNS, cRegistrySettings.REGSTR_FV_VISIBLE_COLUMNS, cRegistrySettings.REGSTR_FSF_VISIBLE_COLUMNS }) key.DeleteValue(unit, false);
@@ -101,12 +101,32 @@ namespace DiskAnalyzerPro.Tests
                 // Saved and in force: the tree is relabelled in KB, the scan excludes *.tmp.
                 Assert.Contains(" KB", ProgramHost.OnUi(main, () => folder.Text));
                 Assert.Equal("*.tmp;", DiskDriveDetails.Exfiles);
-                Assert.Equal("*.jpg", CustomFileSearch.loadFiltersDataGrid().Select("Filter = 'Pictures'").Single()["Types"]);
+                Assert.Equal("*.jpg", CustomFileSearch.loadFiltersDataGrid().Select("FilterName = 'Pictures'").Single()["FilterTypes"]);
 
                 // Opened again, the dialog shows what was saved; Reset puts the defaults back.
                 settings = OpenSettings(main);
                 Assert.Equal("KB", ProgramHost.OnUi(settings, () => ProgramHost.Field<ComboBox>(settings, "FolderTreeComboBox").SelectedItem));
                 Assert.Equal(new object[] { "*.tmp" }, ProgramHost.OnUi(settings, () => settings.ExludedFilesListBox.Items.Cast<object>().ToArray()));
+                // A filter saved after Edit, then, with a row selected, another typed in and saved
+                // without New: both stay.
+                // The Custom Filters tab is put in, as the dialog does for a registered copy.
+                DataGridView filters = ProgramHost.Field<DataGridView>(settings, "filterTypesGridView");
+                ProgramHost.OnUi(settings, () =>
+                {
+                    TabControl tabs = ProgramHost.Field<TabControl>(settings, "settingsUserControlTabControl");
+                    tabs.TabPages.Add(ProgramHost.Field<TabPage>(settings, "CustomFiltersTabPage"));
+                    return tabs.SelectedTab = ProgramHost.Field<TabPage>(settings, "CustomFiltersTabPage");
+                });
+                ProgramHost.WaitFor(() => ProgramHost.OnUi(settings, () => filters.Rows.Count == 1 ? "" : null));
+                FileActionHost.Click(settings, "EditBtn");
+                ProgramHost.OnUi(settings, () => ProgramHost.Field<TextBox>(settings, "FilterTypesTextBox").Text = "*.png");
+                FileActionHost.Click(settings, "saveFilterBtn");
+                ProgramHost.OnUi(settings, () => filters.Rows[0].Selected = true);
+                ProgramHost.OnUi(settings, () => ProgramHost.Field<TextBox>(settings, "FilterNameTextBox").Text = "Docs");
+                ProgramHost.OnUi(settings, () => ProgramHost.Field<TextBox>(settings, "FilterTypesTextBox").Text = "*.doc");
+                FileActionHost.Click(settings, "saveFilterBtn");
+                ProgramHost.OnUi(settings, () => "");
+                Assert.Equal(new[] { "Docs|*.doc", "Pictures|*.png" }, CustomFileSearch.loadFiltersDataGrid().Select("", "FilterName").Select(r => r["FilterName"] + "|" + r["FilterTypes"]));
                 ClickAndWait(main, settings, "resetBtn");
                 Assert.Equal("", RegistryTool.excludedFiles);
                 Assert.Equal(0, CustomFileSearch.loadFiltersDataGrid().Rows.Count);

@@ -33,7 +33,7 @@ namespace DiskAnalyzerPro.Forms
             InitializeComponent();
             LoadStrings();
             savedFiltersComboBox.DataSource = loadFiltersDataGrid();
-            savedFiltersComboBox.DisplayMember = "Filter";
+            savedFiltersComboBox.DisplayMember = "FilterName";
             savedFiltersComboBox.SelectedIndex = -1;
             sizeOprComboBox.SelectedIndex = 0;
             sizeUnitComboBox.SelectedIndex = 2;
@@ -42,13 +42,14 @@ namespace DiskAnalyzerPro.Forms
 
         /// <summary>
         /// The saved filters of the settings' Custom Filters tab: one row per value of the Custom
-        /// registry key, its name in "Filter" and its file types in "Types".
+        /// registry key, its name in "FilterName" and its file types in "FilterTypes", the
+        /// columns that the settings grid binds.
         /// </summary>
         public static DataTable loadFiltersDataGrid()
         {
             DataTable dt = new DataTable();
-            dt.Columns.Add("Filter", typeof(string));
-            dt.Columns.Add("Types", typeof(string));
+            dt.Columns.Add("FilterName", typeof(string));
+            dt.Columns.Add("FilterTypes", typeof(string));
             try
             {
                 RegistryKey oRegCurrentKey = Registry.CurrentUser.OpenSubKey(cGlobalSettings.VersionIndependentCommonRootRegKeyNoHive + @"\Custom");
@@ -114,7 +115,7 @@ namespace DiskAnalyzerPro.Forms
             DataRowView row = savedFiltersComboBox.SelectedItem as DataRowView;
             if (row != null)
             {
-                extensionsTextBox.Text = row["Types"].ToString();
+                extensionsTextBox.Text = row["FilterTypes"].ToString();
             }
         }
 

@@ -1577,6 +1577,8 @@ namespace DiskAnalyzerPro.Forms
                     // SetValue replaces any registry value with the same name. A new row is still
                     // appended to the grid table.
                     addNewRegistryKey(FilterNameTextBox.Text, FilterTypesTextBox.Text, oRegCurrentKey);
+                    // The edit is done, so the next Save adds a filter.
+                    oldKey = false;
 
                     FilterNameTextBox.ResetText();
                     FilterTypesTextBox.ResetText();
@@ -1652,6 +1654,8 @@ namespace DiskAnalyzerPro.Forms
                             filterTypesGridView.Rows.Remove(row);
                             FilterNameTextBox.ResetText();
                             FilterTypesTextBox.ResetText();
+                            // As after Save, the next Save adds a filter.
+                            oldKey = false;
                         }
                         else
                         {
